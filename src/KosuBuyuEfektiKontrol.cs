@@ -1,0 +1,63 @@
+using UnityEngine;
+
+/// <summary>
+/// Turns on two run particle systems for the chosen element while the fast-run skill is active and
+/// the player is on the ground.
+/// </summary>
+public class KosuBuyuEfektiKontrol : MonoBehaviour {
+
+	public GameObject Player;
+
+	public ParticleSystem[] listKosuEnchant;
+	public OyunSabitleri.ElementEnchantlari secilenEnchant;
+	private byte secilenEnchantSirasi;
+	private byte secilenIlkEnchantSirasi, secilenIkinciEnchantSirasi;
+
+	private OyuncuMekanikleriUI oyuncuMekanikleriUI;
+	
+
+	// Use this for initialization
+	void Start () {
+		// The saved value is set to 0 right before it is read, so the element selected here is
+		// always whichever one has the value 0.
+		PlayerPrefs.SetInt("secilenKosuEnchanti", 0);
+		secilenEnchant = (OyunSabitleri.ElementEnchantlari)PlayerPrefs.GetInt("secilenKosuEnchanti");
+
+		// Each element uses two neighbouring entries of listKosuEnchant, so the array needs at
+		// least six entries. An element not listed here leaves both indexes at 0.
+		switch(secilenEnchant) {
+		case OyunSabitleri.ElementEnchantlari.Ates:
+			secilenIlkEnchantSirasi = (byte)0;
+			secilenIkinciEnchantSirasi = (byte)1;
+			break;
+		case OyunSabitleri.ElementEnchantlari.Buz:
+			secilenIlkEnchantSirasi = (byte)2;
+			secilenIkinciEnchantSirasi = (byte)3;
+			break;
+		case OyunSabitleri.ElementEnchantlari.Elektrik:
+			secilenIlkEnchantSirasi = (byte)4;
+			secilenIkinciEnchantSirasi = (byte)5;
+			break;
+		}		
+
+		oyuncuMekanikleriUI = Player.GetComponent<OyuncuMekanikleriUI>();
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+		if (oyuncuMekanikleriUI.yetenekHizliKossunMu && Player.GetComponent<CharacterController>().isGrounded) {
+
+			listKosuEnchant[secilenIlkEnchantSirasi].Play ();
+			listKosuEnchant[secilenIkinciEnchantSirasi].Play ();
+			listKosuEnchant[secilenIlkEnchantSirasi].enableEmission = true;
+			listKosuEnchant[secilenIkinciEnchantSirasi].enableEmission = true;
+		} 
+		else {
+			listKosuEnchant[secilenIlkEnchantSirasi].Stop ();
+			listKosuEnchant[secilenIkinciEnchantSirasi].Stop ();
+			listKosuEnchant[secilenIlkEnchantSirasi].enableEmission = false;
+			listKosuEnchant[secilenIkinciEnchantSirasi].enableEmission = false;
+		}
+	}
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class MainMenuTestScript : MonoBehaviour
+{
+	private void Update()
+	{
+	}
+}
