@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>What the host and the tests share: setting up the game's folders and scenes, and reading what is in view.</summary>
+public static class Oyun
+{
+	/// <summary>Points the game at its resources, registers the scenes and clears the engine for a new run.</summary>
+	public static void Hazirla()
+	{
+		Application.streamingAssetsPath = Path.Combine(System.AppContext.BaseDirectory, "StreamingAssets");
+		EngineHost.Reset();
+		Sahneler.Kaydet();
+	}
+
+	static bool Gorunur(Transform t)
+	{
+		for (; t != null; t = t.parent)
+			if (!t.gameObject.activeSelf || t.localPosition.y >= 3000f || t.localPosition.y <= -3000f) return false;
+		return true;
+	}
+
+	/// <summary>The panels in view: active, and not parked 4000 units away (the game's way of hiding them).</summary>
+	public static IEnumerable<string> GorunenPaneller()
+	{
+		return Object.FindObjectsOfType<Transform>().Where(t => t.name.EndsWith("Panel") && Gorunur(t)).Select(t => t.name);
+	}
+
+	/// <summary>The texts in view: enabled, not empty, and not parked away.</summary>
+	public static IEnumerable<Text> GorunenYazilar()
+	{
+		return Object.FindObjectsOfType<Text>().Where(t => t.enabled && !string.IsNullOrEmpty(t.text) && Gorunur(t.transform));
+	}
+
+	/// <summary>Extra state lines of the scene in view (player, gold, quests in the realms).</summary>
+	public static IEnumerable<string> DurumSatirlari()
+	{
+		yield break;
+	}
+}

@@ -1,0 +1,34 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Threading;
+using TouchControlsKit;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Each test starts the engine afresh with its own save folder, and fails on any error the game raised.</summary>
+public abstract class OyunTesti : IDisposable
+{
+	protected readonly string kayitKlasoru = Path.Combine(Path.GetTempPath(), "oyun-test-" + Guid.NewGuid().ToString("N"));
+
+	protected OyunTesti()
+	{
+		Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+		Directory.CreateDirectory(kayitKlasoru);
+		Application.persistentDataPath = kayitKlasoru;
+		Debug.Quiet = true;
+		Oyun.Hazirla();
+	}
+
+	protected static void Bas(string buton) { InputManager.PressButton(buton); EngineHost.Frame(); }
+	protected static void Bekle(float saniye) { EngineHost.RunSeconds(saniye); }
+	protected static bool Gorunur(GameObject g) { return g.activeInHierarchy && g.transform.localPosition == Vector3.zero; }
+
+	public virtual void Dispose()
+	{
+		Assert.Empty(EngineHost.Errors);
+		Directory.Delete(kayitKlasoru, true);
+	}
+}
