@@ -11,8 +11,30 @@ public static class Oyun
 	public static void Hazirla()
 	{
 		Application.streamingAssetsPath = Path.Combine(System.AppContext.BaseDirectory, "StreamingAssets");
+		VeritabanlariniKur();
 		EngineHost.Reset();
 		Sahneler.Kaydet();
+	}
+
+	/// <summary>
+	/// Unity's build step for the bundled data: each readable .sql shipped in StreamingAssets becomes the .db file
+	/// the game opens there (made again when the .sql is newer).
+	/// </summary>
+	static void VeritabanlariniKur()
+	{
+		foreach (string sql in Directory.GetFiles(Application.streamingAssetsPath, "*.sql"))
+		{
+			string db = Path.ChangeExtension(sql, ".db");
+			if (File.Exists(db) && File.GetLastWriteTimeUtc(db) >= File.GetLastWriteTimeUtc(sql)) continue;
+			File.Delete(db);
+			using (var baglanti = new Microsoft.Data.Sqlite.SqliteConnection("Data Source=" + db + ";Pooling=False"))
+			{
+				baglanti.Open();
+				var komut = baglanti.CreateCommand();
+				komut.CommandText = File.ReadAllText(sql);
+				komut.ExecuteNonQuery();
+			}
+		}
 	}
 
 	static bool Gorunur(Transform t)

@@ -57,6 +57,11 @@ public static class Program
 		{
 			case "quit": return false;
 			case "state": YazDurum(); break;
+			case "quests":
+				foreach (DTOGorev g in EntityGorev.OkuTumGorevler())
+					Console.WriteLine("quest " + g.GorevID + " chain " + g.ZincirID + "." + g.ZincirSiraID + "." + g.ZincirAltSiraID + " " + g.GorevTipi
+						+ " status " + g.GorevDurum + " giver " + g.GorevVerenNPC + " [" + g.GorevParametresi1 + "] [" + g.GorevParametresi2 + "] \"" + g.GorevAdi + "\"");
+				break;
 			case "wait": EngineHost.RunSeconds(float.Parse(p[1], CultureInfo.InvariantCulture)); break;
 			case "hold": TouchControlsKit.InputManager.PressButton(p[1], true); EngineHost.Frame(); break;
 			case "release": TouchControlsKit.InputManager.ReleaseButton(p[1]); EngineHost.Frame(); break;

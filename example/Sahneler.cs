@@ -60,6 +60,7 @@ public static partial class Sahneler
 	// ---- 1: main menu ----
 	static void KurMainMenu()
 	{
+		Nesne("VeritabaniOnyukleyici").AddComponent<VeritabaniOnyukleyici>();
 		var canvas = Nesne("Canvas", null, typeof(RectTransform), typeof(Canvas));
 		var arayuz = Nesne("InterfaceMainMenu", canvas, typeof(RectTransform));
 		arayuz.AddComponent<AudioSource>();
@@ -112,6 +113,6 @@ public static partial class Sahneler
 	// ---- realms: built by their issues ----
 	static void KurRealm(string ad)
 	{
-		Nesne(ad);
+		Nesne("VeritabaniOnyukleyici").AddComponent<VeritabaniOnyukleyici>();
 	}
 }

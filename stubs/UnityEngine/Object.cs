@@ -255,6 +255,7 @@ namespace UnityEngine
 
         public static GameObject Find(string name)
         {
+            if (name == null) return null;
             if (name.Contains("/"))
             {
                 string[] parcalar = name.Trim('/').Split('/');
