@@ -72,4 +72,31 @@ public partial class AchievementsManager : MonoBehaviour {
 		// Saved progress is loaded only after every panel and notice has been hidden.
 		Yukle ();
 	}
+
+	void Yukle () {
+	}
+
+	public void DefeatAchiKontrolEt (int dusmanIndexi) {
+	}
+
+	void OdulVerDefeatAchi (int dusmanIndexi) {
+	}
+
+	void OdulVerKutuAchi () {
+	}
+
+	void OdulVerTravelAchi () {
+	}
+
+	void OdulVerGorevAchi () {
+	}
+
+	void OdulVerAnaGorevAchi () {
+	}
+
+	public void GosterUyariAchiKazanildi () {
+	}
+
+	public void GecisYapAchiPanelden () {
+	}
 }

@@ -74,3 +74,23 @@ namespace UnityEngine.UI
         public float normalizedValue { get { return Mathf.InverseLerp(minValue, maxValue, _value); } set { value = Mathf.Lerp(minValue, maxValue, value); } }
     }
 }
+
+namespace UnityEngine
+{
+    public struct UIVertex
+    {
+        public Vector3 position;
+        public Color32 color;
+        public Vector2 uv0;
+    }
+}
+
+namespace UnityEngine.UI
+{
+    /// <summary>Unity 4.6/5.0's vertex effect base: the host may call ModifyVertices with a quad's vertices.</summary>
+    public abstract class BaseVertexEffect : Behaviour
+    {
+        public abstract void ModifyVertices(List<UIVertex> verts);
+        public bool IsActive() { return isActiveAndEnabled; }
+    }
+}

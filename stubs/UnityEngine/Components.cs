@@ -10,11 +10,52 @@ namespace UnityEngine
         public int width { get; set; } = 1;
         public int height { get; set; } = 1;
     }
+    public enum TextureFormat { Alpha8 = 1, RGB24 = 3, RGBA32 = 4, ARGB32 = 5 }
+
     public class Texture2D : Texture
     {
+        Color[] pikseller = new Color[1];
         public Texture2D() { }
-        public Texture2D(int width, int height) { this.width = width; this.height = height; }
+        public Texture2D(int width, int height) : this(width, height, TextureFormat.RGBA32, false) { }
+        public Texture2D(int width, int height, TextureFormat format, bool mipmap) { this.width = width; this.height = height; pikseller = new Color[width * height]; }
+        public Color GetPixel(int x, int y) { return x >= 0 && y >= 0 && x < width && y < height ? pikseller[y * width + x] : Color.clear; }
+        public void SetPixel(int x, int y, Color c) { if (x >= 0 && y >= 0 && x < width && y < height) pikseller[y * width + x] = c; }
+        /// <summary>Copies from the active render texture (its pixels, or blank when it holds none).</summary>
+        public void ReadPixels(Rect source, int destX, int destY, bool recalculateMipMaps = true)
+        {
+            RenderTexture kaynak = RenderTexture.active;
+            for (int y = 0; y < (int)source.height; y++)
+                for (int x = 0; x < (int)source.width; x++)
+                    SetPixel(destX + x, destY + y, kaynak != null ? kaynak.Piksel((int)source.x + x, (int)source.y + y) : Color.black);
+        }
+        public void Apply() { }
+        /// <summary>A real PNG: 8-bit RGBA, one zlib stream of unfiltered rows.</summary>
+        public byte[] EncodeToPNG() { return Png.Yaz(this); }
     }
+
+    public class RenderTexture : Texture
+    {
+        public static RenderTexture active { get; set; }
+        public RenderTexture(int width, int height, int depth) { this.width = width; this.height = height; }
+        /// <summary>What the camera drew: nothing is rendered here, so it stays black.</summary>
+        internal Color Piksel(int x, int y) { return Color.black; }
+    }
+
+    public class Mesh : Object { }
+    public class TextMesh : Component
+    {
+        public string text { get; set; } = "";
+        public Color color { get; set; } = Color.white;
+        public int fontSize { get; set; }
+    }
+    public class SkinnedMeshRenderer : Renderer
+    {
+        public Transform rootBone { get; set; }
+        public Transform[] bones { get; set; } = new Transform[0];
+        public Mesh sharedMesh { get; set; }
+    }
+    public class Terrain : Behaviour { }
+    public class Light : Behaviour { public float intensity { get; set; } = 1f; public Color color { get; set; } = Color.white; }
     public class Sprite : Object
     {
         public Texture2D texture { get; set; }
@@ -55,6 +96,41 @@ namespace UnityEngine
         public float fieldOfView { get; set; } = 60f;
         public int pixelWidth { get; set; } = 1280;
         public int pixelHeight { get; set; } = 720;
+        public RenderTexture targetTexture { get; set; }
+        public float nearClipPlane { get; set; } = 0.3f;
+        public float farClipPlane { get; set; } = 1000f;
+        public Color backgroundColor { get; set; }
+        public int cullingMask { get; set; } = -1;
+
+        /// <summary>A pinhole camera: the ray from the camera through a pixel, with fieldOfView vertical.</summary>
+        public Ray ScreenPointToRay(Vector3 p)
+        {
+            float t = Mathf.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad), a = (float)pixelWidth / pixelHeight;
+            float x = (2f * p.x / pixelWidth - 1f) * t * a, y = (2f * p.y / pixelHeight - 1f) * t;
+            return new Ray(transform.position, transform.TransformDirection(new Vector3(x, y, 1f)));
+        }
+        public Vector3 WorldToScreenPoint(Vector3 w)
+        {
+            Vector3 l = Quaternion.Inverse(transform.rotation) * (w - transform.position);
+            float t = Mathf.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad), a = (float)pixelWidth / pixelHeight;
+            if (l.z <= 0) return new Vector3(-1, -1, l.z);
+            return new Vector3((l.x / l.z / (t * a) + 1f) * 0.5f * pixelWidth, (l.y / l.z / t + 1f) * 0.5f * pixelHeight, l.z);
+        }
+    }
+
+    public static class Screen
+    {
+        public static int width { get; set; } = 1280;
+        public static int height { get; set; } = 720;
+        public static int sleepTimeout { get; set; }
+    }
+
+    public static class GUILayout
+    {
+        public static void BeginArea(Rect r) { }
+        public static void EndArea() { }
+        public static void Label(string text) { }
+        public static bool Button(string text) { return false; }
     }
 
     public class Canvas : Behaviour { }

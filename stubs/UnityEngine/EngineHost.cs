@@ -107,7 +107,7 @@ namespace UnityEngine
             foreach (var g in nesneler.ToList()) g.destroyed = true;
             nesneler.Clear(); yokEdilecekler.Clear(); uyanacaklar.Clear(); Errors.Clear(); OpenedUrls.Clear(); PlayedSounds.Clear();
             bekleyenSahne = null; bekleyenIslem = null; QuitRequested = false; kurulumDerinligi = 0;
-            Time.Sifirla(); Input.Sifirla(); TouchControlsKit.InputManager.Sifirla();
+            Time.Sifirla(); Input.Sifirla(); Physics.Sifirla(); TouchControlsKit.InputManager.Sifirla();
             Application.loadedLevelName = null; Application.loadedLevel = -1;
             AudioListener.volume = 1f; AudioListener.pause = false;
             Random.InitState(1);
@@ -251,6 +251,8 @@ namespace UnityEngine
             }
             foreach (var b in Etkinler().ToList()) if (b.isActiveAndEnabled && b.basladi) Cagir(b, "Update");
             RutinleriYurut(false);
+            foreach (var k in Object.FindObjectsOfType<Component>().OfType<IKareBileseni>().ToList())
+                if (!(k is Behaviour b) || b.enabled) k.KareIlerle(Time.deltaTime);
             foreach (var b in Etkinler().ToList()) if (b.isActiveAndEnabled && b.basladi) Cagir(b, "LateUpdate");
             RutinleriYurut(true);
             foreach (var kv in yokEdilecekler.Where(kv => kv.Value <= Time.time).ToList()) { yokEdilecekler.Remove(kv); DestroyNow(kv.Key); }
