@@ -56,9 +56,41 @@ public static class Oyun
 		return Object.FindObjectsOfType<Text>().Where(t => t.enabled && !string.IsNullOrEmpty(t.text) && Gorunur(t.transform));
 	}
 
-	/// <summary>Extra state lines of the scene in view (player, gold, quests in the realms).</summary>
+	/// <summary>Extra state lines of the scene in view: in a realm the player's stats and the tracked quest.</summary>
 	public static IEnumerable<string> DurumSatirlari()
 	{
-		yield break;
+		GameObject oyuncu = GameObject.FindGameObjectWithTag("Player");
+		OyuncuUI ui = oyuncu != null ? oyuncu.GetComponent<OyuncuUI>() : null;
+		if (ui == null) yield break;
+		Vector3 p = oyuncu.transform.position;
+		yield return string.Format(System.Globalization.CultureInfo.InvariantCulture,
+			"player: at ({0:0.0}, {1:0.0}, {2:0.0})  health {3:0}/{4:0}  mana {5:0}/{6:0}  stamina {7:0}/{8:0}  level {9}  xp {10}  gold {11}  potions {12}/{13}{14}",
+			p.x, p.y, p.z, ui.OyuncuCani, ui.OyuncuAzamiCani, ui.OyuncuManasi, ui.OyuncuAzamiManasi, ui.OyuncuStaminasi, ui.OyuncuAzamiStaminasi,
+			ui.OyuncuLeveli, ui.TecrubeInt, ui.SkorInt, ui.healPotMiktari, ui.manaPotMiktari, ui.olduMu ? "  DEAD" : "");
+		var gunluk = GameObject.FindGameObjectWithTag("GorevGunlukPanelButonu");
+		int izlenen = gunluk != null && gunluk.GetComponent<GorevGunlukEkraniKontrol>() != null ? gunluk.GetComponent<GorevGunlukEkraniKontrol>().trackedQuestID : 0;
+		DTOGorev gorev = izlenen > 0 ? EntityGorev.OkuGorevGorevIDIle(izlenen) : null;
+		yield return "tracked quest: " + (gorev == null || gorev.GorevAdi == null ? "none" : izlenen + " \"" + gorev.GorevAdi + "\" (" + gorev.GorevTipi + ", status " + gorev.GorevDurum + ")");
+	}
+
+	/// <summary>Clicks a UI button in view whose name, or whose child text, is the given one.</summary>
+	public static bool Tikla(string ad)
+	{
+		Button b = Object.FindObjectsOfType<Button>().FirstOrDefault(x => x.name == ad || x.GetComponentsInChildren<Text>().Any(t => t.text == ad));
+		if (b == null) return false;
+		b.onClick.Invoke();
+		return true;
+	}
+
+	/// <summary>A short tap on the screen point where the main camera sees the named object.</summary>
+	public static bool Dokun(string ad)
+	{
+		GameObject g = GameObject.Find(ad);
+		Camera kamera = Camera.main;
+		if (g == null || kamera == null) return false;
+		Vector3 ekran = kamera.WorldToScreenPoint(g.GetComponent<Collider>() != null ? g.GetComponent<Collider>().bounds.center : g.transform.position);
+		if (ekran.z <= 0) return false;
+		IT_Gesture.RaiseShortTap(new Vector2(ekran.x, ekran.y));
+		return true;
 	}
 }

@@ -68,6 +68,8 @@ public static class Program
 			case "key": Input.PressKey(Tus(p[1])); EngineHost.Frame(); break;
 			case "holdkey": Input.PressKey(Tus(p[1]), true); EngineHost.Frame(); break;
 			case "releasekey": Input.ReleaseKey(Tus(p[1])); EngineHost.Frame(); break;
+			case "click": if (!Oyun.Tikla(satir.Substring(6).Trim())) Console.WriteLine("[host] no button: " + satir.Substring(6)); EngineHost.Frame(); break;
+			case "tap": if (!Oyun.Dokun(satir.Substring(4).Trim())) Console.WriteLine("[host] not in view: " + satir.Substring(4)); EngineHost.Frame(); break;
 			case "joystick":
 				TouchControlsKit.InputManager.SetAxis("Joystick", "Horizontal", float.Parse(p[1], CultureInfo.InvariantCulture));
 				TouchControlsKit.InputManager.SetAxis("Joystick", "Vertical", float.Parse(p[2], CultureInfo.InvariantCulture));

@@ -110,9 +110,4 @@ public static partial class Sahneler
 		bekleme.loadingBarText = Yazi("LoadingBarText", yukleyici);
 	}
 
-	// ---- realms: built by their issues ----
-	static void KurRealm(string ad)
-	{
-		Nesne("VeritabaniOnyukleyici").AddComponent<VeritabaniOnyukleyici>();
-	}
 }
