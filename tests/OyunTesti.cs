@@ -22,6 +22,14 @@ public abstract class OyunTesti : IDisposable
 		Oyun.Hazirla();
 	}
 
+	/// <summary>Loads a realm the way the menu does (its scene builder), with consent given, and runs a few frames.</summary>
+	protected static void RealmAc(string ad = "Realm1")
+	{
+		PlayerPrefs.SetInt("privacyKabulEdildiMi", 1);
+		EngineHost.LoadScene(ad);
+		Bekle(0.2f);
+	}
+
 	protected static void Bas(string buton) { InputManager.PressButton(buton); EngineHost.Frame(); }
 	protected static void Bekle(float saniye) { EngineHost.RunSeconds(saniye); }
 	protected static bool Gorunur(GameObject g) { return g.activeInHierarchy && g.transform.localPosition == Vector3.zero; }
