@@ -184,7 +184,7 @@ public class SELDENOAdMediationManager : MonoBehaviour
 			Oyuncu.GetComponent<OyuncuUI>().TecrubeInt += (int)tecrube;
 			ObscuredPrefs.SetInt("OyuncuTecrubesi", Oyuncu.GetComponent<OyuncuUI>().TecrubeInt);
 			txtOdulVerBilgiText.enabled = true;
-			txtOdulVerBilgiText.text = string.Concat(new object[]{_diamonds_, " ",KALocalization.Get("Altin")," ",KALocalization.Get("Ve")," ", tecrube, " ",KALocalization.Get("Tecrube")," ",KALocalization.Get("OdulVerildi")});
+			txtOdulVerBilgiText.text = string.Concat(new object[]{_diamonds_, " ",KALocalization.Get("Altin")," ",KALocalization.Get("Ve")," ", (int)tecrube, " ",KALocalization.Get("Tecrube")," ",KALocalization.Get("OdulVerildi")});
 			odulVerBilgiGosteriliyorMu = true;
 		}
 		else if (videoyuHangiEkrandaIzledi == "FailedMenuPanel")

@@ -50,5 +50,15 @@ namespace Soomla.Store
         public static void RaiseVerificationStarted(PurchasableVirtualItem item) { OnVerificationStarted?.Invoke(item); }
         public static void RaiseIabServiceStarted() { OnIabServiceStarted?.Invoke(); }
         public static void RaiseIabServiceStopped() { OnIabServiceStopped?.Invoke(); }
+
+        /// <summary>A fresh start of the program: no listeners.</summary>
+        internal static void Sifirla()
+        {
+            OnMarketPurchase = null; OnMarketRefund = null; OnItemPurchased = null; OnGoodEquipped = null; OnGoodUnEquipped = null; OnGoodUpgrade = null;
+            OnBillingSupported = null; OnBillingNotSupported = null; OnMarketPurchaseStarted = null; OnItemPurchaseStarted = null;
+            OnCurrencyBalanceChanged = null; OnGoodBalanceChanged = null; OnMarketPurchaseCancelled = null; OnMarketPurchaseDeferred = null;
+            OnRestoreTransactionsStarted = null; OnRestoreTransactionsFinished = null; OnSoomlaStoreInitialized = null; OnUnexpectedStoreError = null;
+            OnVerificationStarted = null; OnIabServiceStarted = null; OnIabServiceStopped = null;
+        }
     }
 }

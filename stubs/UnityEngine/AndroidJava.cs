@@ -1,4 +1,5 @@
-// Stand-in for Unity's AndroidJavaObject and AndroidJavaClass: there is no Java here, so they log what they are asked and keep nothing else.
+// Stand-in for Unity's AndroidJavaObject and AndroidJavaClass: there is no Java here, so they log and record what they are asked and keep nothing else.
+using System.Collections.Generic;
 using System.Linq;
 
 namespace UnityEngine
@@ -7,28 +8,40 @@ namespace UnityEngine
     {
         readonly string ad;
 
+        /// <summary>Every Java call asked for so far, in order, as logged.</summary>
+        public static readonly List<string> Calls = new List<string>();
+
         public AndroidJavaObject(string className, params object[] args)
         {
             ad = className;
-            Debug.Log("[AndroidJava] new " + className + "(" + Yaz(args) + ")");
+            Kaydet("new " + className + "(" + Yaz(args) + ")");
         }
 
         protected AndroidJavaObject(string ad, bool sessiz) { this.ad = ad; }
 
-        public void Call(string methodName, params object[] args) { Debug.Log("[AndroidJava] " + ad + "." + methodName + "(" + Yaz(args) + ")"); }
+        public void Call(string methodName, params object[] args) { Kaydet(ad + "." + methodName + "(" + Yaz(args) + ")"); }
         public T Call<T>(string methodName, params object[] args) { Call(methodName, args); return Sonuc<T>(ad + "." + methodName + "()"); }
         public T CallStatic<T>(string methodName, params object[] args)
         {
-            Debug.Log("[AndroidJava] static " + ad + "." + methodName + "(" + Yaz(args) + ")");
+            Kaydet("static " + ad + "." + methodName + "(" + Yaz(args) + ")");
             return Sonuc<T>(ad + "." + methodName + "()");
         }
+        /// <summary>A static field: an object stands for it by name, and so does a string constant (its Java name, e.g. android.content.Intent.ACTION_SEND).</summary>
         public T GetStatic<T>(string fieldName)
         {
-            Debug.Log("[AndroidJava] static " + ad + "." + fieldName);
-            return Sonuc<T>(ad + "." + fieldName);
+            Kaydet("static " + ad + "." + fieldName);
+            return typeof(T) == typeof(string) ? (T)(object)(ad + "." + fieldName) : Sonuc<T>(ad + "." + fieldName);
         }
 
         public override string ToString() { return ad; }
+
+        static void Kaydet(string satir)
+        {
+            Calls.Add(satir);
+            Debug.Log("[AndroidJava] " + satir);
+        }
+
+        internal static void Sifirla() { Calls.Clear(); }
 
         static T Sonuc<T>(string ad)
         {
