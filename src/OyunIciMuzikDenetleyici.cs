@@ -156,6 +156,7 @@ public class OyunIciMuzikDenetleyici : MonoBehaviour {
 			audio.volume = 0.1f;
 			break;		
 		}
+		i++;
 		audio.Play();
 		if (i == 6) 
 		{
