@@ -18,7 +18,8 @@ public class ItemImage : MonoBehaviour {
 		// the button named "btn"+N, for example "btn3".
 		if(LootManager.LootEkrani.sizeDelta == LootManager.LootEkraniImageBuyuklugu)
 		{
-			if(TouchControlsKit.InputManager.GetButtonDown("btn" + itemIndex.ToString()) == true)
+			// With the bag full the item and its image stay.
+			if(TouchControlsKit.InputManager.GetButtonDown("btn" + itemIndex.ToString()) == true && System.Array.IndexOf(LootManager.CantadakiItemler, -1) != -1)
 			{
 				LootManager.AlItem(itemIndex);
 				// Removing the image after AlItem means the same item cannot be taken twice.

@@ -40,8 +40,9 @@ public class Loot : MonoBehaviour {
 		if(Vector3.Distance(transform.position, Oyuncu.transform.position) < etkilesimIcinGerekenMesafe) {
 			Debug.Log("Oyuncu lootun yakınında");
 			// A sizeDelta of zero means hidden; the prompt shows only if neither the button nor
-			// the loot screen is open, so only one nearby loot takes it.
-			if(LootEtkilesimButonu.sizeDelta == Vector2.zero && LootEkrani.sizeDelta == Vector2.zero) {
+			// the loot screen is open, so only one nearby loot takes it. A loot emptied this frame
+			// (destroyed at its end) does not take it back.
+			if(LootEtkilesimButonu.sizeDelta == Vector2.zero && LootEkrani.sizeDelta == Vector2.zero && suankiItemSayisi > 0) {
 				Debug.Log("LootEkilesimButonu aktif hale getirildi");
 				LootEtkilesimButonu.gameObject.SetActive(true);
 				LootEtkilesimButonu.sizeDelta = LootManager.GetComponent<LootManager>().LootEtkilesimButonuImageBuyuklugu;
@@ -79,10 +80,11 @@ public class Loot : MonoBehaviour {
 		//Loot, x sure sonra yok olur
 		sayacYokOlma += Time.deltaTime;
 
-		// After 30 seconds the loot is destroyed whether or not the player is near; an open loot
-		// screen is emptied and closed first.
+		// After 30 seconds the loot is destroyed whether or not the player is near; if it holds the
+		// prompt or the loot screen, the screen is emptied and both are closed first.
 		if(sayacYokOlma > 30) {
-			if(LootEkrani.sizeDelta != Vector2.zero) {
+			if(LootManager.SeciliLoot == this) {
+				if(LootEkrani.sizeDelta != Vector2.zero) {
 				for(int i = 0; i < LootEkrani.childCount; i++) {
 					if(LootEkrani.GetChild(i).GetComponent<ItemBilgileri>() != null) {
 						Destroy(LootEkrani.GetChild(i).gameObject);
@@ -92,6 +94,9 @@ public class Loot : MonoBehaviour {
 
 				LootEkrani.sizeDelta = Vector2.zero;
 				LootEkrani.gameObject.SetActive(false);
+				}
+				LootEtkilesimButonu.sizeDelta = Vector2.zero;
+				LootEtkilesimButonu.gameObject.SetActive(false);
 				LootManager.SeciliLoot = null;
 
 			}

@@ -161,14 +161,22 @@ public class LootManager : MonoBehaviour {
 	void AlTumLoot(){
 
 		for (int i = 0; i < SeciliLoot.dusenItemSayisi; i++) {
+			if (SeciliLoot.DusenItemler [i] == -1)
+				continue;
 			for (int j = 0; j < CantadakiItemler.Length; j++) {
 				if (CantadakiItemler [j] == -1) {
 					CantadakiItemler [j] = SeciliLoot.DusenItemler [i];
 					CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.SetInt ("CantadakiItem" + j, CantadakiItemler [j]);
+					Destroy (SeciliLoot.DusenItemlerGO [i]);
+					SeciliLoot.DusenItemler [i] = -1;
+					SeciliLoot.suankiItemSayisi--;
 					break;
 				}
 			}
 		}
+		// With the bag full, what did not fit stays in the loot and its screen stays open.
+		if (SeciliLoot.suankiItemSayisi > 0)
+			return;
 		// Destroy is deferred to the end of the frame, so childCount stays steady while this loop
 		// runs. Only children carrying ItemBilgileri are removed.
 		for (int i = 0; i < LootEkrani.childCount; i++) {

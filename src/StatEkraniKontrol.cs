@@ -2,7 +2,8 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Stat ekrani.
+/// Stat ekrani: genel menunun 0. paneli. GenelMenuManager acar; GecisYapStatPanelden baska ekrana ya
+/// da oyuna gecerken ekrani birakir.
 /// </summary>
 public class StatEkraniKontrol : MonoBehaviour {
 
@@ -11,5 +12,7 @@ public class StatEkraniKontrol : MonoBehaviour {
 	public Image GetMore;
 
 	public void GecisYapStatPanelden () {
+		YetersizAltinText.enabled = false;
+		statEkraniAcikMi = false;
 	}
 }
