@@ -1765,6 +1765,8 @@ public partial class AchievementsManager : MonoBehaviour {
 								// paying again, including after a reload.
 								anaGorevAchiOdulAlindiMi=1;
 								ObscuredPrefs.SetInt("AnaGorevAchiOdulAlindiMi",anaGorevAchiOdulAlindiMi);
+								// The row is laid out again, so it stops offering the gold it just paid.
+								DuzenleAchiPanelSayfa4();
 							}
 						}else{//ödülü alýnmýþ ise
 							//ödül alınmaya çalışıyorsa ama ödül alınacak bir achi yoksa
@@ -1891,5 +1893,79 @@ public partial class AchievementsManager : MonoBehaviour {
 			}
 		}
 
+	}
+
+	/// <summary>
+	/// Pays a defeat rank into the gold. The caller has already raised the claimed level, so the
+	/// rank the row showed is the one below it: centre points times that rank's required amount.
+	/// </summary>
+	void OdulVerDefeatAchi (int dusmanIndexi) {
+		oyuncuUI.SkorInt+=defeatAchiOdulMerkezPuanlari[dusmanIndexi]*defeatAchiGerekenMiktarlar[defeatAchiOdulSeviyeleri[dusmanIndexi]-1];
+		ObscuredPrefs.SetInt("SkorInt",oyuncuUI.SkorInt);
+		ToplamAltinText.text=oyuncuUI.SkorInt.ToString("N0").Replace(",",".");
+	}
+
+	// Crates, travel and quests pay before their claimed level is raised, so the amount is read at
+	// the claimed level, the same entry the row showed.
+	void OdulVerKutuAchi () {
+		oyuncuUI.SkorInt+=kirilabilirKutuAchiOdulMiktarlari[kirilabilirKutuAchiOdulSeviyesi];
+		ObscuredPrefs.SetInt("SkorInt",oyuncuUI.SkorInt);
+		ToplamAltinText.text=oyuncuUI.SkorInt.ToString("N0").Replace(",",".");
+	}
+
+	void OdulVerTravelAchi () {
+		oyuncuUI.SkorInt+=travelAchiOdulMiktarlari[travelAchiOdulSeviyesi];
+		ObscuredPrefs.SetInt("SkorInt",oyuncuUI.SkorInt);
+		ToplamAltinText.text=oyuncuUI.SkorInt.ToString("N0").Replace(",",".");
+	}
+
+	void OdulVerGorevAchi () {
+		oyuncuUI.SkorInt+=gorevAchiOdulMiktarlari[gorevAchiOdulSeviyesi];
+		ObscuredPrefs.SetInt("SkorInt",oyuncuUI.SkorInt);
+		ToplamAltinText.text=oyuncuUI.SkorInt.ToString("N0").Replace(",",".");
+	}
+
+	// The main story pays the fixed 1500 its row shows.
+	void OdulVerAnaGorevAchi () {
+		oyuncuUI.SkorInt+=1500;
+		ObscuredPrefs.SetInt("SkorInt",oyuncuUI.SkorInt);
+		ToplamAltinText.text=oyuncuUI.SkorInt.ToString("N0").Replace(",",".");
+	}
+
+	/// <summary>
+	/// Shows the "achievement earned" notice the opposite way Update hides it: image on, child 0
+	/// (the jump button) back to its size, child 1 text on. The caller writes the achievement's
+	/// name into child 1 and the page to jump to. Update hides it after five scaled seconds.
+	/// </summary>
+	public void GosterUyariAchiKazanildi () {
+		AchiKazanildiUyari.gameObject.SetActive(true);
+		AchiKazanildiUyari.enabled=true;
+		AchiKazanildiUyari.transform.GetChild(0).GetComponent<RectTransform>().sizeDelta=new Vector2(50,50);
+		AchiKazanildiUyari.transform.GetChild(1).GetComponent<Text>().enabled=true;
+
+		sayacAchiUyariKazanildi=0;
+		achiKazanildiUyariAktifMi=true;
+
+		audio.clip=null;
+		audio.clip=AchiKazanildiSesi;
+		audio.Play();
+	}
+
+	/// <summary>
+	/// Leaves the achievements screen for another screen of the general menu: the description
+	/// overlay and the open page are closed, the panel is parked and disabled, and the total gold
+	/// text is hidden. Time stays as the next screen sets it.
+	/// </summary>
+	public void GecisYapAchiPanelden () {
+		achiAciklamaAktifMi=false;
+		AchiAciklama.transform.parent.gameObject.SetActive(false);
+		if(acikOlanAchiPanelIndexi!=-1){
+			AchievementPanel.transform.GetChild(acikOlanAchiPanelIndexi).transform.localPosition=cokUzakKonum;
+			AchievementPanel.transform.GetChild(acikOlanAchiPanelIndexi).gameObject.SetActive(false);
+		}
+		AchievementPanel.localPosition=cokUzakKonum;
+		AchievementPanel.gameObject.SetActive(false);
+		achiPaneliAcikMi=false;
+		ToplamAltinText.gameObject.SetActive(false);
 	}
 }

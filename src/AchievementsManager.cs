@@ -1,5 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
+using CodeStage.AntiCheat.ObscuredTypes;
 
 public partial class AchievementsManager : MonoBehaviour {
 
@@ -73,30 +74,37 @@ public partial class AchievementsManager : MonoBehaviour {
 		Yukle ();
 	}
 
+	/// <summary>
+	/// Reads back what the game saves for achievements: per enemy kind the defeat count, the completed
+	/// level and the claimed level (under the keys the scene gives), then travel, quests, the main
+	/// story and crates. The distance lives on OyuncuHareket, so it is set there; the completed
+	/// quest count and the main story flag are read back by OyuncuGorevKontrol itself.
+	/// </summary>
 	void Yukle () {
+		for (int i = 0; i < defeatAchiKeyleri.Length; i++){
+			yenilenDusmanMiktarlari[i]=ObscuredPrefs.GetInt(defeatAchiKeyleri[i],0);
+			tamamlananDefeatAchiSeviyeleri[i]=ObscuredPrefs.GetInt(tamamlananDefeatAchiSeviyesiKeyler[i],0);
+			defeatAchiOdulSeviyeleri[i]=ObscuredPrefs.GetInt(defeatAchiOdulSeviyeKeyleri[i],0);
+		}
+		travelAchiSeviyesi=ObscuredPrefs.GetInt("TravelAchiSeviyesi",0);
+		oyuncuHareket.seyahatEdilenMesafe=ObscuredPrefs.GetFloat("SeyahatEdilenMesafe",0);
+		travelAchiOdulSeviyesi=ObscuredPrefs.GetInt("TravelAchiOdulSeviyesi",0);
+		gorevAchiSeviyesi=ObscuredPrefs.GetInt("GorevAchiSeviyesi",0);
+		gorevAchiOdulSeviyesi=ObscuredPrefs.GetInt("GorevAchiOdulSeviyesi",0);
+		anaGorevAchiOdulAlindiMi=ObscuredPrefs.GetInt("AnaGorevAchiOdulAlindiMi",0);
+		kirilanKutuMiktari=ObscuredPrefs.GetInt("KirilanKutuMiktari",0);
+		kirilabilirKutuAchiSeviyesi=ObscuredPrefs.GetInt("KirilabilirKutuAchiSeviyesi",0);
+		kirilabilirKutuAchiOdulSeviyesi=ObscuredPrefs.GetInt("KirilabilirKutuAchiOdulSeviye",0);
 	}
 
+	/// <summary>
+	/// Called by HasarVer after a kill raised the count: when the count reaches the target of the
+	/// next level, that level is completed and saved. Level 5 is the top rank.
+	/// </summary>
 	public void DefeatAchiKontrolEt (int dusmanIndexi) {
-	}
-
-	void OdulVerDefeatAchi (int dusmanIndexi) {
-	}
-
-	void OdulVerKutuAchi () {
-	}
-
-	void OdulVerTravelAchi () {
-	}
-
-	void OdulVerGorevAchi () {
-	}
-
-	void OdulVerAnaGorevAchi () {
-	}
-
-	public void GosterUyariAchiKazanildi () {
-	}
-
-	public void GecisYapAchiPanelden () {
+		if(tamamlananDefeatAchiSeviyeleri[dusmanIndexi]<5 && yenilenDusmanMiktarlari[dusmanIndexi]>=defeatAchiGerekenMiktarlar[tamamlananDefeatAchiSeviyeleri[dusmanIndexi]]){
+			tamamlananDefeatAchiSeviyeleri[dusmanIndexi]++;
+			ObscuredPrefs.SetInt(tamamlananDefeatAchiSeviyesiKeyler[dusmanIndexi],tamamlananDefeatAchiSeviyeleri[dusmanIndexi]);
+		}
 	}
 }
