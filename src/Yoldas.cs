@@ -80,13 +80,6 @@ public class Yoldas : MonoBehaviour
 	{
 		oyuncuMekanikleriUI = Oyuncu.GetComponent<OyuncuMekanikleriUI>();
 
-		// The death sound plays only on the first frame of the death clip (time 0), so it starts
-		// once rather than every frame the pose is held.
-		if (oyuncuMekanikleriUI.oyuncuKavgadaMi && yoldasAnimation.IsPlaying(olmeAnimasyonuIsmi) && yoldasAnimation[olmeAnimasyonuIsmi].time == 0 && OlmeSesleri.Length > 0 && Time.timeScale != 0f)
-		{
-			KonusOlme();
-		}
-
 		if (oldumu)
 		{
 			yoldasAnimation.Play(olmeAnimasyonuIsmi, PlayMode.StopAll);
@@ -116,6 +109,13 @@ public class Yoldas : MonoBehaviour
 
 			sayacSavasNarasi = 0f;
 			sayacDayakYemeSesi = 0f;
+		}
+
+		// The death sound plays only on the first frame of the death clip (time 0, right after the
+		// Play above), so it starts once rather than every frame the pose is held.
+		if (oyuncuMekanikleriUI.oyuncuKavgadaMi && yoldasAnimation.IsPlaying(olmeAnimasyonuIsmi) && yoldasAnimation[olmeAnimasyonuIsmi].time == 0 && OlmeSesleri.Length > 0 && Time.timeScale != 0f)
+		{
+			KonusOlme();
 		}
 
 		if (!oyuncuylaBirlikteMi)

@@ -60,6 +60,10 @@ namespace UnityEngine
         readonly Dictionary<string, bool> bayraklar = new Dictionary<string, bool>();
         string durum;
         float gecen;
+        /// <summary>The blend a trigger started ("Base Layer.A -> Base Layer.B"), shown for GecisSuresi seconds of animator time.</summary>
+        string gecis;
+        float gecisGecen;
+        const float GecisSuresi = 0.1f;
         public RuntimeAnimatorController runtimeAnimatorController { get; set; }
         public float speed { get; set; } = 1f;
         public bool applyRootMotion { get; set; }
@@ -93,9 +97,9 @@ namespace UnityEngine
         public void SetInteger(string name, int v) { sayilar[name] = v; }
         public int GetInteger(string name) { return (int)GetFloat(name); }
         public void Play(string stateName) { Play(stateName, 0); }
-        public void Play(string stateName, int layer) { durum = stateName.Replace("Base Layer.", ""); gecen = 0; }
+        public void Play(string stateName, int layer) { durum = stateName.Replace("Base Layer.", ""); gecen = 0; gecis = null; }
         public void CrossFade(string stateName, float t) { Play(stateName); }
-        public bool IsInTransition(int layer) { return false; }
+        public bool IsInTransition(int layer) { return gecis != null; }
 
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layer)
         {
@@ -103,7 +107,10 @@ namespace UnityEngine
             float l = Uzunluk(s);
             return new AnimatorStateInfo { ad = s, nameHash = StringToHash("Base Layer." + s), normalizedTime = gecen / l, length = l, loop = runtimeAnimatorController != null && runtimeAnimatorController.loops.Contains(s) };
         }
-        public AnimatorTransitionInfo GetAnimatorTransitionInfo(int layer) { return new AnimatorTransitionInfo(); }
+        public AnimatorTransitionInfo GetAnimatorTransitionInfo(int layer)
+        {
+            return gecis == null ? new AnimatorTransitionInfo() : new AnimatorTransitionInfo { nameHash = StringToHash(gecis), normalizedTime = gecisGecen / GecisSuresi };
+        }
 
         /// <summary>Takes the first transition whose trigger is set, from this state or from any state.</summary>
         void Gecis()
@@ -114,6 +121,7 @@ namespace UnityEngine
                 if ((t.from == null || t.from == s) && tetikler.Contains(t.trigger) && t.to != s)
                 {
                     tetikler.Remove(t.trigger);
+                    gecis = "Base Layer." + s + " -> Base Layer." + t.to; gecisGecen = 0;
                     durum = t.to; gecen = 0;
                     return;
                 }
@@ -122,6 +130,7 @@ namespace UnityEngine
         void IKareBileseni.KareIlerle(float dt)
         {
             if (!enabled) return;
+            if (gecis != null && (gecisGecen += dt * speed) >= GecisSuresi) gecis = null;
             Gecis();
             gecen += dt * speed;
             string s = CurrentState;
@@ -155,12 +164,22 @@ namespace UnityEngine
 
     public class Animation : Behaviour, IKareBileseni, IEnumerable<AnimationState>
     {
-        readonly Dictionary<string, AnimationState> durumlar = new Dictionary<string, AnimationState>();
+        // The clips, which Instantiate copies (the same clip assets); a copy makes its own states from them on first use.
+        List<KeyValuePair<string, AnimationClip>> klipler = new List<KeyValuePair<string, AnimationClip>>();
+        readonly Dictionary<string, AnimationState> _durumlar = new Dictionary<string, AnimationState>();
+        Dictionary<string, AnimationState> durumlar
+        {
+            get
+            {
+                foreach (var k in klipler) if (!_durumlar.ContainsKey(k.Key)) _durumlar[k.Key] = new AnimationState { name = k.Key, clip = k.Value, wrapMode = k.Value.wrapMode };
+                return _durumlar;
+            }
+        }
         public WrapMode wrapMode { get; set; }
         public bool playAutomatically { get; set; } = true;
         public AnimationClip clip { get; set; }
 
-        public void AddClip(AnimationClip c, string name) { durumlar[name] = new AnimationState { name = name, clip = c, wrapMode = c.wrapMode }; }
+        public void AddClip(AnimationClip c, string name) { klipler.Add(new KeyValuePair<string, AnimationClip>(name, c)); durumlar[name] = new AnimationState { name = name, clip = c, wrapMode = c.wrapMode }; }
         public AnimationState this[string name] { get { return durumlar.TryGetValue(name, out var s) ? s : null; } }
         public int GetClipCount() { return durumlar.Count; }
         public IEnumerator<AnimationState> GetEnumerator() { return durumlar.Values.GetEnumerator(); }
@@ -170,8 +189,9 @@ namespace UnityEngine
         public bool Play(string name)
         {
             if (!durumlar.TryGetValue(name, out var s)) return false;
-            foreach (var d in durumlar.Values) d.enabled = false;
-            s.enabled = true; s.time = 0;
+            foreach (var d in durumlar.Values) if (d != s) d.enabled = false;
+            // a clip already playing goes on from where it is, as in Unity (Play does not rewind it)
+            if (!s.enabled) { s.enabled = true; s.time = 0; }
             return true;
         }
         public bool Play(string name, PlayMode mode) { return Play(name); }
