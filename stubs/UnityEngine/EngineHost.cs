@@ -104,10 +104,11 @@ namespace UnityEngine
         /// <summary>Clears everything (objects, time, input) so a run or a test starts afresh.</summary>
         public static void Reset()
         {
-            foreach (var g in nesneler.ToList()) g.destroyed = true;
+            foreach (var g in nesneler.ToList()) { g.destroyed = true; foreach (var c in g.bilesenler) c.destroyed = true; }
             nesneler.Clear(); yokEdilecekler.Clear(); uyanacaklar.Clear(); Errors.Clear(); OpenedUrls.Clear(); PlayedSounds.Clear();
             bekleyenSahne = null; bekleyenIslem = null; QuitRequested = false; kurulumDerinligi = 0;
             Time.Sifirla(); Input.Sifirla(); Physics.Sifirla(); TouchControlsKit.InputManager.Sifirla();
+            Soomla.Store.StoreEvents.Sifirla(); ChartboostSDK.Chartboost.Sifirla(); AndroidJavaObject.Sifirla();
             Application.loadedLevelName = null; Application.loadedLevel = -1;
             AudioListener.volume = 1f; AudioListener.pause = false;
             Random.InitState(1);
@@ -242,8 +243,11 @@ namespace UnityEngine
         /// <summary>Runs one frame: Start, FixedUpdate and physics, Update, coroutines, LateUpdate, end of frame, destroys, scene load.</summary>
         public static void Frame()
         {
+            float onceki = Time.time;
             Time.Ilerle(Step);
-            foreach (var b in Etkinler().Where(b => !b.basladi).ToList()) { b.basladi = true; Cagir(b, "Start"); }
+            // a script destroyed (Destroy, no delay) before its first frame, e.g. a duplicate singleton in Awake, never starts
+            foreach (var b in Etkinler().Where(b => !b.basladi && !yokEdilecekler.Any(kv => kv.Value <= onceki
+                && (ReferenceEquals(kv.Key, b) || ReferenceEquals(kv.Key, b.gameObject)))).ToList()) { b.basladi = true; Cagir(b, "Start"); }
             if (Time.timeScale > 0)
             {
                 foreach (var b in Etkinler().ToList()) if (b.isActiveAndEnabled) Cagir(b, "FixedUpdate");
@@ -339,6 +343,8 @@ namespace UnityEngine
                 return yeni;
             }
             if (v is Array d) return d.Clone();
+            // listeners added at run time (AddListener) stay with the original: a copy's button starts with none
+            if (v is UI.Button.ButtonClickedEvent) return new UI.Button.ButtonClickedEvent();
             if (v is IList l && v.GetType().IsGenericType)
             {
                 var yeni = (IList)Activator.CreateInstance(v.GetType());
