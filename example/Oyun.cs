@@ -13,6 +13,8 @@ public static class Oyun
 		Application.streamingAssetsPath = Path.Combine(System.AppContext.BaseDirectory, "StreamingAssets");
 		VeritabanlariniKur();
 		EngineHost.Reset();
+		// a fresh start of the program: the game's language comes from the saved choice again
+		KALocalization.language = PlayerPrefs.GetString("DilSecenegi", "ENGLISH");
 		Sahneler.Kaydet();
 	}
 
@@ -70,6 +72,14 @@ public static class Oyun
 		var gunluk = GameObject.FindGameObjectWithTag("GorevGunlukPanelButonu");
 		int izlenen = gunluk != null && gunluk.GetComponent<GorevGunlukEkraniKontrol>() != null ? gunluk.GetComponent<GorevGunlukEkraniKontrol>().trackedQuestID : 0;
 		DTOGorev gorev = izlenen > 0 ? EntityGorev.OkuGorevGorevIDIle(izlenen) : null;
+		var verenler = Object.FindObjectsOfType<GorevVerenManager>().Where(v => v.transform.childCount > 0 && v.transform.GetChild(0).GetComponent<TextMesh>() != null).ToList();
+		if (verenler.Count > 0)
+			yield return "givers: " + string.Join(", ", verenler.Select(v => v.name + " \"" + v.transform.GetChild(0).GetComponent<TextMesh>().text + "\""));
+		var yoldaslar = Object.FindObjectsOfType<Yoldas>().ToList();
+		if (yoldaslar.Count > 0)
+			yield return "companions: " + string.Join(", ", yoldaslar.Select(y => string.Format(System.Globalization.CultureInfo.InvariantCulture,
+				"{0} at ({1:0.0}, {2:0.0}, {3:0.0}) health {4:0}/{5:0} {6}", y.name, y.transform.position.x, y.transform.position.y, y.transform.position.z,
+				y.yoldasCani, y.yoldasAzamiCani, y.oldumu ? "dead" : y.oyuncuylaBirlikteMi ? "following" : "at post")));
 		yield return "tracked quest: " + (gorev == null || gorev.GorevAdi == null ? "none" : izlenen + " \"" + gorev.GorevAdi + "\" (" + gorev.GorevTipi + ", status " + gorev.GorevDurum + ")");
 	}
 

@@ -79,6 +79,11 @@ public static partial class Sahneler
 		ir.BuyuluMarkettenStatPanele = ButonResmi("BuyuluMarkettenStatPanele", ir.BuyuluMarketPanel);
 		ir.BuyuluMarkettenSkillPanele = ButonResmi("BuyuluMarkettenSkillPanele", ir.BuyuluMarketPanel);
 		Arayuz.AddComponent<TapController>().sifaliBitkiyeTiklandiMi = new bool[5];
+		// the villagers and herbs a tap can name
+		Nesne("koylu", null, typeof(BoxCollider)).transform.position = new Vector3(3, 1, 6);
+		Nesne("elder", null, typeof(BoxCollider)).transform.position = new Vector3(-3, 1, 6);
+		for (int i = 1; i <= 5; i++)
+			Nesne("SifaliBitki_" + i, null, typeof(BoxCollider)).transform.position = new Vector3(-9 + 3 * i, 0.5f, 14);
 		var haritaKamera = Nesne("HaritaKamera", null, typeof(Camera));
 		haritaKamera.GetComponent<Camera>().orthographic = true;
 		haritaKamera.transform.position = new Vector3(0, 200, 0);

@@ -243,6 +243,7 @@ namespace UnityEngine
         public void SendMessage(string methodName, object value, SendMessageOptions options)
         {
             bool alan = false;
+            if (!activeInHierarchy) return;
             foreach (var b in Canli.OfType<MonoBehaviour>().ToList())
                 alan |= EngineHost.Cagir(b, methodName, value);
             if (!alan && options == SendMessageOptions.RequireReceiver)
