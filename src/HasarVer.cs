@@ -286,13 +286,13 @@ public class HasarVer : MonoBehaviour {
 				olduMu = true;
 
 				// The attacker count is reduced on whichever target this enemy was fighting,
-				// either the player or a companion. After that the target is cleared so it is not
-				// reduced again.
-				if (saldir.saldirilanKisi.GetComponent<OyuncuMekanikleriUI> () != null) 
+				// either the player or a companion, if any (one killed from afar was fighting no
+				// one). After that the target is cleared so it is not reduced again.
+				if (saldir.saldirilanKisi != null && saldir.saldirilanKisi.GetComponent<OyuncuMekanikleriUI> () != null) 
 				{
 					oyuncuMekanikleriUI.saldiranDusmanlar--;
 				} 
-				else 
+				else if (saldir.saldirilanKisi != null) 
 				{
 					saldir.saldirilanKisi.GetComponent<Yoldas> ().saldiranDusmanlar--;
 				}
@@ -320,6 +320,10 @@ public class HasarVer : MonoBehaviour {
 			{
 				//Gold Silver Spawning aftermath of death
 				if (!skirmishModdaMi) {
+					// The loot bag takes what the spawner's drop chances roll; an empty one is not left.
+					Loot loot = (Instantiate (GameObject.FindGameObjectWithTag ("LootManager").GetComponent<LootManager> ().Loot, transform.position, Quaternion.identity) as GameObject).GetComponent<Loot> ();
+					AyarlaLoot (loot);
+					if (loot.dusenItemSayisi == 0) { Destroy (loot.gameObject); }
 					yardimciObje = Instantiate (spawner.Altin, transform.position, Quaternion.Euler (270, 0, 0)) as GameObject;
 				} else {
 					yardimciObje = Instantiate (transform.parent.GetComponent<BuyuluKuleSpawner> ().Altin, transform.position, Quaternion.Euler (270, 0, 0)) as GameObject;
@@ -472,7 +476,7 @@ public class HasarVer : MonoBehaviour {
 											oyuncuGorevKontrolSc.trackedQuestID = oyuncuGorevKontrolSc.GorevGunlukPanelButonu.GetComponent<GorevGunlukEkraniKontrol> ().trackedQuestID;
 											oyuncuGorevKontrolSc.GorevOkuHakiki.GetComponent<MeshRenderer> ().enabled = true;
 										}
-										yardimciList = EntityGorev.OkuInProgressGorevler ();
+										oyuncuGorevKontrolSc.yardimciListOkuInProgress = EntityGorev.OkuInProgressGorevler ();
 
 										if (!oyuncuGorevKontrolSc.cachelerGuncellensinMi) 
 										{

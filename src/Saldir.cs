@@ -123,11 +123,11 @@ public class Saldir : MonoBehaviour {
 							//Eğer ilkten bir önceki yoldaş boş ise
 							if (i == 0 || oyuncuMekanikleriUI.yoldaslar [i - 1] == null) {
 								//Eğer ilk yoldaş ile olan saldırılan sayısından farklı bir yoldaş ise
-								if (yoldas_2.oldumu == false && yoldas.oyuncuylaBirlikteMi == true) {
+								if (yoldas_2.oldumu == false && yoldas_2.oyuncuylaBirlikteMi == true) {
 									saldirilanKisi = oyuncuMekanikleriUI.yoldaslar [i].gameObject;
 								}
 							} else {
-								if (yoldas_2.saldiranDusmanlar < oyuncuMekanikleriUI.yoldaslar [i-1].GetComponent<Yoldas>().saldiranDusmanlar && yoldas_2.oldumu == false && yoldas.oyuncuylaBirlikteMi == true) {
+								if (yoldas_2.saldiranDusmanlar < oyuncuMekanikleriUI.yoldaslar [i-1].GetComponent<Yoldas>().saldiranDusmanlar && yoldas_2.oldumu == false && yoldas_2.oyuncuylaBirlikteMi == true) {
 									saldirilanKisi = oyuncuMekanikleriUI.yoldaslar [i].gameObject;
 								}
 							}

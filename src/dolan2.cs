@@ -423,7 +423,7 @@ public class dolan2 : MonoBehaviour
 		}
 		else if (oAnkiAranokta.name == "BosAraNoktaYardimcisi_14")
 		{
-			rastgele = Random.Range(1, 4);
+			rastgele = Random.Range(1, 5);
 			if (rastgele == 1)
 			{
 				oAnkiAranokta = GameObject.Find("BosAraNoktaYardimcisi_15");	
