@@ -75,6 +75,10 @@ public static class Oyun
 		var verenler = Object.FindObjectsOfType<GorevVerenManager>().Where(v => v.transform.childCount > 0 && v.transform.GetChild(0).GetComponent<TextMesh>() != null).ToList();
 		if (verenler.Count > 0)
 			yield return "givers: " + string.Join(", ", verenler.Select(v => v.name + " \"" + v.transform.GetChild(0).GetComponent<TextMesh>().text + "\""));
+		var dusmanlar = Object.FindObjectsOfType<HasarVer>().Where(d => Vector3.Distance(d.transform.position, oyuncu.transform.position) < 60f).ToList();
+		if (dusmanlar.Count > 0)
+			yield return "enemies near: " + string.Join(", ", dusmanlar.Select(d => string.Format(System.Globalization.CultureInfo.InvariantCulture,
+				"{0} at ({1:0.0}, {2:0.0}) health {3:0}/{4:0}", d.tag, d.transform.position.x, d.transform.position.z, d.Can, d.azamiCan)));
 		var yoldaslar = Object.FindObjectsOfType<Yoldas>().ToList();
 		if (yoldaslar.Count > 0)
 			yield return "companions: " + string.Join(", ", yoldaslar.Select(y => string.Format(System.Globalization.CultureInfo.InvariantCulture,
