@@ -2606,9 +2606,7 @@ public class OyuncuMekanikleriUI : MonoBehaviour
 		//Büyülü Kanat Başlangıcı
 		if (oyuncuUI.olduMu == false && blokIdleDami == false && saldiriYapiliyorMu == false)
 		{
-			// Key Z is also read by the thunder block above, so one Z press is seen by both
-			// skills.
-			if (Input.GetKeyDown(KeyCode.Z) || TouchControlsKit.InputManager.GetButtonDown("spellButtonHolyPower"))
+			if (Input.GetKeyDown(KeyCode.B) || TouchControlsKit.InputManager.GetButtonDown("spellButtonHolyPower"))
 			{
 				buyuluKanatTiklandiMi = true;
 
@@ -2929,6 +2927,10 @@ public class OyuncuMekanikleriUI : MonoBehaviour
 		{
 			// Blocking is skipped during either jump. After holding block for 0.3 s, the hold pose
 			// (blokIdleDami) takes over. Releasing the block button or key F ends the hold.
+			if ((Input.GetKeyDown(KeyCode.F) || TouchControlsKit.InputManager.GetButtonDown("btnKalkanTut")) && saldiriYapiliyorMu == false)
+			{
+				bloklasinMi = true;
+			}
 			if (bloklasinMi == true)
 			{
 				if (blokIdleDami == false)

@@ -203,8 +203,9 @@ public class SkillBuyuEfektiKontrol : MonoBehaviour {
 	}
 	// COROUTINES BEGIN
 	private IEnumerator MeteorSes(){
-		// The meteor sound is delayed 0.8 s after the spawn.
+		// The meteor lands 0.8 s after the spawn: its sound plays and the enemies near the impact point are hit.
 		yield return new WaitForSeconds(0.8f);
+		oyuncuMekanikleriUI.meteorPatlamaKonumu=yardimciObje_5.transform.position;oyuncuMekanikleriUI.meteorPatladiMi=true;
 		for(int i=0;i<skillSecmeEkraniKontrol.SecilmisSkiller.Length;i++){
 			if(skillSecmeEkraniKontrol.SecilmisSkiller[i]!=null&&skillSecmeEkraniKontrol.SecilmisSkiller[i].name=="spellButtonMeteor"){
 				if(i==0){SkillAudioSourceSlotu_1[0].audio.clip=OzelSaldiri_5_Sesleri[0];if(!SkillAudioSourceSlotu_1[0].audio.isPlaying)SkillAudioSourceSlotu_1[0].audio.Play();}

@@ -32,7 +32,7 @@ namespace UnityEngine
             }
         }
         public float time { get { return isPlaying ? Time.unscaledTime - baslangic : 0f; } set { baslangic = Time.unscaledTime - value; } }
-        public void Play() { baslangic = Time.unscaledTime; duraklatildi = false; playCount++; EngineHost.PlayedSounds.Add(_clip?.name); }
+        public void Play() { baslangic = Time.unscaledTime; duraklatildi = false; playCount++; if (_clip != null) EngineHost.PlayedSounds.Add(_clip.name); }
         public void Play(ulong delay) { Play(); }
         public void PlayDelayed(float delay) { Play(); }
         public void Stop() { baslangic = -1f; duraklatildi = false; }
