@@ -48,16 +48,6 @@ public static partial class Sahneler
 		minimap.AddComponent<MinimapKameraKontrol>();
 		Nesne("Minimap", GamePanelNesnesi, typeof(RectTransform)).AddComponent<RawImage>().texture = minimap.GetComponent<Camera>().targetTexture;
 
-		// the fade of the map's teleport (also the quest teleport's and the companion call's): a black screen that
-		// clears as its alpha tween runs
-		var kararma = Resim("EkranKararmasi", Arayuz);
-		kararma.color = Color.black;
-		kararma.enabled = false;
-		var solma = kararma.gameObject.AddComponent<XTweenAlpha>();
-		solma.duration = 3f;
-		solma.enabled = false;
-		Baglar["EkranKararmasi"] = kararma.gameObject;
-
 		// the world map: its control sits beside the panels (the panels are switched off while hidden); the map
 		// panel holds the markers, the village buttons, the close button and the title
 		GameObject haritaPanel = ArayuzRealm.HaritaPanel;
@@ -66,7 +56,6 @@ public static partial class Sahneler
 		harita.haritaOyuncuIsareti = Resim("HaritaOyuncuIsareti", haritaPanel).gameObject;
 		harita.HaritaHolyShineIsareti = Resim("HaritaHolyShineIsareti", haritaPanel).gameObject;
 		harita.HaritaHolyShineIsareti.GetComponent<Image>().enabled = false;
-		harita.EkranKararmasi = kararma;
 		harita.sfxButonlar = new[] { Ses("HaritaButonSesi", 0.2f), Ses("IsinlanmaSesi", 1f) };
 		harita.koyIsinlanmaKonumlari = Application.loadedLevelName == "Realm2" ? Realm2Koyleri : Realm1Koyleri;
 		ButonResmi("HaritaButonu", GamePanelNesnesi);

@@ -30,9 +30,6 @@ public static partial class Sahneler
 		gk.KazanilanTecrubeMiktari = Yazi("KazanilanTecrubeMiktari", GamePanelNesnesi, "", false);
 		gk.AltinKazandinText = Yazi("AltinKazandinText", GamePanelNesnesi, "You earned gold", false);
 		gk.TecrubeKazandinText = Yazi("TecrubeKazandinText", GamePanelNesnesi, "You earned XP", false);
-		gk.EkranKararmasi = Resim("EkranKararmasi", Arayuz);
-		gk.EkranKararmasi.enabled = false;
-		gk.EkranKararmasi.gameObject.AddComponent<XTweenAlpha>().enabled = false;
 
 		// ---- the givers' panels: the list (child 0 holds the buttons) and the description (child 0/child 0 its text) ----
 		Baglar["gorevPanel"] = ArayuzRealm.GorevPanel;

@@ -132,9 +132,6 @@ public static partial class Sahneler
 		mek.SkillZatenAktifText = Yazi("SkillZatenAktifText", GamePanelNesnesi, "The skill is already active!", false);
 		mek.yetersizStaminaText = Yazi("YetersizStaminaText", GamePanelNesnesi, "Not enough stamina!", false);
 		mek.AktifYoldasYokText = Yazi("AktifYoldasYokText", GamePanelNesnesi, "You have no companion with you.", false);
-		mek.EkranKararmasi = Resim("EkranKararmasi", GamePanelNesnesi);
-		mek.EkranKararmasi.enabled = false;
-		mek.EkranKararmasi.gameObject.AddComponent<XTweenAlpha>().enabled = false;
 
 		// the failed panel: what death cost and the respawn button; the respawn loader
 		ui.KaybedilenlerText = Yazi("KaybedilenlerText", ArayuzRealm.FailedMenuPanel);

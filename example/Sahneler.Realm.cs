@@ -78,6 +78,14 @@ public static partial class Sahneler
 		ir.BuyuluMarketKontrol = Nesne("BuyuluMarketKontrol", ir.BuyuluMarketPanel, typeof(RectTransform));
 		ir.BuyuluMarkettenStatPanele = ButonResmi("BuyuluMarkettenStatPanele", ir.BuyuluMarketPanel);
 		ir.BuyuluMarkettenSkillPanele = ButonResmi("BuyuluMarkettenSkillPanele", ir.BuyuluMarketPanel);
+		// the one screen fade (map, quest and companion teleports): black, clearing as its alpha tween runs
+		var kararma = Resim("EkranKararmasi", Arayuz);
+		kararma.color = Color.black;
+		kararma.enabled = false;
+		var solma = kararma.gameObject.AddComponent<XTweenAlpha>();
+		solma.duration = 3f;
+		solma.enabled = false;
+		Baglar["EkranKararmasi"] = kararma.gameObject;
 		Arayuz.AddComponent<TapController>().sifaliBitkiyeTiklandiMi = new bool[5];
 		// the villagers and herbs a tap can name
 		Nesne("koylu", null, typeof(BoxCollider)).transform.position = new Vector3(3, 1, 6);
