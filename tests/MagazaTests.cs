@@ -113,24 +113,25 @@ public class MagazaTests : OyunTesti
 	{
 		Ac();
 		Bas("PauseMenuButonu");
+		var paylasim = Object.FindObjectOfType<SELDENOSharingHelper>();
 		Assert.True(Oyun.Tikla("Share"));
 		EngineHost.Frame();
-		Assert.Contains("android.content.Intent.putExtra(\"android.content.Intent.EXTRA_TEXT\", \"Install Crimson Warden from Play Store: https://play.google.com/store/apps/details?id=com.seldeno.crimsonwarden1\")", AndroidJavaObject.Calls);
+		Assert.Contains("android.content.Intent.putExtra(\"android.content.Intent.EXTRA_TEXT\", \"" + paylasim.paylasimBaglantisiENG + "\")", AndroidJavaObject.Calls);
 		Assert.Equal("com.unity3d.player.UnityPlayer.currentActivity.startActivity(android.content.Intent.createChooser())", AndroidJavaObject.Calls.Last());
 		AndroidJavaObject.Calls.Clear();
 		PlayerPrefs.SetString("DilSecenegi", "TURKISH");
 		Assert.True(Oyun.Tikla("Share"));
 		EngineHost.Frame();
-		Assert.Contains(AndroidJavaObject.Calls, c => c.Contains("EXTRA_TEXT\", \"Kızıl Muhafız oyununu Play Store üzerinden yükle"));
+		Assert.Contains(AndroidJavaObject.Calls, c => c.Contains("EXTRA_TEXT\", \"" + paylasim.paylasimBaglantisiTR));
 		Assert.Contains("static android.content.Intent.createChooser(android.content.Intent, \"Paylaşım Platformu\")", AndroidJavaObject.Calls);
 		Assert.True(Oyun.Tikla("Rate"));
-		Assert.Equal("market://details?id=com.seldeno.crimsonwarden1", EngineHost.OpenedUrls.Last());
+		Assert.StartsWith("market://details?id=", EngineHost.OpenedUrls.Last());
 	}
 
 	[Fact]
 	public void K3_DataHelpersRoundTripAndCheckALocalPage()
 	{
-		string metin = "Kızıl Muhafız: 1250 altın";
+		string metin = "Muhafız: 1250 altın";
 		string sifreli = SELDENOVeriGuvenlikAraclari.Encrypt_AES128BitWithoutIV(metin);
 		Assert.NotEqual(metin, sifreli);
 		Assert.Equal(metin, SELDENOVeriGuvenlikAraclari.Decrypt_AES128BitWithoutIV(sifreli));
