@@ -206,9 +206,10 @@ public class GorevVerenManager : MonoBehaviour {
 					Interface.GetComponent<AudioSource>().clip = null;
 					Interface.GetComponent<AudioSource>().clip = sfxButonlar[1];
 					Interface.GetComponent<AudioSource>().Play ();
-					// Rebuilds the button list, for returning from a quest description to the
-					// list.
+					// Rebuilds the button list and shows it again, for returning from a quest
+					// description to the list.
 					DinamikButonOlustur ();
+					YardimciOperasyonlar.GetirGoturUI(gorevPanel,gorevVerenAciklamaMiniPanel);
 				}
 			}
 		}

@@ -46,6 +46,8 @@ public class GorevTests : OyunTesti
 		Assert.Equal("Quest taken\nThe Old Well", Gk.gorevAlindiYazisiText.text);
 		Bas("GorevCloseButon");
 		Assert.Equal(3, arayuz.GorevPanel.transform.GetChild(0).childCount);
+		Assert.True(Gorunur(arayuz.GorevPanel));
+		Assert.False(Gorunur(arayuz.GorevVerenAciklamaMiniPanel));
 		Bas("GorevBacktoMainMenuButton");
 		Assert.True(Gorunur(arayuz.GamePanel));
 		Assert.False(Gorunur(arayuz.GorevPanel));
