@@ -1900,34 +1900,31 @@ public partial class AchievementsManager : MonoBehaviour {
 	/// rank the row showed is the one below it: centre points times that rank's required amount.
 	/// </summary>
 	void OdulVerDefeatAchi (int dusmanIndexi) {
-		oyuncuUI.SkorInt+=defeatAchiOdulMerkezPuanlari[dusmanIndexi]*defeatAchiGerekenMiktarlar[defeatAchiOdulSeviyeleri[dusmanIndexi]-1];
-		ObscuredPrefs.SetInt("SkorInt",oyuncuUI.SkorInt);
-		ToplamAltinText.text=oyuncuUI.SkorInt.ToString("N0").Replace(",",".");
+		OdeAltin(defeatAchiOdulMerkezPuanlari[dusmanIndexi]*defeatAchiGerekenMiktarlar[defeatAchiOdulSeviyeleri[dusmanIndexi]-1]);
 	}
 
 	// Crates, travel and quests pay before their claimed level is raised, so the amount is read at
 	// the claimed level, the same entry the row showed.
 	void OdulVerKutuAchi () {
-		oyuncuUI.SkorInt+=kirilabilirKutuAchiOdulMiktarlari[kirilabilirKutuAchiOdulSeviyesi];
-		ObscuredPrefs.SetInt("SkorInt",oyuncuUI.SkorInt);
-		ToplamAltinText.text=oyuncuUI.SkorInt.ToString("N0").Replace(",",".");
+		OdeAltin(kirilabilirKutuAchiOdulMiktarlari[kirilabilirKutuAchiOdulSeviyesi]);
 	}
 
 	void OdulVerTravelAchi () {
-		oyuncuUI.SkorInt+=travelAchiOdulMiktarlari[travelAchiOdulSeviyesi];
-		ObscuredPrefs.SetInt("SkorInt",oyuncuUI.SkorInt);
-		ToplamAltinText.text=oyuncuUI.SkorInt.ToString("N0").Replace(",",".");
+		OdeAltin(travelAchiOdulMiktarlari[travelAchiOdulSeviyesi]);
 	}
 
 	void OdulVerGorevAchi () {
-		oyuncuUI.SkorInt+=gorevAchiOdulMiktarlari[gorevAchiOdulSeviyesi];
-		ObscuredPrefs.SetInt("SkorInt",oyuncuUI.SkorInt);
-		ToplamAltinText.text=oyuncuUI.SkorInt.ToString("N0").Replace(",",".");
+		OdeAltin(gorevAchiOdulMiktarlari[gorevAchiOdulSeviyesi]);
 	}
 
 	// The main story pays the fixed 1500 its row shows.
 	void OdulVerAnaGorevAchi () {
-		oyuncuUI.SkorInt+=1500;
+		OdeAltin(1500);
+	}
+
+	// The gold is saved and the total on the panel redrawn at once.
+	void OdeAltin (int miktar) {
+		oyuncuUI.SkorInt+=miktar;
 		ObscuredPrefs.SetInt("SkorInt",oyuncuUI.SkorInt);
 		ToplamAltinText.text=oyuncuUI.SkorInt.ToString("N0").Replace(",",".");
 	}
