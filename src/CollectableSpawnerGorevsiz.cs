@@ -121,6 +121,7 @@ public class CollectableSpawnerGorevsiz : MonoBehaviour
                         // this gives 50 to 100 inclusive.
                         sandiktanCikanAltin = UnityEngine.Random.Range(altinAralikDegeri_1, altinAralikDegeri_2 + 1);
                         Oyuncu.GetComponent<OyuncuUI>().SkorInt += sandiktanCikanAltin;
+                        CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.SetInt("SkorInt", Oyuncu.GetComponent<OyuncuUI>().SkorInt);
 
                         yardimciObje = Instantiate(AltinKazandinText, Vector3.zero, Quaternion.identity) as GameObject;
                         // The popup removes itself after 5 seconds. Parenting it after calling

@@ -22,6 +22,7 @@ public class KirilabilirKutu : MonoBehaviour {
 			// Sandik ve bitkideki gibi: Range tam sayida ust siniri almaz, bu yuzden +1.
 			int kutudanCikanAltin = Random.Range (spawner.altinAralikDegeri_1, spawner.altinAralikDegeri_2 + 1);
 			oyuncuUI.SkorInt += kutudanCikanAltin;
+			ObscuredPrefs.SetInt ("SkorInt", oyuncuUI.SkorInt);
 
 			GameObject altinYazisi = Instantiate (spawner.AltinKazandinText, Vector3.zero, Quaternion.identity) as GameObject;
 			Destroy (altinYazisi, 5f);

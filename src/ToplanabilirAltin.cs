@@ -100,6 +100,7 @@ public class ToplanabilirAltin : MonoBehaviour
             }
 
             Oyuncu.GetComponent<OyuncuUI>().SkorInt += mobdanDusenAltin;
+            CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.SetInt("SkorInt", Oyuncu.GetComponent<OyuncuUI>().SkorInt);
             // The reward popup is parented to the game panel and destroyed after five seconds on
             // its own, independent of this pickup.
             yardimciObje = Instantiate(AltinKazandinText, Vector3.zero, Quaternion.identity) as GameObject;

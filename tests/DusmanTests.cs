@@ -149,6 +149,7 @@ public class DusmanTests : OyunTesti
 		Git(altin.transform.position, 0.2f);
 		Assert.False(altin);
 		Assert.InRange(Ui.SkorInt - onceki, olen.Skor - 10, olen.Skor + 10);
+		Assert.Equal(Ui.SkorInt, ObscuredPrefs.GetInt("SkorInt"));
 		Assert.Contains(Oyun.GorunenYazilar(), t => t.GetComponent<YaziyiAsagiKaydir>() != null && t.text == (Ui.SkorInt - onceki) + " Gold earned");
 	}
 

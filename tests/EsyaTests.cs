@@ -151,6 +151,7 @@ public class EsyaTests : OyunTesti
 			Bekle(0.1f);
 			int kazanilan = oyuncuUI.SkorInt - altin;
 			Assert.InRange(kazanilan, 50, 100);
+			Assert.Equal(oyuncuUI.SkorInt, ObscuredPrefs.GetInt("SkorInt"));
 			Assert.Contains(Oyun.GorunenYazilar(), t => t.text == kazanilan + " Gold earned");
 		}
 		Assert.Equal(1, ObscuredPrefs.GetInt("KirilanKutuMiktari"));
