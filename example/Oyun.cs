@@ -84,6 +84,12 @@ public static class Oyun
 			yield return "companions: " + string.Join(", ", yoldaslar.Select(y => string.Format(System.Globalization.CultureInfo.InvariantCulture,
 				"{0} at ({1:0.0}, {2:0.0}, {3:0.0}) health {4:0}/{5:0} {6}", y.name, y.transform.position.x, y.transform.position.y, y.transform.position.z,
 				y.yoldasCani, y.yoldasAzamiCani, y.oldumu ? "dead" : y.oyuncuylaBirlikteMi ? "following" : "at post")));
+		var harita = Object.FindObjectOfType<HaritaKontrol>();
+		var haritaKamera = Object.FindObjectOfType<TouchCamera>();
+		if (harita != null && haritaKamera != null && Gorunur(harita.HaritaPanel.transform))
+			yield return string.Format(System.Globalization.CultureInfo.InvariantCulture, "map camera: at ({0:0.0}, {1:0.0}, {2:0.0})  rotation ({3:0.0}, {4:0.0}, {5:0.0})  zoom {6:0.0}",
+				haritaKamera.transform.position.x, haritaKamera.transform.position.y, haritaKamera.transform.position.z, haritaKamera.transform.eulerAngles.x,
+				haritaKamera.transform.eulerAngles.y, haritaKamera.transform.eulerAngles.z, haritaKamera.GetComponent<Camera>().orthographicSize);
 		yield return "tracked quest: " + (gorev == null || gorev.GorevAdi == null ? "none" : izlenen + " \"" + gorev.GorevAdi + "\" (" + gorev.GorevTipi + ", status " + gorev.GorevDurum + ")");
 	}
 

@@ -75,6 +75,11 @@ public static class Program
 				TouchControlsKit.InputManager.SetAxis("Joystick", "Vertical", float.Parse(p[2], CultureInfo.InvariantCulture));
 				EngineHost.Frame();
 				break;
+			case "touch":
+				Input.SetTouches(Enumerable.Range(0, (p.Length - 1) / 2).Select(i => new Touch { fingerId = i,
+					position = new Vector2(float.Parse(p[1 + 2 * i], CultureInfo.InvariantCulture), float.Parse(p[2 + 2 * i], CultureInfo.InvariantCulture)) }).ToArray());
+				EngineHost.Frame();
+				break;
 			default:
 				if (p.Length > 1) { Console.WriteLine("[host] unknown command: " + satir); break; }
 				TouchControlsKit.InputManager.PressButton(p[0]);

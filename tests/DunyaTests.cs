@@ -187,11 +187,11 @@ public class DunyaTests : OyunTesti
 		Bekle(2f);
 		Assert.Equal((Color32)renk.from, (Color32)renk.value);
 
-		// the gradient's top takes its colour tween's value, the bottom keeps its own
-		var koseler = new List<UIVertex> { new UIVertex { position = new Vector3(0, -10, 0) }, new UIVertex { position = new Vector3(0, 10, 0) } };
-		bolgeAdi.GetComponent<XGradient>().ModifyVertices(koseler);
-		Assert.Equal((Color32)renk.value, koseler[1].color);
-		Assert.Equal((Color32)Color.black, koseler[0].color);
+		// the text's mesh, built each frame its colour changes: the gradient's top takes the tween's value, the bottom keeps its own
+		Bekle(0.3f);
+		List<UIVertex> koseler = bolgeAdi.GetComponent<Text>().BuiltVertices;
+		Assert.Equal((Color32)renk.value, koseler.Single(k => k.position.y > 0 && k.position.x < 0).color);
+		Assert.Equal((Color32)Color.black, koseler.Single(k => k.position.y < 0 && k.position.x < 0).color);
 
 		Assert.Equal("World Map", Sahneler.ArayuzRealm.HaritaPanel.transform.Find("HaritaBasligi").GetComponent<Text>().text);
 

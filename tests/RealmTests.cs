@@ -107,6 +107,9 @@ public class RealmTests : OyunTesti
 		Assert.True(Oyun.Dokun("SifaliBitki_2"));
 		EngineHost.Frame();
 		Assert.True(tap.sifaliBitkiyeTiklandiMi[1]);
+		// the sign has no collider: the tap meets the ground, which names nothing
+		Assert.True(Oyun.Dokun("Koy1Tabelasi"));
+		Assert.False(tap.eldereTiklandiMi || tap.koyluyeTiklandiMi);
 
 		var kamera = Object.FindObjectOfType<TouchCamera>().GetComponent<Camera>();
 		Vector3 konum = kamera.transform.position;

@@ -1,24 +1,42 @@
-// Stand-in for Unity's UI components: plain holders that keep what is set (Text, Image, RawImage, Slider, Button, Canvas).
+// Stand-in for Unity's UI components: plain holders that keep what is set (Text, Image, RawImage, Slider, Button, Canvas);
+// a graphic builds its quad, through its vertex effects, in the frame it is new or changed.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
 
 namespace UnityEngine.UI
 {
-    public class Graphic : Behaviour
+    public class Graphic : Behaviour, IKareBileseni
     {
-        public Color color { get; set; } = Color.white;
+        Color _color = Color.white;
+        internal bool kirli = true;
+        public Color color { get { return _color; } set { _color = value; kirli = true; } }
         public Material material { get; set; }
         public RectTransform rectTransform { get { return transform as RectTransform; } }
         public bool raycastTarget { get; set; } = true;
         public void CrossFadeAlpha(float alpha, float duration, bool ignoreTimeScale) { var c = color; c.a = alpha; color = c; }
         public void CrossFadeColor(Color target, float duration, bool ignoreTimeScale, bool useAlpha) { color = target; }
+
+        /// <summary>The mesh the UI built for this graphic when it was new or changed: its rect's quad, passed through the object's vertex effects.</summary>
+        public List<UIVertex> BuiltVertices { get; private set; }
+        void IKareBileseni.KareIlerle(float dt)
+        {
+            if (!kirli) return;
+            kirli = false;
+            Rect r = rectTransform != null ? rectTransform.rect : new Rect(0, 0, 0, 0);
+            var koseler = new List<UIVertex>();
+            foreach (var k in new[] { new Vector2(r.xMin, r.yMin), new Vector2(r.xMin, r.yMax), new Vector2(r.xMax, r.yMax), new Vector2(r.xMax, r.yMin) })
+                koseler.Add(new UIVertex { position = k, color = color });
+            foreach (var etki in GetComponents<BaseVertexEffect>()) etki.ModifyVertices(koseler);
+            BuiltVertices = koseler;
+        }
     }
     public class MaskableGraphic : Graphic { }
 
     public class Text : MaskableGraphic
     {
-        public string text { get; set; } = "";
+        string _text = "";
+        public string text { get { return _text; } set { if (value != _text) kirli = true; _text = value; } }
         public int fontSize { get; set; } = 14;
         public Font font { get; set; }
         public TextAnchor alignment { get; set; }
@@ -87,7 +105,7 @@ namespace UnityEngine
 
 namespace UnityEngine.UI
 {
-    /// <summary>Unity 4.6/5.0's vertex effect base: the host may call ModifyVertices with a quad's vertices.</summary>
+    /// <summary>Unity 4.6/5.0's vertex effect base: the graphic on its object calls ModifyVertices when it builds its mesh.</summary>
     public abstract class BaseVertexEffect : Behaviour
     {
         public abstract void ModifyVertices(List<UIVertex> verts);

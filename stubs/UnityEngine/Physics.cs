@@ -223,7 +223,9 @@ namespace UnityEngine
         public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance) { return Raycast(new Ray(origin, direction), out _, maxDistance); }
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float maxDistance) { return Raycast(new Ray(origin, direction), out hit, maxDistance); }
         public static bool Raycast(Ray ray, out RaycastHit hit) { return Raycast(ray, out hit, Mathf.Infinity); }
-        /// <summary>The nearest collider whose bounds the ray meets; the ground plane counts as a hit with no collider only for the bool forms.</summary>
+        /// <summary>The flat ground's own collider, as a scene's ground object has one; made again in each scene that needs it.</summary>
+        static BoxCollider zemin;
+        /// <summary>The nearest collider whose bounds the ray meets, else the flat ground with its collider.</summary>
         public static bool Raycast(Ray ray, out RaycastHit hit, float maxDistance)
         {
             hit = default(RaycastHit);
@@ -237,7 +239,11 @@ namespace UnityEngine
             if (ray.direction.y < 0 && ray.origin.y >= ZeminY)
             {
                 float d = (ray.origin.y - ZeminY) / -ray.direction.y;
-                if (d <= maxDistance) { hit = new RaycastHit { distance = d, point = ray.GetPoint(d) }; return true; }
+                if (d > maxDistance) return false;
+                // disabled, so it stays out of the contacts: the ground's own are kept by Move and the bodies' step
+                if (!zemin) { zemin = new GameObject("Zemin").AddComponent<BoxCollider>(); zemin.enabled = false; }
+                hit = new RaycastHit { collider = zemin, distance = d, point = ray.GetPoint(d) };
+                return true;
             }
             return false;
         }
