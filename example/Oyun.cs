@@ -49,7 +49,7 @@ public static class Oyun
 	/// <summary>The panels in view: active, and not parked 4000 units away (the game's way of hiding them).</summary>
 	public static IEnumerable<string> GorunenPaneller()
 	{
-		return Object.FindObjectsOfType<Transform>().Where(t => t.name.EndsWith("Panel") && Gorunur(t)).Select(t => t.name);
+		return Object.FindObjectsOfType<Transform>().Where(t => (t.name.EndsWith("Panel") || t.name.EndsWith("Paneli")) && Gorunur(t)).Select(t => t.name);
 	}
 
 	/// <summary>The texts in view: enabled, not empty, and not parked away.</summary>

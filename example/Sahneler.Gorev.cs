@@ -12,7 +12,8 @@ public static partial class Sahneler
 		BosKalanlar.UnionWith(new[] { "EtkilesimdekiNPC", "EtkilesimdekiYoldas", "AnaGorevNPCsi", "GorevinTeslimEdilecegiNPC", "suAnSeciliGorevVeren" });
 
 		// ---- the HUD: journal, quest window (child 1 name, child 2 short text), talk buttons, return button, texts ----
-		var gunluk = Nesne("GorevGunlukPanelButonu", GamePanelNesnesi, typeof(RectTransform));
+		// the journal's controller sits beside the panels, so it still hears the close button while the game panel is away
+		var gunluk = Nesne("GorevGunlukPanelButonu", Arayuz, typeof(RectTransform));
 		gunluk.tag = "GorevGunlukPanelButonu";
 		gunluk.AddComponent<GorevGunlukEkraniKontrol>();
 		Baglar["GorevGunlukPanelButonu"] = gk.GorevGunlukPanelButonu = gunluk;
@@ -41,6 +42,11 @@ public static partial class Sahneler
 		Baglar["RewardAltinMiktari"] = Yazi("RewardAltinMiktari", mini).gameObject;
 		Baglar["RewardTecrubeMiktari"] = Yazi("RewardTecrubeMiktari", mini).gameObject;
 		Baglar["GorevGunlukUyariText"] = Yazi("GorevGunlukUyariText", mini, "Your quest journal is full.", false).gameObject;
+
+		// ---- the journal: child 0 holds the quests in progress, the close button goes back to the game ----
+		Baglar["GorevGunlukPaneli"] = ArayuzRealm.GorevGunlukPaneli;
+		Nesne("GorevGunlukListesi", ArayuzRealm.GorevGunlukPaneli, typeof(RectTransform));
+		ButonResmi("GorevGunlukPaneldenGamePanele", ArayuzRealm.GorevGunlukPaneli);
 
 		// ---- prefabs, under a switched-off holder so they neither run nor are found (copies come out active), below an
 		// active root so that Doldur reaches them ----

@@ -192,4 +192,23 @@ public class GorevTests : OyunTesti
 		Konus("Back to Eldrin");
 		Assert.Equal("4", Durum(272));
 	}
+
+	[Fact]
+	public void F4_TheJournalListsTheQuestsInProgressAndTracksTheOneChosen()
+	{
+		RealmAc("Realm1");
+		foreach (string gorev in new[] { "The Old Well", "The Mill", "The Bridge" }) Konus(gorev);
+		GameObject gunluk = Sahneler.ArayuzRealm.GorevGunlukPaneli;
+		Bas("GorevGunlukPanelButonu");
+		Assert.True(Gorunur(gunluk));
+		Assert.Equal(new[] { "The Old Well", "The Mill", "The Bridge" }, gunluk.transform.GetChild(0).Cast<Transform>().Select(b => b.GetChild(1).GetComponent<Text>().text));
+		Assert.True(Oyun.Tikla("The Mill"));
+		Bas("GorevGunlukPaneldenGamePanele");
+		Bekle(0.1f);
+		Assert.True(Gorunur(Sahneler.GamePanelNesnesi));
+		Assert.Empty(gunluk.transform.GetChild(0).Cast<Transform>());
+		Assert.Equal((301, 301), (Izlenen, PlayerPrefs.GetInt("TrackedQuestID")));
+		Assert.Equal("-The Mill-", Gk.GorevPenceresi.transform.GetChild(1).GetComponent<Text>().text);
+		Assert.Equal(new Vector3(-20, 10, 0), Gk.HolyShine.transform.position);
+	}
 }
