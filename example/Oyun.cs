@@ -13,8 +13,8 @@ public static class Oyun
 		Application.streamingAssetsPath = Path.Combine(System.AppContext.BaseDirectory, "StreamingAssets");
 		VeritabanlariniKur();
 		EngineHost.Reset();
-		// a fresh start of the program: the game's language comes from the saved choice again
-		KALocalization.language = PlayerPrefs.GetString("DilSecenegi", "ENGLISH");
+		// a fresh start of the program: the game reads its language from the saved choice again
+		KALocalization.language = null;
 		Sahneler.Kaydet();
 	}
 

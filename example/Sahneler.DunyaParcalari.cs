@@ -89,7 +89,7 @@ public static partial class Sahneler
 		// the debug helpers, each on its own object at the test ground: A saves the minimap's texture as a PNG at
 		// "D:/render.png" (the folder "D:" in the working folder stands for a player machine's drive D), X/C hide and
 		// show a mesh, the legacy keyboard player (WSQE move, A/D turn, Space jumps off ground tagged Terrain) and the
-		// legacy key mechanics (R attack, Space jump, F block)
+		// legacy mechanics (on the stand-in's platform, Android, OyuncuMekanikleri takes its mobile branch, not R/Space/F)
 		Directory.CreateDirectory("D:");
 		Nesne("RenderKaydedici").AddComponent<renderImage2d>()._cameraWithRendTexture = minimap.GetComponent<Camera>();
 		var gorunurluk = Nesne("GorunurlukDenemesi", null, typeof(MeshRenderer));

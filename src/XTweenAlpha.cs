@@ -34,16 +34,4 @@ public class XTweenAlpha : XTweener
             GetComponent<Graphic>().color = renk;
         }
     }
-
-    public override void SetStartValue()
-    {
-        startAlpha = value;
-        endAlpha = to;
-    }
-
-    public override void SetEndValue()
-    {
-        startAlpha = from;
-        endAlpha = value;
-    }
 }

@@ -30,16 +30,4 @@ public class XTweenColor : XTweener
         if (GetComponent<Graphic>() != null)
             GetComponent<Graphic>().color = value;
     }
-
-    public override void SetStartValue()
-    {
-        startColor = value;
-        endColor = to;
-    }
-
-    public override void SetEndValue()
-    {
-        startColor = from;
-        endColor = value;
-    }
 }

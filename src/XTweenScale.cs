@@ -28,16 +28,4 @@ public class XTweenScale : XTweener
     {
         transform.localScale = value;
     }
-
-    public override void SetStartValue()
-    {
-        startScale = value;
-        endScale = to;
-    }
-
-    public override void SetEndValue()
-    {
-        startScale = from;
-        endScale = value;
-    }
 }

@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs H1-H2: the achievements panel and its counters, from a realm started through the menu.</summary>
+/// <summary>Jobs H1-H2: the achievements panel and its counters, in a realm its scene builder loads directly.</summary>
 public class BasarimTests : OyunTesti
 {
 	AchievementsManager am;

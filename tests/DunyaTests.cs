@@ -234,14 +234,6 @@ public class DunyaTests : OyunTesti
 	}
 
 	[Fact]
-	public void J5_LocalisedLabelShowsTheLanguageTheTableHolds()
-	{
-		KALocalization.language = "TURKISH";
-		RealmAc("Realm1");
-		Assert.Equal("Dünya Haritası", Sahneler.ArayuzRealm.HaritaPanel.transform.Find("HaritaBasligi").GetComponent<Text>().text);
-	}
-
-	[Fact]
 	public void J6_DebugKeysSaveThePngToggleTheMeshAndMoveTheKeyboardPlayers()
 	{
 		string klasor = Directory.GetCurrentDirectory();

@@ -234,9 +234,11 @@ public class DusmanTests : OyunTesti
 		{
 			baglanti.Open();
 			var komut = baglanti.CreateCommand();
-			komut.CommandText = "INSERT INTO Gorev VALUES (306, 7, 1, 1, 'defeat', '1|20|10', 'Kurt', '1|0|-30|0|30|0|0', '3', 'Eldrin');"
-				+ "INSERT INTO GorevAdi VALUES (306, $ad, $ad); INSERT INTO GorevKisaAciklama VALUES (306, $ad, $ad); INSERT INTO GorevVerenAciklama VALUES (306, $ad, $ad);";
-			komut.Parameters.AddWithValue("$ad", "Lone Wolf");
+			komut.CommandText = "INSERT INTO Gorev VALUES ($id, $zincir, $sira, $sira, $tip, $mesaj, $p1, $p2, $durum, $veren);"
+				+ "INSERT INTO GorevAdi VALUES ($id, $ad, $ad); INSERT INTO GorevKisaAciklama VALUES ($id, $ad, $ad); INSERT INTO GorevVerenAciklama VALUES ($id, $ad, $ad);";
+			foreach (var (ad, deger) in new (string, object)[] { ("$id", 306), ("$zincir", 7), ("$sira", 1), ("$tip", "defeat"), ("$mesaj", "1|20|10"),
+				("$p1", "Kurt"), ("$p2", "1|0|-30|0|30|0|0"), ("$durum", "3"), ("$veren", "Eldrin"), ("$ad", "Lone Wolf") })
+				komut.Parameters.AddWithValue(ad, deger);
 			komut.ExecuteNonQuery();
 		}
 		EntityGorev.GuncelleGorevDurum(301, '3');

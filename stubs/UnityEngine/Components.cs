@@ -29,8 +29,20 @@ namespace UnityEngine
                     SetPixel(destX + x, destY + y, kaynak != null ? kaynak.Piksel((int)source.x + x, (int)source.y + y) : Color.black);
         }
         public void Apply() { }
-        /// <summary>A real PNG: 8-bit RGBA, one zlib stream of unfiltered rows.</summary>
-        public byte[] EncodeToPNG() { return Png.Yaz(this); }
+        /// <summary>A real PNG (8-bit RGBA), written by the BigGustave package; row 0 of the image is the texture's top.</summary>
+        public byte[] EncodeToPNG()
+        {
+            var png = BigGustave.PngBuilder.Create(width, height, true);
+            for (int y = 0; y < height; y++)
+                for (int x = 0; x < width; x++)
+                {
+                    Color32 c = GetPixel(x, y);
+                    png.SetPixel(new BigGustave.Pixel(c.r, c.g, c.b, c.a, false), x, height - 1 - y);
+                }
+            var akis = new System.IO.MemoryStream();
+            png.Save(akis);
+            return akis.ToArray();
+        }
     }
 
     public class RenderTexture : Texture
