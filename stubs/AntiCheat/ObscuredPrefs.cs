@@ -15,10 +15,6 @@ namespace CodeStage.AntiCheat.ObscuredTypes
         public static float GetFloat(string key, float defaultValue = 0f) { return PlayerPrefs.GetFloat(Onek + key, defaultValue); }
         public static void SetBool(string key, bool value) { PlayerPrefs.SetInt(Onek + key, value ? 1 : 0); }
         public static bool GetBool(string key, bool defaultValue = false) { return PlayerPrefs.GetInt(Onek + key, defaultValue ? 1 : 0) == 1; }
-        public static void SetString(string key, string value) { PlayerPrefs.SetString(Onek + key, value); }
-        public static string GetString(string key, string defaultValue = "") { return PlayerPrefs.GetString(Onek + key, defaultValue); }
-        public static bool HasKey(string key) { return PlayerPrefs.HasKey(Onek + key); }
-        public static void DeleteKey(string key) { PlayerPrefs.DeleteKey(Onek + key); }
         public static void DeleteAll() { foreach (var k in PlayerPrefs.Keys.Where(k => k.StartsWith(Onek))) PlayerPrefs.DeleteKey(k); }
     }
 }

@@ -10,7 +10,6 @@ namespace Soomla
         /// <summary>The value stored under key, or null when there is none.</summary>
         public static string GetValue(string key) { return PlayerPrefs.HasKey(Onek + key) ? PlayerPrefs.GetString(Onek + key) : null; }
         public static void SetValue(string key, string val) { PlayerPrefs.SetString(Onek + key, val ?? ""); }
-        public static void DeleteKeyValue(string key) { PlayerPrefs.DeleteKey(Onek + key); }
     }
 
     public static class SoomlaUtils

@@ -1,4 +1,4 @@
-// Stand-in for Soomla Store's StoreEvents: the events the game subscribes to, each with a plain Raise method (the stand-in raises only start, service and purchase-started; a completed purchase only by a test's call).
+// Stand-in for Soomla Store's StoreEvents: the events the game subscribes to; the stand-in raises only start, service and purchase-started, and a completed purchase only by a test's call.
 using System;
 using System.Collections.Generic;
 
@@ -27,27 +27,11 @@ namespace Soomla.Store
         public static event Action<PurchasableVirtualItem> OnVerificationStarted;
         public static event Action OnIabServiceStarted;
         public static event Action OnIabServiceStopped;
-
-        public static void RaiseMarketPurchase(PurchasableVirtualItem item, string payload, Dictionary<string, string> extra) { OnMarketPurchase?.Invoke(item, payload, extra); }
-        public static void RaiseMarketRefund(PurchasableVirtualItem item) { OnMarketRefund?.Invoke(item); }
         /// <summary>A completed purchase: only a test calls this.</summary>
         public static void RaiseItemPurchased(PurchasableVirtualItem item, string payload) { OnItemPurchased?.Invoke(item, payload); }
-        public static void RaiseGoodEquipped(EquippableVG good) { OnGoodEquipped?.Invoke(good); }
-        public static void RaiseGoodUnEquipped(EquippableVG good) { OnGoodUnEquipped?.Invoke(good); }
-        public static void RaiseGoodUpgrade(VirtualGood good, UpgradeVG upgrade) { OnGoodUpgrade?.Invoke(good, upgrade); }
-        public static void RaiseBillingSupported() { OnBillingSupported?.Invoke(); }
-        public static void RaiseBillingNotSupported() { OnBillingNotSupported?.Invoke(); }
         public static void RaiseMarketPurchaseStarted(PurchasableVirtualItem item) { OnMarketPurchaseStarted?.Invoke(item); }
         public static void RaiseItemPurchaseStarted(PurchasableVirtualItem item) { OnItemPurchaseStarted?.Invoke(item); }
-        public static void RaiseCurrencyBalanceChanged(VirtualCurrency currency, int balance, int amountAdded) { OnCurrencyBalanceChanged?.Invoke(currency, balance, amountAdded); }
-        public static void RaiseGoodBalanceChanged(VirtualGood good, int balance, int amountAdded) { OnGoodBalanceChanged?.Invoke(good, balance, amountAdded); }
-        public static void RaiseMarketPurchaseCancelled(PurchasableVirtualItem item) { OnMarketPurchaseCancelled?.Invoke(item); }
-        public static void RaiseMarketPurchaseDeferred(PurchasableVirtualItem item, string payload) { OnMarketPurchaseDeferred?.Invoke(item, payload); }
-        public static void RaiseRestoreTransactionsStarted() { OnRestoreTransactionsStarted?.Invoke(); }
-        public static void RaiseRestoreTransactionsFinished(bool success) { OnRestoreTransactionsFinished?.Invoke(success); }
         public static void RaiseSoomlaStoreInitialized() { OnSoomlaStoreInitialized?.Invoke(); }
-        public static void RaiseUnexpectedStoreError(int errorCode) { OnUnexpectedStoreError?.Invoke(errorCode); }
-        public static void RaiseVerificationStarted(PurchasableVirtualItem item) { OnVerificationStarted?.Invoke(item); }
         public static void RaiseIabServiceStarted() { OnIabServiceStarted?.Invoke(); }
         public static void RaiseIabServiceStopped() { OnIabServiceStopped?.Invoke(); }
 

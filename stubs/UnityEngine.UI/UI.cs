@@ -11,11 +11,7 @@ namespace UnityEngine.UI
         Color _color = Color.white;
         internal bool kirli = true;
         public Color color { get { return _color; } set { _color = value; kirli = true; } }
-        public Material material { get; set; }
         public RectTransform rectTransform { get { return transform as RectTransform; } }
-        public bool raycastTarget { get; set; } = true;
-        public void CrossFadeAlpha(float alpha, float duration, bool ignoreTimeScale) { var c = color; c.a = alpha; color = c; }
-        public void CrossFadeColor(Color target, float duration, bool ignoreTimeScale, bool useAlpha) { color = target; }
 
         /// <summary>The mesh the UI built for this graphic when it was new or changed: its rect's quad, passed through the object's vertex effects.</summary>
         public List<UIVertex> BuiltVertices { get; private set; }
@@ -37,32 +33,21 @@ namespace UnityEngine.UI
     {
         string _text = "";
         public string text { get { return _text; } set { if (value != _text) kirli = true; _text = value; } }
-        public int fontSize { get; set; } = 14;
-        public Font font { get; set; }
-        public TextAnchor alignment { get; set; }
     }
 
     public class Image : MaskableGraphic
     {
-        public enum Type { Simple, Sliced, Tiled, Filled }
         public Sprite sprite { get; set; }
-        public Sprite overrideSprite { get { return sprite; } set { sprite = value; } }
         public float fillAmount { get; set; } = 1f;
-        public Type type { get; set; }
-        public bool preserveAspect { get; set; }
     }
 
     public class RawImage : MaskableGraphic
     {
         public Texture texture { get; set; }
-        public Rect uvRect { get; set; } = new Rect(0, 0, 1, 1);
     }
 
     public class Selectable : Behaviour
     {
-        public bool interactable { get; set; } = true;
-        public Graphic targetGraphic { get; set; }
-        public Image image { get { return targetGraphic as Image ?? GetComponent<Image>(); } }
     }
 
     public class Button : Selectable
@@ -71,8 +56,6 @@ namespace UnityEngine.UI
         {
             readonly List<Action> dinleyiciler = new List<Action>();
             public void AddListener(Action a) { dinleyiciler.Add(a); }
-            public void RemoveListener(Action a) { dinleyiciler.Remove(a); }
-            public void RemoveAllListeners() { dinleyiciler.Clear(); }
             public void Invoke() { foreach (var a in dinleyiciler.ToArray()) a(); }
         }
         public ButtonClickedEvent onClick { get; set; } = new ButtonClickedEvent();
@@ -89,7 +72,6 @@ namespace UnityEngine.UI
             get { return _value; }
             set { float v = Mathf.Clamp(value, minValue, maxValue); _value = wholeNumbers ? Mathf.Round(v) : v; }
         }
-        public float normalizedValue { get { return Mathf.InverseLerp(minValue, maxValue, _value); } set { value = Mathf.Lerp(minValue, maxValue, value); } }
     }
 }
 
@@ -99,7 +81,6 @@ namespace UnityEngine
     {
         public Vector3 position;
         public Color32 color;
-        public Vector2 uv0;
     }
 }
 

@@ -1,5 +1,5 @@
 // Stand-in for Unity's animation, plain: the Animator moves between states by a controller table that the host
-// supplies (the asset a scene would hold), legacy Animation plays named clips for their length; ParticleSystem keeps its flags.
+// supplies (the asset a scene would hold), legacy Animation plays named clips for their length; ParticleSystem keeps its emission flag.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -39,12 +39,10 @@ namespace UnityEngine
     {
         internal string ad;
         public int nameHash { get; internal set; }
-        public int fullPathHash { get { return nameHash; } }
         public float normalizedTime { get; internal set; }
         public float length { get; internal set; }
         public bool loop { get; internal set; }
         public bool IsName(string name) { return name == ad || name == "Base Layer." + ad; }
-        public bool IsTag(string tag) { return false; }
     }
 
     public struct AnimatorTransitionInfo
@@ -57,7 +55,6 @@ namespace UnityEngine
     {
         readonly HashSet<string> tetikler = new HashSet<string>();
         readonly Dictionary<string, float> sayilar = new Dictionary<string, float>();
-        readonly Dictionary<string, bool> bayraklar = new Dictionary<string, bool>();
         string durum;
         float gecen;
         /// <summary>The blend a trigger started ("Base Layer.A -> Base Layer.B"), shown for GecisSuresi seconds of animator time.</summary>
@@ -66,7 +63,6 @@ namespace UnityEngine
         const float GecisSuresi = 0.1f;
         public RuntimeAnimatorController runtimeAnimatorController { get; set; }
         public float speed { get; set; } = 1f;
-        public bool applyRootMotion { get; set; }
 
         public static int StringToHash(string name)
         {
@@ -88,17 +84,10 @@ namespace UnityEngine
         }
 
         public void SetTrigger(string name) { tetikler.Add(name); Gecis(); }
-        public void SetTrigger(int id) { }
         public void ResetTrigger(string name) { tetikler.Remove(name); }
-        public void SetFloat(string name, float v) { sayilar[name] = v; }
         public float GetFloat(string name) { return sayilar.TryGetValue(name, out var v) ? v : 0f; }
-        public void SetBool(string name, bool v) { bayraklar[name] = v; }
-        public bool GetBool(string name) { return bayraklar.TryGetValue(name, out var v) && v; }
-        public void SetInteger(string name, int v) { sayilar[name] = v; }
-        public int GetInteger(string name) { return (int)GetFloat(name); }
         public void Play(string stateName) { Play(stateName, 0); }
         public void Play(string stateName, int layer) { durum = stateName.Replace("Base Layer.", ""); gecen = 0; gecis = null; }
-        public void CrossFade(string stateName, float t) { Play(stateName); }
         public bool IsInTransition(int layer) { return gecis != null; }
 
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layer)
@@ -146,7 +135,6 @@ namespace UnityEngine
     {
         public float length { get; set; } = 1f;
         public WrapMode wrapMode { get; set; }
-        public bool legacy { get; set; } = true;
     }
 
     public class AnimationState
@@ -156,9 +144,7 @@ namespace UnityEngine
         public float length { get { return clip.length; } }
         public float speed { get; set; } = 1f;
         public float time { get; set; }
-        public float normalizedTime { get { return time / length; } set { time = value * length; } }
         public WrapMode wrapMode { get; set; }
-        public float weight { get; set; } = 1f;
         public bool enabled { get; set; }
     }
 
@@ -176,16 +162,11 @@ namespace UnityEngine
             }
         }
         public WrapMode wrapMode { get; set; }
-        public bool playAutomatically { get; set; } = true;
-        public AnimationClip clip { get; set; }
 
         public void AddClip(AnimationClip c, string name) { klipler.Add(new KeyValuePair<string, AnimationClip>(name, c)); durumlar[name] = new AnimationState { name = name, clip = c, wrapMode = c.wrapMode }; }
         public AnimationState this[string name] { get { return durumlar.TryGetValue(name, out var s) ? s : null; } }
-        public int GetClipCount() { return durumlar.Count; }
         public IEnumerator<AnimationState> GetEnumerator() { return durumlar.Values.GetEnumerator(); }
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return GetEnumerator(); }
-
-        public bool Play() { return clip != null && Play(durumlar.FirstOrDefault(kv => kv.Value.clip == clip).Key ?? ""); }
         public bool Play(string name)
         {
             if (!durumlar.TryGetValue(name, out var s)) return false;
@@ -215,13 +196,8 @@ namespace UnityEngine
 
     public class ParticleSystem : Component
     {
-        bool oynuyor;
         public bool enableEmission { get; set; } = true;
-        public bool isPlaying { get { return oynuyor; } }
-        public bool loop { get; set; }
-        public void Play() { oynuyor = true; }
-        public void Stop() { oynuyor = false; }
-        public void Clear() { }
-        public void Emit(int count) { }
+        public void Play() { }
+        public void Stop() { }
     }
 }

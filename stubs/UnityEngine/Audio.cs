@@ -17,10 +17,7 @@ namespace UnityEngine
         public float pitch { get; set; } = 1f;
         public bool loop { get; set; }
         public bool mute { get; set; }
-        public bool playOnAwake { get; set; }
         public AudioClip clip { get { return _clip; } set { _clip = value; } }
-        /// <summary>The clips started by PlayOneShot, newest last (what a listener would have heard).</summary>
-        public AudioClip lastOneShot { get; private set; }
         public int playCount { get; private set; }
 
         public bool isPlaying
@@ -31,15 +28,9 @@ namespace UnityEngine
                 return loop || Time.unscaledTime - baslangic < _clip.length / System.Math.Max(0.01f, System.Math.Abs(pitch));
             }
         }
-        public float time { get { return isPlaying ? Time.unscaledTime - baslangic : 0f; } set { baslangic = Time.unscaledTime - value; } }
         public void Play() { baslangic = Time.unscaledTime; duraklatildi = false; playCount++; if (_clip != null) EngineHost.PlayedSounds.Add(_clip.name); }
-        public void Play(ulong delay) { Play(); }
-        public void PlayDelayed(float delay) { Play(); }
         public void Stop() { baslangic = -1f; duraklatildi = false; }
         public void Pause() { duraklatildi = true; }
-        public void UnPause() { duraklatildi = false; }
-        public void PlayOneShot(AudioClip c) { lastOneShot = c; playCount++; EngineHost.PlayedSounds.Add(c?.name); }
-        public void PlayOneShot(AudioClip c, float volumeScale) { PlayOneShot(c); }
     }
 
     public class AudioListener : Behaviour

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
 
     public class Texture : Object
     {
@@ -16,7 +15,6 @@ namespace UnityEngine
     {
         Color[] pikseller = new Color[1];
         public Texture2D() { }
-        public Texture2D(int width, int height) : this(width, height, TextureFormat.RGBA32, false) { }
         public Texture2D(int width, int height, TextureFormat format, bool mipmap) { this.width = width; this.height = height; pikseller = new Color[width * height]; }
         public Color GetPixel(int x, int y) { return x >= 0 && y >= 0 && x < width && y < height ? pikseller[y * width + x] : Color.clear; }
         public void SetPixel(int x, int y, Color c) { if (x >= 0 && y >= 0 && x < width && y < height) pikseller[y * width + x] = c; }
@@ -57,8 +55,6 @@ namespace UnityEngine
     public class TextMesh : Component
     {
         public string text { get; set; } = "";
-        public Color color { get; set; } = Color.white;
-        public int fontSize { get; set; }
     }
     public class SkinnedMeshRenderer : Renderer
     {
@@ -66,8 +62,6 @@ namespace UnityEngine
         public Transform[] bones { get; set; } = new Transform[0];
         public Mesh sharedMesh { get; set; }
     }
-    public class Terrain : Behaviour { }
-    public class Light : Behaviour { public float intensity { get; set; } = 1f; public Color color { get; set; } = Color.white; }
     public class Sprite : Object
     {
         public Texture2D texture { get; set; }
@@ -86,7 +80,6 @@ namespace UnityEngine
         public float GetFloat(string n) { return sayilar.TryGetValue(n, out var v) ? v : 0f; }
         public void SetColor(string n, Color c) { renkler[n] = c; }
         public Color GetColor(string n) { return renkler.TryGetValue(n, out var v) ? v : Color.white; }
-        public bool HasProperty(string n) { return true; }
     }
 
     public class Renderer : Component
@@ -95,8 +88,6 @@ namespace UnityEngine
         Material _material;
         public Material sharedMaterial { get; set; }
         public Material material { get { return _material ?? (_material = new Material(sharedMaterial)); } set { _material = value; } }
-        public Material[] materials { get { return new[] { material }; } set { if (value != null && value.Length > 0) material = value[0]; } }
-        public bool isVisible { get { return enabled && gameObject.activeInHierarchy; } }
     }
     public class MeshRenderer : Renderer { }
 
@@ -109,10 +100,6 @@ namespace UnityEngine
         public int pixelWidth { get; set; } = 1280;
         public int pixelHeight { get; set; } = 720;
         public RenderTexture targetTexture { get; set; }
-        public float nearClipPlane { get; set; } = 0.3f;
-        public float farClipPlane { get; set; } = 1000f;
-        public Color backgroundColor { get; set; }
-        public int cullingMask { get; set; } = -1;
 
         /// <summary>A pinhole camera: the ray from the camera through a pixel, with fieldOfView vertical.</summary>
         public Ray ScreenPointToRay(Vector3 p)
@@ -130,19 +117,10 @@ namespace UnityEngine
         }
     }
 
-    public static class Screen
-    {
-        public static int width { get; set; } = 1280;
-        public static int height { get; set; } = 720;
-        public static int sleepTimeout { get; set; }
-    }
-
     public static class GUILayout
     {
         public static void BeginArea(Rect r) { }
         public static void EndArea() { }
-        public static void Label(string text) { }
-        public static bool Button(string text) { return false; }
     }
 
     public class Canvas : Behaviour { }

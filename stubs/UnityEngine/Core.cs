@@ -10,11 +10,6 @@ namespace UnityEngine
     [AttributeUsage(AttributeTargets.Field)] public class SerializeField : Attribute { }
     [AttributeUsage(AttributeTargets.Field)] public class HideInInspector : Attribute { }
     [AttributeUsage(AttributeTargets.Field)] public class HeaderAttribute : Attribute { public HeaderAttribute(string header) { } }
-    [AttributeUsage(AttributeTargets.Field)] public class RangeAttribute : Attribute { public RangeAttribute(float min, float max) { } }
-    [AttributeUsage(AttributeTargets.Field)] public class TooltipAttribute : Attribute { public TooltipAttribute(string tooltip) { } }
-    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)] public class RequireComponent : Attribute { public RequireComponent(Type t) { } }
-    [AttributeUsage(AttributeTargets.Class)] public class AddComponentMenu : Attribute { public AddComponentMenu(string menu) { } }
-    [AttributeUsage(AttributeTargets.Class)] public class ExecuteInEditMode : Attribute { }
 
     public static class Time
     {
@@ -23,7 +18,6 @@ namespace UnityEngine
         public static float fixedDeltaTime { get; set; } = 0.02f;
         public static float time { get; private set; }
         public static float unscaledTime { get; private set; }
-        public static float realtimeSinceStartup { get { return unscaledTime; } }
         public static float timeSinceLevelLoad { get; internal set; }
         public static float timeScale { get; set; } = 1f;
         public static int frameCount { get; private set; }
@@ -46,18 +40,13 @@ namespace UnityEngine
     {
         public static string persistentDataPath { get; set; } = Path.Combine(Path.GetTempPath(), "game-persistent");
         public static string streamingAssetsPath { get; set; } = Path.Combine(Path.GetTempPath(), "game-streaming");
-        public static string dataPath { get { return Path.GetDirectoryName(streamingAssetsPath); } }
         /// <summary>A player platform, so the game takes the persistent-copy paths.</summary>
         public static RuntimePlatform platform { get; set; } = RuntimePlatform.Android;
         public static bool isMobilePlatform { get { return platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer; } }
-        public static bool isEditor { get { return false; } }
         public static string loadedLevelName { get; internal set; }
         public static int loadedLevel { get; internal set; } = -1;
-
-        public static void LoadLevel(string name) { EngineHost.SahneIste(name, null); }
         public static void LoadLevel(int index) { EngineHost.SahneIste(EngineHost.SceneName(index), null); }
         public static AsyncOperation LoadLevelAsync(string name) { var a = new AsyncOperation(); EngineHost.SahneIste(name, a); return a; }
-        public static AsyncOperation LoadLevelAsync(int index) { return LoadLevelAsync(EngineHost.SceneName(index)); }
         public static void OpenURL(string url) { EngineHost.OpenedUrls.Add(url); Debug.Log("[OpenURL] " + url); }
         public static void Quit() { EngineHost.QuitRequested = true; Debug.Log("[Application] Quit"); }
     }
@@ -78,7 +67,6 @@ namespace UnityEngine
         public bool isDone { get; } = true;
         public byte[] bytes { get; }
         public string error { get; }
-        public string text { get { return bytes == null ? "" : System.Text.Encoding.UTF8.GetString(bytes); } }
         public WWW(string url)
         {
             string yol = url.StartsWith("file://") ? url.Substring(7) : url;
@@ -143,26 +131,16 @@ namespace UnityEngine
         public static bool HasKey(string key) { return Veriler.ContainsKey(key); }
         public static void DeleteKey(string key) { if (Veriler.Remove(key)) Yaz(); }
         public static void DeleteAll() { Veriler.Clear(); Yaz(); }
-        public static void Save() { Yaz(); }
         /// <summary>The keys stored now (for the host's state line).</summary>
         public static IEnumerable<string> Keys { get { return Veriler.Keys.ToList(); } }
     }
 
     public static class Debug
     {
-        public static bool isDebugBuild { get { return true; } }
         public static bool Quiet;
         static void Yaz(string tur, object m) { if (!Quiet) Console.WriteLine(tur + (m == null ? "Null" : m.ToString())); }
         public static void Log(object message) { Yaz("", message); }
-        public static void Log(object message, Object context) { Yaz("", message); }
         public static void LogWarning(object message) { Yaz("Warning: ", message); }
-        public static void LogWarning(object message, Object context) { Yaz("Warning: ", message); }
         public static void LogError(object message) { Console.Error.WriteLine("Error: " + message); }
-        public static void LogError(object message, Object context) { LogError(message); }
-        public static void LogException(Exception ex) { LogError(ex); }
-        public static void DrawLine(Vector3 a, Vector3 b) { }
-        public static void DrawLine(Vector3 a, Vector3 b, Color c) { }
-        public static void DrawRay(Vector3 a, Vector3 b) { }
-        public static void DrawRay(Vector3 a, Vector3 b, Color c) { }
     }
 }

@@ -11,7 +11,6 @@ namespace UnityEngine
     public class YieldInstruction { }
     public class WaitForSeconds : YieldInstruction { internal float sure; public WaitForSeconds(float seconds) { sure = seconds; } }
     public class WaitForEndOfFrame : YieldInstruction { }
-    public class WaitForFixedUpdate : YieldInstruction { }
 
     public sealed class Coroutine : YieldInstruction
     {
@@ -99,7 +98,6 @@ namespace UnityEngine
         /// <summary>Registers the scenes in build order with the builders that make their objects.</summary>
         public static void RegisterScene(string name, Action builder) { sahneKurucular[name] = builder; if (!sahneSirasi.Contains(name)) sahneSirasi.Add(name); }
         public static string SceneName(int index) { return sahneSirasi[index]; }
-        internal static int SahneIndeksi(string ad) { return sahneSirasi.IndexOf(ad); }
 
         /// <summary>Clears everything (objects, time, input) so a run or a test starts afresh.</summary>
         public static void Reset()

@@ -4,13 +4,10 @@ using System.Collections.Generic;
 namespace UnityEngine
 {
     public enum KeyCode { None, Space = 32, A = 97, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z, Escape = 27, Return = 13, LeftShift = 304 }
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
 
     public struct Touch
     {
         public Vector2 position { get; set; }
-        public Vector2 deltaPosition { get; set; }
-        public TouchPhase phase { get; set; }
         public int fingerId { get; set; }
     }
 
@@ -23,20 +20,15 @@ namespace UnityEngine
         /// <summary>Presses a key: down this frame; held until released when hold is true, else up on the next frame.</summary>
         public static void PressKey(KeyCode k, bool hold = false) { inen.Add(k); basili.Add(k); if (!hold) birakilacak.Add(k); }
         public static void ReleaseKey(KeyCode k) { if (basili.Remove(k)) kalkan.Add(k); }
-        public static void SetAxis(string name, float value) { eksenler[name] = value; }
         public static void SetTouches(params Touch[] touches) { dokunmalar = touches; }
         static readonly HashSet<KeyCode> birakilacak = new HashSet<KeyCode>();
 
         public static bool GetKey(KeyCode k) { return basili.Contains(k); }
         public static bool GetKeyDown(KeyCode k) { return inen.Contains(k); }
         public static bool GetKeyUp(KeyCode k) { return kalkan.Contains(k); }
-        public static float GetAxis(string name) { return eksenler.TryGetValue(name, out var v) ? v : 0f; }
-        public static float GetAxisRaw(string name) { return GetAxis(name); }
         public static int touchCount { get { return dokunmalar.Length; } }
         public static Touch GetTouch(int i) { return dokunmalar[i]; }
         public static Vector3 mousePosition { get; set; }
-        public static bool GetMouseButton(int b) { return false; }
-        public static bool GetMouseButtonDown(int b) { return false; }
 
         internal static void KareSonu()
         {

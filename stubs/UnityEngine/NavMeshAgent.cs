@@ -6,23 +6,13 @@ namespace UnityEngine
         Vector3 hedef;
         public bool hasPath { get; private set; }
         public float speed { get; set; } = 3.5f;
-        public float angularSpeed { get; set; } = 120f;
-        public float acceleration { get; set; } = 8f;
         public float stoppingDistance { get; set; }
         public bool updateRotation { get; set; } = true;
         public bool updatePosition { get; set; } = true;
         public bool isStopped { get; set; }
         public Vector3 velocity { get; private set; }
-        public float radius { get; set; } = 0.5f;
-        public float height { get; set; } = 2f;
 
         public Vector3 destination { get { return hedef; } set { hedef = value; hasPath = true; } }
-        public bool SetDestination(Vector3 target) { destination = target; return true; }
-        public float remainingDistance { get { return hasPath ? Vector3.Distance(Duz(transform.position), Duz(hedef)) : 0f; } }
-        public void Stop() { isStopped = true; }
-        public void Resume() { isStopped = false; }
-        public void ResetPath() { hasPath = false; }
-        public void Warp(Vector3 p) { transform.position = p; }
         static Vector3 Duz(Vector3 v) { return new Vector3(v.x, 0, v.z); }
 
         void IKareBileseni.KareIlerle(float dt)
@@ -40,6 +30,4 @@ namespace UnityEngine
             if (updateRotation) transform.rotation = Quaternion.LookRotation(yon);
         }
     }
-
-    public static class NavMesh { }
 }

@@ -8,7 +8,6 @@ using System.Reflection;
 namespace UnityEngine
 {
     public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
-    public enum HideFlags { None }
 
     public class Object
     {
@@ -18,8 +17,6 @@ namespace UnityEngine
         string _name = "";
 
         public virtual string name { get { return _name; } set { _name = value; } }
-        public HideFlags hideFlags { get; set; }
-        public int GetInstanceID() { return id; }
         public override string ToString() { return name + " (" + GetType().Name + ")"; }
 
         static bool IsNull(Object o) { return ReferenceEquals(o, null) || o.destroyed; }
@@ -40,7 +37,6 @@ namespace UnityEngine
             if (IsNull(obj)) return;
             EngineHost.ScheduleDestroy(obj, Time.time + t);
         }
-        public static void DestroyImmediate(Object obj) { EngineHost.DestroyNow(obj); }
         public static void DontDestroyOnLoad(Object obj)
         {
             GameObject go = obj as GameObject ?? (obj as Component)?.gameObject;
@@ -78,21 +74,13 @@ namespace UnityEngine
         public Transform transform { get { return go.transform; } }
         public override string name { get { return go.name; } set { go.name = value; } }
         public string tag { get { return go.tag; } set { go.tag = value; } }
-        public bool CompareTag(string t) { return go.tag == t; }
 
         public T GetComponent<T>() { return go.GetComponent<T>(); }
-        public Component GetComponent(Type t) { return go.GetComponent(t); }
-        public Component GetComponent(string t) { return go.GetComponent(t); }
         public T[] GetComponents<T>() { return go.GetComponents<T>(); }
         public T GetComponentInChildren<T>() { return go.GetComponentInChildren<T>(); }
-        public T GetComponentInChildren<T>(bool inactive) { return go.GetComponentInChildren<T>(inactive); }
         public T[] GetComponentsInChildren<T>() { return go.GetComponentsInChildren<T>(); }
         public T[] GetComponentsInChildren<T>(bool inactive) { return go.GetComponentsInChildren<T>(inactive); }
         public T GetComponentInParent<T>() { return go.GetComponentInParent<T>(); }
-        public void SendMessage(string m) { go.SendMessage(m); }
-        public void SendMessage(string m, object v) { go.SendMessage(m, v); }
-        public void SendMessage(string m, object v, SendMessageOptions o) { go.SendMessage(m, v, o); }
-        public void SendMessage(string m, SendMessageOptions o) { go.SendMessage(m, null, o); }
 
         // The legacy shortcuts of Unity 4.
         public AudioSource audio { get { return go.GetComponent<AudioSource>(); } }
@@ -100,8 +88,6 @@ namespace UnityEngine
         public Animation animation { get { return go.GetComponent<Animation>(); } }
         public Renderer renderer { get { return go.GetComponent<Renderer>(); } }
         public Camera camera { get { return go.GetComponent<Camera>(); } }
-        public Collider collider { get { return go.GetComponent<Collider>(); } }
-        public ParticleSystem particleSystem { get { return go.GetComponent<ParticleSystem>(); } }
     }
 
     public class Behaviour : Component
@@ -125,7 +111,6 @@ namespace UnityEngine
     public class MonoBehaviour : Behaviour
     {
         internal readonly List<Coroutine> rutinler = new List<Coroutine>();
-        public bool useGUILayout { get; set; }
 
         public Coroutine StartCoroutine(IEnumerator routine)
         {
@@ -149,33 +134,7 @@ namespace UnityEngine
             if (c != null) c.ad = methodName;
             return c;
         }
-        public void StopCoroutine(string methodName) { foreach (var c in rutinler.Where(r => r.ad == methodName).ToList()) c.Durdur(); }
-        public void StopCoroutine(IEnumerator routine) { foreach (var c in rutinler.Where(r => r.rutin == routine).ToList()) c.Durdur(); }
-        public void StopCoroutine(Coroutine routine) { routine?.Durdur(); }
         public void StopAllCoroutines() { foreach (var c in rutinler.ToList()) c.Durdur(); }
-
-        public void Invoke(string methodName, float time) { InvokeRepeating(methodName, time, -1f); }
-        public void InvokeRepeating(string methodName, float time, float repeatRate)
-        {
-            var c = new Coroutine(this, Cagir(methodName, time, repeatRate)) { ad = "Invoke:" + methodName };
-            rutinler.Add(c);
-            c.Ilerle();
-        }
-        IEnumerator Cagir(string methodName, float time, float repeatRate)
-        {
-            yield return new WaitForSeconds(time);
-            do
-            {
-                EngineHost.Cagir(this, methodName);
-                if (repeatRate < 0) yield break;
-                yield return new WaitForSeconds(repeatRate);
-            } while (true);
-        }
-        public void CancelInvoke() { foreach (var c in rutinler.Where(r => r.ad != null && r.ad.StartsWith("Invoke:")).ToList()) c.Durdur(); }
-        public void CancelInvoke(string methodName) { StopCoroutine("Invoke:" + methodName); }
-        public bool IsInvoking(string methodName) { return rutinler.Any(r => r.ad == "Invoke:" + methodName); }
-
-        public static void print(object message) { Debug.Log(message); }
     }
 
     public sealed class GameObject : Object
@@ -198,8 +157,6 @@ namespace UnityEngine
         public GameObject gameObject { get { return this; } }
         public bool activeSelf { get { return _activeSelf; } }
         public bool activeInHierarchy { get { return _activeSelf && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
-        public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
-        public bool CompareTag(string t) { return tag == t; }
 
         public void SetActive(bool value)
         {
@@ -222,10 +179,8 @@ namespace UnityEngine
         IEnumerable<Component> Canli { get { return bilesenler.Where(c => !c.destroyed); } }
         public T GetComponent<T>() { return Canli.OfType<T>().FirstOrDefault(); }
         public Component GetComponent(Type t) { return Canli.FirstOrDefault(t.IsInstanceOfType); }
-        public Component GetComponent(string t) { return Canli.FirstOrDefault(c => c.GetType().Name == t); }
         public T[] GetComponents<T>() { return Canli.OfType<T>().ToArray(); }
         public T GetComponentInChildren<T>() { return GetComponentsInChildren<T>(false).FirstOrDefault(); }
-        public T GetComponentInChildren<T>(bool includeInactive) { return GetComponentsInChildren<T>(includeInactive).FirstOrDefault(); }
         public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
         public T[] GetComponentsInChildren<T>(bool includeInactive)
         {
@@ -237,9 +192,6 @@ namespace UnityEngine
             for (Transform t = transform; t != null; t = t.parent) { var c = t.gameObject.GetComponent<T>(); if (c != null) return c; }
             return default(T);
         }
-
-        public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-        public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
         public void SendMessage(string methodName, object value, SendMessageOptions options)
         {
             bool alan = false;
@@ -248,10 +200,6 @@ namespace UnityEngine
                 alan |= EngineHost.Cagir(b, methodName, value);
             if (!alan && options == SendMessageOptions.RequireReceiver)
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");
-        }
-        public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.DontRequireReceiver)
-        {
-            foreach (var t in transform.AltAgac().ToList()) t.gameObject.SendMessage(methodName, value, SendMessageOptions.DontRequireReceiver);
         }
 
         public static GameObject Find(string name)
@@ -277,10 +225,5 @@ namespace UnityEngine
         }
 
         public AudioSource audio { get { return GetComponent<AudioSource>(); } }
-        public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
-        public Animation animation { get { return GetComponent<Animation>(); } }
-        public Renderer renderer { get { return GetComponent<Renderer>(); } }
-        public Camera camera { get { return GetComponent<Camera>(); } }
-        public Collider collider { get { return GetComponent<Collider>(); } }
     }
 }

@@ -15,7 +15,6 @@ namespace UnityEngine
         public static string Folder { get; set; } = Path.Combine(System.AppContext.BaseDirectory, "Resources");
 
         public static T Load<T>(string path) where T : Object { return (T)Load(path, typeof(T)); }
-        public static Object Load(string path) { return Load(path, typeof(Object)); }
         public static Object Load(string path, System.Type type)
         {
             string dosya = Directory.Exists(Path.GetDirectoryName(Path.Combine(Folder, path)))

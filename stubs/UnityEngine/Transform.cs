@@ -39,9 +39,6 @@ namespace UnityEngine
         public Transform GetChild(int index) { return cocuklar[index]; }
         public IEnumerator GetEnumerator() { return cocuklar.ToList().GetEnumerator(); }
         public bool IsChildOf(Transform p) { for (var t = this; t != null; t = t._parent) if (t == p) return true; return false; }
-        public void SetAsLastSibling() { if (_parent != null) { _parent.cocuklar.Remove(this); _parent.cocuklar.Add(this); } }
-        public void SetAsFirstSibling() { if (_parent != null) { _parent.cocuklar.Remove(this); _parent.cocuklar.Insert(0, this); } }
-        public int GetSiblingIndex() { return _parent == null ? 0 : _parent.cocuklar.IndexOf(this); }
         internal IEnumerable<Transform> AltAgac()
         {
             yield return this;
@@ -97,34 +94,14 @@ namespace UnityEngine
             return new Vector3(Bol(d.x, _localScale.x), Bol(d.y, _localScale.y), Bol(d.z, _localScale.z));
         }
         public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
-        public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
-
-        public void Translate(Vector3 t) { Translate(t, Space.Self); }
-        public void Translate(Vector3 t, Space s) { position += s == Space.Self ? rotation * t : t; }
-        public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z)); }
         public void Rotate(Vector3 euler) { Rotate(euler, Space.Self); }
-        public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z), Space.Self); }
-        public void Rotate(float x, float y, float z, Space s) { Rotate(new Vector3(x, y, z), s); }
         public void Rotate(Vector3 euler, Space s)
         {
             Quaternion q = Quaternion.Euler(euler);
             if (s == Space.Self) _localRotation = _localRotation * q;
             else rotation = q * rotation;
         }
-        public void Rotate(Vector3 axis, float angle) { Rotate(axis, angle, Space.Self); }
-        public void Rotate(Vector3 axis, float angle, Space s)
-        {
-            Quaternion q = Quaternion.AngleAxis(angle, axis);
-            if (s == Space.Self) _localRotation = _localRotation * q; else rotation = q * rotation;
-        }
-        public void RotateAround(Vector3 point, Vector3 axis, float angle)
-        {
-            Quaternion q = Quaternion.AngleAxis(angle, axis);
-            position = point + q * (position - point);
-            rotation = q * rotation;
-        }
         public void LookAt(Transform target) { LookAt(target.position, Vector3.up); }
-        public void LookAt(Transform target, Vector3 worldUp) { LookAt(target.position, worldUp); }
         public void LookAt(Vector3 worldPosition) { LookAt(worldPosition, Vector3.up); }
         public void LookAt(Vector3 worldPosition, Vector3 worldUp)
         {
@@ -136,9 +113,6 @@ namespace UnityEngine
     public class RectTransform : Transform
     {
         public Vector2 sizeDelta { get; set; } = new Vector2(100, 100);
-        public Vector2 anchoredPosition { get { return new Vector2(localPosition.x, localPosition.y); } set { localPosition = new Vector3(value.x, value.y, localPosition.z); } }
-        public Vector2 anchorMin { get; set; }
-        public Vector2 anchorMax { get; set; }
         public Vector2 pivot { get; set; } = new Vector2(0.5f, 0.5f);
         public Rect rect { get { return new Rect(-sizeDelta.x * pivot.x, -sizeDelta.y * pivot.y, sizeDelta.x, sizeDelta.y); } }
     }
