@@ -163,9 +163,9 @@ public class GorevVerenManager : MonoBehaviour {
 				}
 			}
 			if(gorevPanel.transform.localPosition == Vector3.zero){
-				// Leaving between 10 and 20 units closes an open panel. A jump past 20 in one
-				// frame leaves it open.
-				if (Vector3.Distance (transform.position, Oyuncu.transform.position) > 10) {
+				// Leaving between 10 and 20 units closes an open panel, unless it belongs to another
+				// giver. A jump past 20 in one frame leaves it open.
+				if (Vector3.Distance (transform.position, Oyuncu.transform.position) > 10 && (Oyuncu.GetComponent<OyuncuGorevKontrol> ().suAnSeciliGorevVeren == null || Oyuncu.GetComponent<OyuncuGorevKontrol> ().suAnSeciliGorevVeren == this.gameObject)) {
 					if (Vector3.Distance (transform.position, Oyuncu.transform.position) < 20) {
 						SilGorevAciklamaButonlar ();
 						YardimciOperasyonlar.GetirGoturUI(gamePanel,gorevPanel);
@@ -173,7 +173,7 @@ public class GorevVerenManager : MonoBehaviour {
 				}
 			}else{
 				if(gorevVerenAciklamaMiniPanel.transform.localPosition == Vector3.zero){
-					if (Vector3.Distance (transform.position, Oyuncu.transform.position) > 10) {
+					if (Vector3.Distance (transform.position, Oyuncu.transform.position) > 10 && (Oyuncu.GetComponent<OyuncuGorevKontrol> ().suAnSeciliGorevVeren == null || Oyuncu.GetComponent<OyuncuGorevKontrol> ().suAnSeciliGorevVeren == this.gameObject)) {
 						if (Vector3.Distance (transform.position, Oyuncu.transform.position) < 20) {
 							SilGorevAciklamaButonlar ();
 							YardimciOperasyonlar.GetirGoturUI(gamePanel,gorevVerenAciklamaMiniPanel);
@@ -197,7 +197,10 @@ public class GorevVerenManager : MonoBehaviour {
 					Interface.GetComponent<AudioSource>().clip = null;
 					Interface.GetComponent<AudioSource>().clip = sfxButonlar[0];
 					Interface.GetComponent<AudioSource>().Play ();
-					GorevAlveyaTamamla ();
+					// A second press without clicking a quest again has no quest to act on.
+					if (tiklanilanGorevID != 0) {
+						GorevAlveyaTamamla ();
+					}
 				}
 			}
 			

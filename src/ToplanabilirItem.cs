@@ -75,8 +75,8 @@ public class ToplanabilirItem : MonoBehaviour {
 
             iteminUzerineHicGidildiMi = true;
 
-            // The sound below plays once per in-progress collect quest, so several matching quests
-            // play it several times.
+            // The sound below plays once per in-progress collect quest up to the first one this
+            // item counts toward.
             yardimciList = EntityGorev.OkuInProgressCollectGorevler();
             for (int i = 0; i < yardimciList.Count; i++)
             {
@@ -283,8 +283,9 @@ public class ToplanabilirItem : MonoBehaviour {
                             }
 
                             // The item is consumed only if it counted toward a quest; otherwise it
-                            // stays in the scene.
+                            // stays in the scene. It counts toward one quest only.
                             Destroy(gameObject);
+                            break;
                         }
                     }
                 }

@@ -86,7 +86,9 @@ public class VeritabaniOnyukleyici : MonoBehaviour
         // Android StreamingAssets must be read through WWW rather than File.
         while (!loadDB.isDone) { }
         
-        File.WriteAllBytes(persistentDataPathAndFile, loadDB.bytes);
+        // A failed read writes nothing, so the copy is tried again at the next launch.
+        if (string.IsNullOrEmpty(loadDB.error))
+            File.WriteAllBytes(persistentDataPathAndFile, loadDB.bytes);
         yield return null;
     }
 
@@ -99,7 +101,9 @@ public class VeritabaniOnyukleyici : MonoBehaviour
         WWW loadDB = new WWW(streamingAssetsPathAndFile2);
         while (!loadDB.isDone) { }
         
-        File.WriteAllBytes(persistentDataPathAndFile2, loadDB.bytes);
+        // A failed read writes nothing, so the copy is tried again at the next launch.
+        if (string.IsNullOrEmpty(loadDB.error))
+            File.WriteAllBytes(persistentDataPathAndFile2, loadDB.bytes);
         yield return null;
     }
    

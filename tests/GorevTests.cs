@@ -1,4 +1,6 @@
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -31,7 +33,11 @@ public class GorevTests : OyunTesti
 		InterfaceRealm arayuz = Sahneler.ArayuzRealm;
 		Assert.Equal("!", Isaret("Eldrin"));
 		Assert.Equal(new Vector2(70, 50), Gk.NPCEtkilesimButonu.rectTransform.sizeDelta);
+		// Mira, 10 to 20 units from the player, leaves Eldrin's list open
+		Transform mira = GameObject.Find("Mira").transform;
+		mira.position = new Vector3(8, 0, 15);
 		Bas("btnNPCEtkilesim");
+		Bekle(0.1f);
 		Assert.True(Gorunur(arayuz.GorevPanel));
 		Assert.Equal(new[] { "The Old Well", "The Mill", "The Bridge", "The Shrine" },
 			arayuz.GorevPanel.transform.GetChild(0).Cast<Transform>().Select(b => b.GetChild(1).GetComponent<Text>().text));
@@ -44,6 +50,11 @@ public class GorevTests : OyunTesti
 		Assert.Equal(271, Izlenen);
 		Assert.True(Gk.gorevAlindiYazisiText.enabled);
 		Assert.Equal("Quest taken\nThe Old Well", Gk.gorevAlindiYazisiText.text);
+		// pressed again with no quest chosen again, it takes nothing
+		Bekle(3.1f);
+		Bas("GorevAcceptButon");
+		Bekle(0.1f);
+		Assert.False(Gk.gorevAlindiYazisiText.enabled);
 		Bas("GorevCloseButon");
 		Assert.Equal(3, arayuz.GorevPanel.transform.GetChild(0).childCount);
 		Assert.True(Gorunur(arayuz.GorevPanel));
@@ -52,6 +63,7 @@ public class GorevTests : OyunTesti
 		Assert.True(Gorunur(arayuz.GamePanel));
 		Assert.False(Gorunur(arayuz.GorevPanel));
 		Assert.Null(Gk.suAnSeciliGorevVeren);
+		mira.position = new Vector3(40, 0, 10);
 
 		// four in progress with this one: Mira gives the fifth, and the sixth only shows the journal warning
 		foreach (int id in new[] { 301, 302, 303 }) EntityGorev.GuncelleGorevDurum(id, '3');
@@ -129,6 +141,35 @@ public class GorevTests : OyunTesti
 		Assert.Equal("3", Durum(276));
 		Assert.Equal(276, Izlenen);
 		Assert.Equal("150 You earned gold", Gk.KazanilanAltinMiktari.text);
+	}
+
+	[Fact]
+	public void F2_AHerbCountsForOneCollectQuestOnly()
+	{
+		RealmAc("Realm1");
+		GorevEkle(307, 8, "collect", "1|20|10", "0|Ot|20|0|-20", "2|0", "3", "Mira", "More Herbs");
+		EntityGorev.GuncelleGorevDurum(273, '3');
+		RealmAc("Realm1");
+		GameObject ot = GameObject.FindGameObjectsWithTag("Ot").First();
+		Git(ot.transform.position.x, ot.transform.position.z);
+		Assert.StartsWith("3|1", EntityGorev.OkuGorevGorevIDIle(273).GorevParametresi2);
+		Assert.Equal("2|0", EntityGorev.OkuGorevGorevIDIle(307).GorevParametresi2);
+	}
+
+	[Fact]
+	public void F2_AGotoQuestAtAPointWithDecimalsCompletesThereOnADeviceThatWritesDecimalsWithAComma()
+	{
+		RealmAc("Realm1");
+		GorevEkle(307, 8, "goto", "1|20|10", "10.5|0|-20.5", "2.5", "1", "Eldrin", "The Fork");
+		var virgullu = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+		virgullu.NumberFormat.NumberDecimalSeparator = ",";
+		virgullu.NumberFormat.NumberGroupSeparator = ".";
+		Thread.CurrentThread.CurrentCulture = virgullu;
+		Konus("The Fork");
+		Bekle(0.1f);
+		Assert.Equal(new Vector3(10.5f, 10, -20.5f), Gk.HolyShine.transform.position);
+		Git(10.5f, -18.5f);
+		Assert.Equal("4", Durum(307));
 	}
 
 	[Fact]

@@ -30,6 +30,22 @@ public abstract class OyunTesti : IDisposable
 		Bekle(0.2f);
 	}
 
+	/// <summary>Adds a one-step quest of its own chain to this realm's database, its name standing for every text in both languages.</summary>
+	protected static void GorevEkle(int id, int zincir, string tip, string mesaj, string p1, string p2, string durum, string veren, string ad)
+	{
+		using (var baglanti = new Microsoft.Data.Sqlite.SqliteConnection("Data Source=" + EntityGorev.BaglantiYolu + ";Pooling=False"))
+		{
+			baglanti.Open();
+			var komut = baglanti.CreateCommand();
+			komut.CommandText = "INSERT INTO Gorev VALUES ($id, $zincir, 1, 1, $tip, $mesaj, $p1, $p2, $durum, $veren);"
+				+ "INSERT INTO GorevAdi VALUES ($id, $ad, $ad); INSERT INTO GorevKisaAciklama VALUES ($id, $ad, $ad); INSERT INTO GorevVerenAciklama VALUES ($id, $ad, $ad);";
+			foreach (var (anahtar, deger) in new (string, object)[] { ("$id", id), ("$zincir", zincir), ("$tip", tip), ("$mesaj", mesaj),
+				("$p1", p1), ("$p2", p2), ("$durum", durum), ("$veren", veren), ("$ad", ad) })
+				komut.Parameters.AddWithValue(anahtar, deger);
+			komut.ExecuteNonQuery();
+		}
+	}
+
 	protected static void Bas(string buton) { InputManager.PressButton(buton); EngineHost.Frame(); }
 	protected static void Bekle(float saniye) { EngineHost.RunSeconds(saniye); }
 	protected static bool Gorunur(GameObject g) { return g.activeInHierarchy && g.transform.localPosition == Vector3.zero; }

@@ -11,6 +11,12 @@ public class QuestDataTests : OyunTesti
 	{
 		string db1 = Path.Combine(kayitKlasoru, "CrimsonWardenGame.db"), db2 = Path.Combine(kayitKlasoru, "CrimsonWardenGame2.db");
 		Assert.False(File.Exists(db1));
+		// a bundled database that can't be read leaves no file, so the next launch copies it
+		string paket = Application.streamingAssetsPath;
+		Application.streamingAssetsPath = Path.Combine(kayitKlasoru, "yok");
+		EngineHost.LoadScene("MainMenu");
+		Assert.False(File.Exists(db1));
+		Application.streamingAssetsPath = paket;
 		EngineHost.LoadScene("MainMenu");
 		Assert.True(File.Exists(db1));
 		Assert.True(File.Exists(db2));

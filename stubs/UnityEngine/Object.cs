@@ -134,6 +134,7 @@ namespace UnityEngine
             if (c != null) c.ad = methodName;
             return c;
         }
+        public void StopCoroutine(string methodName) { foreach (var c in rutinler.Where(r => r.ad == methodName).ToList()) c.Durdur(); }
         public void StopAllCoroutines() { foreach (var c in rutinler.ToList()) c.Durdur(); }
     }
 
