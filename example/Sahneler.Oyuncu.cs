@@ -91,8 +91,8 @@ public static partial class Sahneler
 		efekt.OzelSaldiri_6_Sesleri = new[] { Ses("FirePhoenix", 1f) };
 		efekt.OzelSaldiri_7_Sesleri = new[] { Ses("FireSword", 1f) };
 		efekt.listSkillEnchant = new[] {
-			BuyuPrefabi("YildirimFirtinasi", prefablar, null, 0),
 			BuyuPrefabi("Yildirim", prefablar, null, 0),
+			BuyuPrefabi("YildirimFirtinasi", prefablar, null, 0),
 			BuyuPrefabi("FireSpikes", prefablar, "FireSpike", 8),
 			BuyuPrefabi("BuzOku", prefablar, "Ice_Arrow", 15),
 			BuyuPrefabi("HealEfekti", prefablar, null, 0),

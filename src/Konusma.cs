@@ -439,9 +439,13 @@ public class Konusma : MonoBehaviour {
 			}
 		}
 
-		// Plays if the source is idle or has been taken over by some other line.
+		// Plays if the source is idle or has been taken over by some other line, which gives the
+		// source back to a hurt clip.
 		if(!audio.isPlaying || !oyuncuSesiCikiyorMu) {
 			if(konusabilirDayakYeme) {
+				if(!oyuncuSesiCikiyorMu) {
+					audio.clip = DayakYemeSesleri[Random.Range(0, DayakYemeSesleri.Length)];
+				}
 				audio.Play();
 			}
 		}

@@ -18,9 +18,10 @@ public class KosuBuyuEfektiKontrol : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		// The saved value is set to 0 right before it is read, so the element selected here is
-		// always whichever one has the value 0.
-		PlayerPrefs.SetInt("secilenKosuEnchanti", 0);
+		// With no saved choice, 0 is saved first, so the element selected is the one whose value
+		// is 0.
+		if(!PlayerPrefs.HasKey("secilenKosuEnchanti"))
+			PlayerPrefs.SetInt("secilenKosuEnchanti", 0);
 		secilenEnchant = (OyunSabitleri.ElementEnchantlari)PlayerPrefs.GetInt("secilenKosuEnchanti");
 
 		// Each element uses two neighbouring entries of listKosuEnchant, so the array needs at

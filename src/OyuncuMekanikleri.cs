@@ -115,7 +115,7 @@ public class OyuncuMekanikleri : MonoBehaviour
             else
             {
                 // kalkanTutuyorMuydu stays set after the shield drops, so the reverse clip runs
-                // for 0.33 s before the flag clears.
+                // for 0.33 s before the flag clears and the clip gets speed 1 for the next raise.
                 if (kalkanTutuyorMuydu)
                 {
                     animation["block"].speed = -1;
@@ -125,6 +125,7 @@ public class OyuncuMekanikleri : MonoBehaviour
                     {
                         kalkanTutuyorMuydu = false;
                         sayacKalkanTutma2 = 0f;
+                        animation["block"].speed = 1;
                     }
                 }
             }
@@ -219,6 +220,7 @@ public class OyuncuMekanikleri : MonoBehaviour
                     {
                         kalkanTutuyorMuydu = false;
                         sayacKalkanTutma2 = 0f;
+                        animation["block"].speed = 1;
                     }
                 }
             }

@@ -20,9 +20,10 @@ public class SilahBuyuEfektiKontrol : MonoBehaviour {
 	GameObject yardimciObje2;
 
 	void Start(){
-		// The stored enchant is reset to 0 before being read, so each start begins with the first
-		// enum value.
-		PlayerPrefs.SetInt ("secilenSilahEnchanti", 0);
+		// With no stored enchant, 0 is stored first, so a first start begins with the first enum
+		// value.
+		if (!PlayerPrefs.HasKey ("secilenSilahEnchanti"))
+			PlayerPrefs.SetInt ("secilenSilahEnchanti", 0);
 		secilenEnchant = (OyunSabitleri.ElementEnchantlari)PlayerPrefs.GetInt ("secilenSilahEnchanti");
 
 		switch (secilenEnchant) {

@@ -21,9 +21,10 @@ public class SilahSavurmaEfektiKontrol : MonoBehaviour {
 
 	void Start(){
 
-		// The stored swing enchant is reset to 0 before reading, so the selection index comes from
-		// the first enum value.
-		PlayerPrefs.SetInt ("secilenSilahSavurmaEnchanti", 0);
+		// With no stored swing enchant, 0 is stored first, so the selection index comes from the
+		// first enum value.
+		if (!PlayerPrefs.HasKey ("secilenSilahSavurmaEnchanti"))
+			PlayerPrefs.SetInt ("secilenSilahSavurmaEnchanti", 0);
 		secilenEnchant = (OyunSabitleri.ElementEnchantlari)PlayerPrefs.GetInt ("secilenSilahSavurmaEnchanti");
 
 		switch (secilenEnchant) {

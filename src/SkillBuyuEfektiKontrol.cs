@@ -61,6 +61,8 @@ public class SkillBuyuEfektiKontrol : MonoBehaviour {
 		}
 		if(oyuncuMekanikleriUI.ozelSaldiri_2_1_EfektBaslasinMi){
 			StartCoroutine(SarsKamera());
+			// A cast inside the window replaces the effect of the one before it.
+			if(yardimciObje!=null)Destroy(yardimciObje);
 			yardimciObje=Instantiate(listSkillEnchant[0],myTransform.position+new Vector3(0,1.137f,0),Quaternion.identity)as GameObject;
 			yardimciObje.transform.parent=myTransform;
 			// Levels are 1-based, so level 1 reads cost index 0. A level of 0 throws an index
@@ -80,8 +82,8 @@ public class SkillBuyuEfektiKontrol : MonoBehaviour {
 			Destroy(yardimciObje);
 		}
 		// The follow-up effect spawned by Efekt_2_Kontrol is not parented, so it is moved to 1.8
-		// above the player each frame. An object named "Yildirim" is left where it is.
-		if(yardimciObje!=null&&yardimciObje.name!="Yildirim"){
+		// above the player each frame. The first effect, a copy of "Yildirim", is left where it is.
+		if(yardimciObje!=null&&yardimciObje.name!="Yildirim(Clone)"){
 			yardimciObje.transform.position=new Vector3(myTransform.position.x,myTransform.position.y+1.8f,myTransform.position.z);
 		}
 

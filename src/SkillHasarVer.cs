@@ -257,8 +257,11 @@ public class SkillHasarVer : MonoBehaviour
 			// from nothing.
 			BuzKutlesi.transform.localScale = Vector3.zero;
 			Destroy(BuzKutlesi,4.0f);
-			StartCoroutine(BuzKutlesiErisin());
+			// A new hit restarts the freeze timer and stops a shrink still running.
+			StopCoroutine("BuzKutlesiErisin");
+			StartCoroutine("BuzKutlesiErisin");
 			buzIcindeHapsolduMu = true;
+			buzKutlesiErisinMi = false;
 		}
 		
 		//FirePhoenix		

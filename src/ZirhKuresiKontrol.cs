@@ -18,9 +18,10 @@ public class ZirhKuresiKontrol : MonoBehaviour
 	
 	void Start()
 	{
-		// The stored value is set to 0 just before it is read, so the selection is the enum member
-		// whose value is 0.
-		PlayerPrefs.SetInt("secilenZirhKuresi", 0);
+		// With no stored value, 0 is stored first, so the selection is the enum member whose value
+		// is 0.
+		if (!PlayerPrefs.HasKey("secilenZirhKuresi"))
+			PlayerPrefs.SetInt("secilenZirhKuresi", 0);
 		secilenZirhKuresi = (OyunSabitleri.ElementEnchantlari)PlayerPrefs.GetInt("secilenZirhKuresi");
 		switch (secilenZirhKuresi)
 		{

@@ -290,6 +290,20 @@ public class OyuncuTests : OyunTesti
 	}
 
 	[Fact]
+	public void D5_TheSavedElementsOfTheSprintSwordSwingAndSphereAreKept()
+	{
+		foreach (string ayar in new[] { "secilenKosuEnchanti", "secilenSilahEnchanti", "secilenSilahSavurmaEnchanti", "secilenZirhKuresi" })
+			PlayerPrefs.SetInt(ayar, (int)OyunSabitleri.ElementEnchantlari.Buz);
+		RealmAc("Realm1");
+		Assert.Equal(OyunSabitleri.ElementEnchantlari.Buz, UnityEngine.Object.FindObjectOfType<KosuBuyuEfektiKontrol>().secilenEnchant);
+		Assert.Equal(OyunSabitleri.ElementEnchantlari.Buz, UnityEngine.Object.FindObjectOfType<SilahBuyuEfektiKontrol>().secilenEnchant);
+		Assert.Equal(OyunSabitleri.ElementEnchantlari.Buz, UnityEngine.Object.FindObjectOfType<SilahSavurmaEfektiKontrol>().secilenEnchant);
+		var kure = UnityEngine.Object.FindObjectOfType<ZirhKuresiKontrol>();
+		Assert.Equal(OyunSabitleri.ElementEnchantlari.Buz, kure.secilenZirhKuresi);
+		Assert.Same(kure.listZirhKuresiTuru[1], kure.renderer.material);
+	}
+
+	[Fact]
 	public void D5_KeyZCastsOnlyTheThunderStormAndKeyBTheHolyPower()
 	{
 		RealmAc("Realm1");
@@ -336,5 +350,14 @@ public class OyuncuTests : OyunTesti
 		Assert.Contains("Heal", EngineHost.PlayedSounds);
 		KurtlaraGit();
 		Assert.True(Bekle(() => EngineHost.PlayedSounds.Any(s => s.StartsWith("KonusmaDayak")), 5f));
+
+		// another line taking the voice during the blow gives it back to a hurt clip
+		Konusma konusma = UnityEngine.Object.FindObjectOfType<Konusma>();
+		konusma.audio.clip = konusma.ziplamaSesi;
+		EngineHost.PlayedSounds.Clear();
+		EngineHost.Frame();
+		Assert.Contains(konusma.audio.clip, konusma.DayakYemeSesleri);
+		Assert.True(konusma.audio.isPlaying);
+		Assert.DoesNotContain("KonusmaZiplama", EngineHost.PlayedSounds);
 	}
 }
