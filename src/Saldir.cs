@@ -134,6 +134,11 @@ public class Saldir : MonoBehaviour {
 						}
 					}
 				}
+				// The new target's attacker count is raised, to be lowered when the player leaves
+				// the chase range; the dead companion's count was cleared at its death.
+				if (saldirilanKisi != null) {
+					saldirilanKisi.GetComponent<Yoldas> ().saldiranDusmanlar += 1;
+				}
 			}
 			
 			// Engages once per entry into range; the target starts as the player and passes to a
@@ -189,10 +194,11 @@ public class Saldir : MonoBehaviour {
 				dolansinMi = false;
 			}
 		} else if (hasarVer.olduMu == false && saldirsinMi) {
-			if (saldirilanKisi.GetComponent<OyuncuMekanikleriUI> () != null) {
+			// A target lost with no replacement has no count to lower.
+			if (saldirilanKisi != null && saldirilanKisi.GetComponent<OyuncuMekanikleriUI> () != null) {
 				oyuncuMekanikleriUI.saldiranDusmanlar -= 1;
 				saldirilanKisi = null;
-			} else {
+			} else if (saldirilanKisi != null) {
 				yoldas.saldiranDusmanlar -= 1;
 				saldirilanKisi = null;
 			}

@@ -169,10 +169,10 @@ public class dolan : MonoBehaviour
 					}
 					
 					// Stopping the animation makes this run once per arrival. It picks one random
-					// look point within ±100 on x and z.
+					// look point within ±100 on x and z, at the mob's own height.
 					if (anim.isPlaying)
 					{
-						yardimciVektor = new Vector3(transform.position.x + Random.Range(-100f, 100f), 0, transform.position.z + Random.Range(-100f, 100f));
+						yardimciVektor = new Vector3(transform.position.x + Random.Range(-100f, 100f), transform.position.y, transform.position.z + Random.Range(-100f, 100f));
 						rastgeleBirYereDonsunMu = true;
 						anim.Stop();
 					}

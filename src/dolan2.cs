@@ -90,8 +90,8 @@ public class dolan2 : MonoBehaviour
 			{
 				animation.Play(idleIsmi, PlayMode.StopAll);
 				sayac += Time.deltaTime;			
-				// The idle length is a fixed 5 seconds here.
-				if (sayac > 5)
+				// The idle length is idleSuresi, 5 seconds unless set otherwise.
+				if (sayac > idleSuresi)
 				{
 					idleMi = false;
 					sayac = 0;

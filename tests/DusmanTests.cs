@@ -230,17 +230,7 @@ public class DusmanTests : OyunTesti
 	{
 		RealmAc("Realm1");
 		// a one-step side quest of the forest wolves, accepted next to two goto side quests
-		using (var baglanti = new Microsoft.Data.Sqlite.SqliteConnection("Data Source=" + EntityGorev.BaglantiYolu + ";Pooling=False"))
-		{
-			baglanti.Open();
-			var komut = baglanti.CreateCommand();
-			komut.CommandText = "INSERT INTO Gorev VALUES ($id, $zincir, $sira, $sira, $tip, $mesaj, $p1, $p2, $durum, $veren);"
-				+ "INSERT INTO GorevAdi VALUES ($id, $ad, $ad); INSERT INTO GorevKisaAciklama VALUES ($id, $ad, $ad); INSERT INTO GorevVerenAciklama VALUES ($id, $ad, $ad);";
-			foreach (var (ad, deger) in new (string, object)[] { ("$id", 306), ("$zincir", 7), ("$sira", 1), ("$tip", "defeat"), ("$mesaj", "1|20|10"),
-				("$p1", "Kurt"), ("$p2", "1|0|-30|0|30|0|0"), ("$durum", "3"), ("$veren", "Eldrin"), ("$ad", "Lone Wolf") })
-				komut.Parameters.AddWithValue(ad, deger);
-			komut.ExecuteNonQuery();
-		}
+		GorevEkle(306, 7, "defeat", "1|20|10", "Kurt", "1|0|-30|0|30|0|0", "3", "Eldrin", "Lone Wolf");
 		EntityGorev.GuncelleGorevDurum(301, '3');
 		EntityGorev.GuncelleGorevDurum(302, '3');
 		Git(new Vector3(-4, 0, 4));
@@ -274,10 +264,17 @@ public class DusmanTests : OyunTesti
 		Bekle(2);
 		Saldir kurt = Kurtlar.Select(k => k.GetComponent<Saldir>()).First(k => k.saldirilanKisi == ikinci.gameObject);
 
+		int saldiranlar = ilk.saldiranDusmanlar;
 		ikinci.yoldasCani = 0;
 		Bekle(0.1f);
 		Assert.True(ikinci.oldumu);
 		Assert.Same(ilk.gameObject, kurt.saldirilanKisi);
+		Assert.Equal(saldiranlar + 1, ilk.saldiranDusmanlar);
+		// leaving the wolves lowers each count as far as it was raised
+		Oyuncu.transform.position = new Vector3(-30, 0, -8);
+		Bekle(0.3f);
+		Assert.False(kurt.saldirsinMi);
+		Assert.Equal((0, 0), (mekanik.saldiranDusmanlar, ilk.saldiranDusmanlar));
 	}
 
 	[Fact]
