@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -86,11 +85,10 @@ public static partial class Sahneler
 		Nesne("OyuncuCanvas", onizleme, typeof(RectTransform), typeof(Canvas));
 		onizleme.AddComponent<ChildiKaldir>();
 
-		// the debug helpers, each on its own object at the test ground: A saves the minimap's texture as a PNG at
-		// "D:/render.png" (the folder "D:" in the working folder stands for a player machine's drive D), X/C hide and
-		// show a mesh, the legacy keyboard player (WSQE move, A/D turn, Space jumps off ground tagged Terrain) and the
+		// the debug helpers, each on its own object at the test ground: A saves the minimap's texture as a PNG
+		// "render.png" in the save folder, X/C hide and show a mesh, the legacy keyboard player (WSQE move, A/D
+		// turn, Space jumps off ground tagged Terrain) and the
 		// legacy mechanics (on the stand-in's platform, Android, OyuncuMekanikleri takes its mobile branch, not R/Space/F)
-		Directory.CreateDirectory("D:");
 		Nesne("RenderKaydedici").AddComponent<renderImage2d>()._cameraWithRendTexture = minimap.GetComponent<Camera>();
 		var gorunurluk = Nesne("GorunurlukDenemesi", null, typeof(MeshRenderer));
 		gorunurluk.transform.position = DenemeAlani + new Vector3(5, 0, 0);

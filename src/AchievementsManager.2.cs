@@ -1825,10 +1825,11 @@ public partial class AchievementsManager : MonoBehaviour {
 				AchievementPanel.localPosition=new Vector3(0,-7.7f,0);
 				GenelMenuManager.seciliPanelIndexi=3;
 				AchievementPanel.transform.GetChild(0).localPosition=cokUzakKonum;
+				if(acikOlanAchiPanelIndexi!=-1)AchievementPanel.transform.GetChild(acikOlanAchiPanelIndexi).localPosition=cokUzakKonum;
 				// suAndaGosterilenAchiSayfaIndexi picks which of the five page children (0 to 4)
-				// is shown. It must stay in that range or GetChild throws. Child 0 is parked far
-				// away first, so when the earned page is not page 0 only the earned page sits at
-				// the origin.
+				// is shown. It must stay in that range or GetChild throws. Child 0 and the page
+				// open before are parked far away first, so only the earned page sits at the
+				// origin.
 				AchievementPanel.transform.GetChild(suAndaGosterilenAchiSayfaIndexi).gameObject.SetActive(true);
 				AchievementPanel.transform.GetChild(suAndaGosterilenAchiSayfaIndexi).transform.localPosition=Vector3.zero;
 

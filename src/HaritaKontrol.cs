@@ -189,9 +189,10 @@ public class HaritaKontrol : MonoBehaviour {
 					audio.clip = sfxButonlar[1];
 					audio.Play();
 					
-					// The fade image and its tween are switched on together. The timer at the top
-					// of Update switches both off again about 3 seconds later.
+					// The fade image and its tween are switched on together and the timer starts
+					// again. The timer at the top of Update switches both off about 3 seconds later.
 					EkranKararmasi.enabled = true;
+					sayacEkranKararmasi = 0f;
 					
 					EkranKararmasi.GetComponent<XTweenAlpha>().enabled = true;
 					
@@ -272,6 +273,7 @@ public class HaritaKontrol : MonoBehaviour {
 					audio.Play();
 					
 					EkranKararmasi.enabled = true;
+					sayacEkranKararmasi = 0f;
 					
 					EkranKararmasi.GetComponent<XTweenAlpha>().enabled = true;
 	
@@ -350,6 +352,7 @@ public class HaritaKontrol : MonoBehaviour {
 					audio.Play();
 					
 					EkranKararmasi.enabled = true;
+					sayacEkranKararmasi = 0f;
 					
 					EkranKararmasi.GetComponent<XTweenAlpha>().enabled = true;
 	
@@ -428,6 +431,7 @@ public class HaritaKontrol : MonoBehaviour {
 					audio.Play();
 					
 					EkranKararmasi.enabled = true;
+					sayacEkranKararmasi = 0f;
 					
 					EkranKararmasi.GetComponent<XTweenAlpha>().enabled = true;
 	
@@ -508,6 +512,7 @@ public class HaritaKontrol : MonoBehaviour {
 					audio.Play();
 					
 					EkranKararmasi.enabled = true;
+					sayacEkranKararmasi = 0f;
 					
 					EkranKararmasi.GetComponent<XTweenAlpha>().enabled = true;
 	
@@ -591,6 +596,7 @@ public class HaritaKontrol : MonoBehaviour {
 					audio.Play();
 					
 					EkranKararmasi.enabled = true;
+					sayacEkranKararmasi = 0f;
 					
 					EkranKararmasi.GetComponent<XTweenAlpha>().enabled = true;
 	
@@ -671,6 +677,7 @@ public class HaritaKontrol : MonoBehaviour {
 					audio.Play();
 					
 					EkranKararmasi.enabled = true;
+					sayacEkranKararmasi = 0f;
 					
 					EkranKararmasi.GetComponent<XTweenAlpha>().enabled = true;
 	
@@ -751,6 +758,7 @@ public class HaritaKontrol : MonoBehaviour {
 					audio.Play();
 					
 					EkranKararmasi.enabled = true;
+					sayacEkranKararmasi = 0f;
 					
 					EkranKararmasi.GetComponent<XTweenAlpha>().enabled = true;
 	

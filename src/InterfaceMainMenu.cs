@@ -70,7 +70,7 @@ public class InterfaceMainMenu : MonoBehaviour {
 				SkirmishUyariText.enabled = false;
 				SkirmishUyariText.GetComponent<XTweenColor>().enabled = false;
 				sayacSkirmishUyari = 0;
-				skirmishUyariAktifMi = true;
+				skirmishUyariAktifMi = false;
 			}
 		}
 

@@ -594,7 +594,7 @@ public class InterfaceRealm : MonoBehaviour {
 			OptionsMenuButonCerceveleri[3].transform.localPosition = new Vector3(-47, -39, 0);
 		}else
 		{
-			OptionsMenuButonCerceveleri[3].transform.localPosition = new Vector3(48.4f, -39, 0);
+			OptionsMenuButonCerceveleri[3].transform.localPosition = new Vector3(48.6f, -39, 0);
 		}
 		
 		

@@ -26,8 +26,8 @@ public static class YardimciOperasyonlar
     {
         try
         {
-            using (new WebClient())
-            using (var stream = new WebClient().OpenRead("http://www.google.com"))
+            using (var client = new WebClient())
+            using (var stream = client.OpenRead("http://www.google.com"))
                 return true;
         }
         catch
@@ -45,7 +45,7 @@ public static class YardimciOperasyonlar
             // Milliseconds, so 5000 is five seconds.
             request.Timeout = 5000;
             request.Credentials = CredentialCache.DefaultNetworkCredentials;
-            var response = (HttpWebResponse)request.GetResponse();
+            using var response = (HttpWebResponse)request.GetResponse();
     
             // Error statuses that GetResponse throws for land in the catch and also give false.
             if (response.StatusCode == HttpStatusCode.OK)

@@ -30,7 +30,8 @@ public class renderImage2d : MonoBehaviour
   texture2D.ReadPixels(new Rect(0.0f, 0.0f, (float)_cameraWithRendTexture.targetTexture.width, (float)_cameraWithRendTexture.targetTexture.height), 0, 0, false);
   texture2D.Apply();
   byte[] bytes = texture2D.EncodeToPNG();
-    File.WriteAllBytes("D:/render.png", bytes);
+  Destroy(texture2D);
+    File.WriteAllBytes(Application.persistentDataPath + "/render.png", bytes);
   }
  
   /// <summary>

@@ -236,15 +236,13 @@ public class DunyaTests : OyunTesti
 	[Fact]
 	public void J6_DebugKeysSaveThePngToggleTheMeshAndMoveTheKeyboardPlayers()
 	{
-		string klasor = Directory.GetCurrentDirectory();
-		Directory.SetCurrentDirectory(kayitKlasoru);
 		Application.platform = RuntimePlatform.WindowsPlayer;
 		try
 		{
 			RealmAc("Realm1");
 			Input.PressKey(KeyCode.A);
 			EngineHost.Frame();
-			byte[] png = File.ReadAllBytes(Path.Combine(kayitKlasoru, "D:", "render.png"));
+			byte[] png = File.ReadAllBytes(Path.Combine(kayitKlasoru, "render.png"));
 			Assert.Equal(new byte[] { 137, 80, 78, 71 }, png.Take(4));
 
 			var mesh = GameObject.Find("GorunurlukDenemesi").GetComponent<MeshRenderer>();
@@ -284,14 +282,19 @@ public class DunyaTests : OyunTesti
 			Assert.True(mekanik.kalkanTutuyorMu);
 			Assert.Equal(0f, mekanik.GetComponent<Animation>()["block"].speed);
 			Input.ReleaseKey(KeyCode.F);
-			Bekle(0.5f);
+			Bekle(0.3f);
 			Assert.False(mekanik.kalkanTutuyorMu);
 			Assert.Equal(-1f, mekanik.GetComponent<Animation>()["block"].speed);
+			// lowered, the shield rises forward again at the next F
+			Bekle(0.4f);
+			Input.PressKey(KeyCode.F);
+			EngineHost.Frame();
+			Assert.True(mekanik.kalkanTutuyorMu);
+			Assert.Equal(1f, mekanik.GetComponent<Animation>()["block"].speed);
 		}
 		finally
 		{
 			Application.platform = RuntimePlatform.Android;
-			Directory.SetCurrentDirectory(klasor);
 		}
 	}
 }
