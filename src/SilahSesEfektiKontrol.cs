@@ -43,10 +43,12 @@ public class SilahSesEfektiKontrol : MonoBehaviour {
 			    (stateInfo.IsName ("SALDIRI_4") && stateInfo.normalizedTime > 0.1f && stateInfo.normalizedTime < 0.2f)) {
 
 				// The running flag keeps the short window from starting a new coroutine every
-				// frame, so one window gives one sound.
+				// frame, so one window gives one sound. It is cleared once the window has passed.
 				if (!silahSesiCikarCalisiyorMu) {
 					StartCoroutine (SilahSesiCikar ());
 				}
+			} else {
+				silahSesiCikarCalisiyorMu = false;
 			}
 			#region Kilic SOUND
 
@@ -62,7 +64,6 @@ public class SilahSesEfektiKontrol : MonoBehaviour {
 		// After the 0.1 second delay the hit flag decides between the contact and no-contact sound
 		// lists; both lists must be non-empty.
 		yield return new WaitForSeconds (0.1f);
-		silahSesiCikarCalisiyorMu = false;
 			if (Player.GetComponent<OyuncuMekanikleriUI> ().temelSaldiriHasarVerebilirMi == false) {
 				audio.clip = (AudioClip)null;
 				audio.clip = SilahSesleriTemasYok [Random.Range (0, SilahSesleriTemasYok.Length)];
