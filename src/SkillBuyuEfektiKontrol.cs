@@ -11,7 +11,7 @@ public class SkillBuyuEfektiKontrol : MonoBehaviour {
 	public GameObject[] SkillAudioSourceSlotu_1,SkillAudioSourceSlotu_2,SkillAudioSourceSlotu_3;
 	public AudioClip[] OzelSaldiri_1_Sesleri,OzelSaldiri_2_Sesleri,OzelSaldiri_3_Sesleri,OzelSaldiri_4_Sesleri,OzelSaldiri_5_Sesleri,OzelSaldiri_6_Sesleri,OzelSaldiri_7_Sesleri,OzelSaldiri_8_Sesleri,OzelSaldiri_9_Sesleri;
 	public GameObject[] listSkillEnchant;
-	private GameObject yardimciObje, yardimciObje_2, yardimciObje_3, yardimciObje_4, yardimciObje_5, yardimciObje_6;
+	private GameObject thunderStormEfekti, fireFissureEfekti, iceArrowEfekti, healEfekti, meteorEfekti, firePhoenixEfekti;
 	public bool efektOzelSaldiri_1_OlustuMu=false,efektOzelSaldiri_2_1_OlustuMu=false,efektOzelSaldiri_2_2_OlustuMu=false,efektOzelSaldiri_3_OlustuMu=false,efektOzelSaldiri_4_OlustuMu=false,efektOzelSaldiri_5_OlustuMu=false,efektOzelSaldiri_6_OlustuMu=false;
 	public bool coroutineEfekt_2_KontrolCalisiyorMu=false,sesOzelSaldiri_2_1_OynatildiMi=false;
 	public float hizliKosarkenAlinanYol;
@@ -46,25 +46,25 @@ public class SkillBuyuEfektiKontrol : MonoBehaviour {
 			// Aimed at the current enemy if there is one, else along the player's facing.
 			// Parenting comes after aiming so the spawn height of 2 is the world offset at
 			// creation.
-			yardimciObje_4=Instantiate(listSkillEnchant[4],myTransform.position+new Vector3(0,2,0),Quaternion.identity)as GameObject;
-			if(oyuncuMekanikleriUI.suAnkiDusman==null){yardimciObje_4.transform.forward=myTransform.forward;}else{yardimciObje_4.transform.forward=oyuncuMekanikleriUI.suAnkiDusman.transform.position-myTransform.position;}
-			yardimciObje_4.transform.parent=myTransform;
+			healEfekti=Instantiate(listSkillEnchant[4],myTransform.position+new Vector3(0,2,0),Quaternion.identity)as GameObject;
+			if(oyuncuMekanikleriUI.suAnkiDusman==null){healEfekti.transform.forward=myTransform.forward;}else{healEfekti.transform.forward=oyuncuMekanikleriUI.suAnkiDusman.transform.position-myTransform.position;}
+			healEfekti.transform.parent=myTransform;
 			oyuncuMekanikleriUI.ozelSaldiri_1_EfektBaslasinMi=false;efektOzelSaldiri_1_OlustuMu=true;StartCoroutine(Efekt_1_Kontrol());
 			oyuncuMekanikleriUI.healCdDemi=true;
 		}
 		// Reset every frame because the parent's rotation and scale would otherwise carry into the
 		// child. The effect always stays upright, 2 units above the player, at unit scale.
-		if(yardimciObje_4!=null){
-			yardimciObje_4.transform.localRotation=Quaternion.identity;
-			yardimciObje_4.transform.localPosition=new Vector3(0,2,0);
-			yardimciObje_4.transform.localScale=Vector3.one;
+		if(healEfekti!=null){
+			healEfekti.transform.localRotation=Quaternion.identity;
+			healEfekti.transform.localPosition=new Vector3(0,2,0);
+			healEfekti.transform.localScale=Vector3.one;
 		}
 		if(oyuncuMekanikleriUI.ozelSaldiri_2_1_EfektBaslasinMi){
 			StartCoroutine(SarsKamera());
 			// A cast inside the window replaces the effect of the one before it.
-			if(yardimciObje!=null)Destroy(yardimciObje);
-			yardimciObje=Instantiate(listSkillEnchant[0],myTransform.position+new Vector3(0,1.137f,0),Quaternion.identity)as GameObject;
-			yardimciObje.transform.parent=myTransform;
+			if(thunderStormEfekti!=null)Destroy(thunderStormEfekti);
+			thunderStormEfekti=Instantiate(listSkillEnchant[0],myTransform.position+new Vector3(0,1.137f,0),Quaternion.identity)as GameObject;
+			thunderStormEfekti.transform.parent=myTransform;
 			// Levels are 1-based, so level 1 reads cost index 0. A level of 0 throws an index
 			// error.
 			oyuncuUI.OyuncuManasi-=skillSecmeEkraniKontrol.thunderStormManaCostlari[skillSecmeEkraniKontrol.ThunderStormLeveli-1];
@@ -78,13 +78,13 @@ public class SkillBuyuEfektiKontrol : MonoBehaviour {
 		}
 		// The storm visual lives only while the cast is in progress. Ending the cast removes it,
 		// even before Efekt_2_Kontrol swaps it.
-		if(!oyuncuMekanikleriUI.ozelSaldiri_2_YapiliyorMu&&yardimciObje!=null){
-			Destroy(yardimciObje);
+		if(!oyuncuMekanikleriUI.ozelSaldiri_2_YapiliyorMu&&thunderStormEfekti!=null){
+			Destroy(thunderStormEfekti);
 		}
 		// The follow-up effect spawned by Efekt_2_Kontrol is not parented, so it is moved to 1.8
 		// above the player each frame. The first effect, a copy of "Yildirim", is left where it is.
-		if(yardimciObje!=null&&yardimciObje.name!="Yildirim(Clone)"){
-			yardimciObje.transform.position=new Vector3(myTransform.position.x,myTransform.position.y+1.8f,myTransform.position.z);
+		if(thunderStormEfekti!=null&&thunderStormEfekti.name!="Yildirim(Clone)"){
+			thunderStormEfekti.transform.position=new Vector3(myTransform.position.x,myTransform.position.y+1.8f,myTransform.position.z);
 		}
 
 
@@ -125,8 +125,8 @@ public class SkillBuyuEfektiKontrol : MonoBehaviour {
 					else if(i==2){SkillAudioSourceSlotu_3[0].audio.clip=OzelSaldiri_3_Sesleri[0];if(!SkillAudioSourceSlotu_3[0].audio.isPlaying)SkillAudioSourceSlotu_3[0].audio.Play();}
 				}
 			}
-			yardimciObje_2=Instantiate(listSkillEnchant[2],myTransform.position+new Vector3(0,1,0),Quaternion.identity)as GameObject;
-			if(oyuncuMekanikleriUI.suAnkiDusman==null){yardimciObje_2.transform.forward=myTransform.forward;}else{yardimciObje_2.transform.forward=oyuncuMekanikleriUI.suAnkiDusman.transform.position-myTransform.position;}
+			fireFissureEfekti=Instantiate(listSkillEnchant[2],myTransform.position+new Vector3(0,1,0),Quaternion.identity)as GameObject;
+			if(oyuncuMekanikleriUI.suAnkiDusman==null){fireFissureEfekti.transform.forward=myTransform.forward;}else{fireFissureEfekti.transform.forward=oyuncuMekanikleriUI.suAnkiDusman.transform.position-myTransform.position;}
 			// Shakes the camera at once. The storm skill instead waits 0.5 s through SarsKamera.
 			Vector3 Power=Vector3.up;KameraEfekti.Sars(Power);GameObject.FindGameObjectWithTag("MainCamera").GetComponent<SELDENOKamera>().kameraSarsilsinMi=true;
 			oyuncuUI.OyuncuManasi-=skillSecmeEkraniKontrol.fireFissureManaCostlari[skillSecmeEkraniKontrol.FireFissureLeveli-1];
@@ -141,9 +141,9 @@ public class SkillBuyuEfektiKontrol : MonoBehaviour {
 					else if(i==2){SkillAudioSourceSlotu_3[0].audio.clip=OzelSaldiri_4_Sesleri[0];if(!SkillAudioSourceSlotu_3[0].audio.isPlaying)SkillAudioSourceSlotu_3[0].audio.Play();}
 				}
 			}
-			yardimciObje_3=Instantiate(listSkillEnchant[3],myTransform.position+new Vector3(0,2.5f,0)+myTransform.forward*3,Quaternion.identity)as GameObject;
-			if(oyuncuMekanikleriUI.suAnkiDusman==null){yardimciObje_3.transform.forward=myTransform.forward;}else{yardimciObje_3.transform.forward=oyuncuMekanikleriUI.suAnkiDusman.transform.position-myTransform.position;}
-			Destroy(yardimciObje_3,5);
+			iceArrowEfekti=Instantiate(listSkillEnchant[3],myTransform.position+new Vector3(0,2.5f,0)+myTransform.forward*3,Quaternion.identity)as GameObject;
+			if(oyuncuMekanikleriUI.suAnkiDusman==null){iceArrowEfekti.transform.forward=myTransform.forward;}else{iceArrowEfekti.transform.forward=oyuncuMekanikleriUI.suAnkiDusman.transform.position-myTransform.position;}
+			Destroy(iceArrowEfekti,5);
 			// Mana is taken only when the ice arrow is not already on cooldown. The cooldown flag
 			// is set after this check, so the first cast pays.
 			if(!oyuncuMekanikleriUI.buzOkuCdDemi)oyuncuUI.OyuncuManasi-=skillSecmeEkraniKontrol.iceArrowManaCostlari[skillSecmeEkraniKontrol.IceArrowLeveli-1];
@@ -154,8 +154,8 @@ public class SkillBuyuEfektiKontrol : MonoBehaviour {
 			StartCoroutine(MeteorSes());
 			// Spawned 2.5 units behind the player with the player's rotation, then re-aimed like
 			// the other effects.
-			yardimciObje_5=Instantiate(listSkillEnchant[5],myTransform.position+new Vector3(0,1,0)-myTransform.forward*2.5f,myTransform.rotation)as GameObject;
-			if(oyuncuMekanikleriUI.suAnkiDusman==null){yardimciObje_5.transform.forward=myTransform.forward;}else{yardimciObje_5.transform.forward=oyuncuMekanikleriUI.suAnkiDusman.transform.position-myTransform.position;}
+			meteorEfekti=Instantiate(listSkillEnchant[5],myTransform.position+new Vector3(0,1,0)-myTransform.forward*2.5f,myTransform.rotation)as GameObject;
+			if(oyuncuMekanikleriUI.suAnkiDusman==null){meteorEfekti.transform.forward=myTransform.forward;}else{meteorEfekti.transform.forward=oyuncuMekanikleriUI.suAnkiDusman.transform.position-myTransform.position;}
 			oyuncuUI.OyuncuManasi-=skillSecmeEkraniKontrol.meteorManaCostlari[skillSecmeEkraniKontrol.MeteorLeveli-1];
 			oyuncuMekanikleriUI.ozelSaldiri_5_EfektBaslasinMi=false;efektOzelSaldiri_5_OlustuMu=true;oyuncuMekanikleriUI.ozelSaldiri_5_YapiliyorMu=false;StartCoroutine(Efekt_5_Kontrol());
 			oyuncuMekanikleriUI.meteorCdDemi=true;
@@ -168,9 +168,9 @@ public class SkillBuyuEfektiKontrol : MonoBehaviour {
 					else if(i==2){SkillAudioSourceSlotu_3[0].audio.clip=OzelSaldiri_6_Sesleri[0];if(!SkillAudioSourceSlotu_3[0].audio.isPlaying)SkillAudioSourceSlotu_3[0].audio.Play();}
 				}
 			}
-			yardimciObje_6=Instantiate(listSkillEnchant[6],myTransform.position+new Vector3(0,2,0)+myTransform.forward*2.5f,myTransform.rotation)as GameObject;
-			if(oyuncuMekanikleriUI.suAnkiDusman==null){yardimciObje_6.transform.forward=myTransform.forward;}else{yardimciObje_6.transform.forward=oyuncuMekanikleriUI.suAnkiDusman.transform.position-myTransform.position;}
-			Destroy(yardimciObje_6,5);
+			firePhoenixEfekti=Instantiate(listSkillEnchant[6],myTransform.position+new Vector3(0,2,0)+myTransform.forward*2.5f,myTransform.rotation)as GameObject;
+			if(oyuncuMekanikleriUI.suAnkiDusman==null){firePhoenixEfekti.transform.forward=myTransform.forward;}else{firePhoenixEfekti.transform.forward=oyuncuMekanikleriUI.suAnkiDusman.transform.position-myTransform.position;}
+			Destroy(firePhoenixEfekti,5);
 			oyuncuUI.OyuncuManasi-=skillSecmeEkraniKontrol.firePhoenixManaCostlari[skillSecmeEkraniKontrol.FirePhoenixLeveli-1];
 			oyuncuMekanikleriUI.ozelSaldiri_6_EfektBaslasinMi=false;efektOzelSaldiri_6_OlustuMu=true;oyuncuMekanikleriUI.ozelSaldiri_6_YapiliyorMu=false;StartCoroutine(Efekt_6_Kontrol());
 			oyuncuMekanikleriUI.firePhoenixCdDemi=true;
@@ -207,7 +207,7 @@ public class SkillBuyuEfektiKontrol : MonoBehaviour {
 	private IEnumerator MeteorSes(){
 		// The meteor lands 0.8 s after the spawn: its sound plays and the enemies near the impact point are hit.
 		yield return new WaitForSeconds(0.8f);
-		oyuncuMekanikleriUI.meteorPatlamaKonumu=yardimciObje_5.transform.position;oyuncuMekanikleriUI.meteorPatladiMi=true;
+		oyuncuMekanikleriUI.meteorPatlamaKonumu=meteorEfekti.transform.position;oyuncuMekanikleriUI.meteorPatladiMi=true;
 		for(int i=0;i<skillSecmeEkraniKontrol.SecilmisSkiller.Length;i++){
 			if(skillSecmeEkraniKontrol.SecilmisSkiller[i]!=null&&skillSecmeEkraniKontrol.SecilmisSkiller[i].name=="spellButtonMeteor"){
 				if(i==0){SkillAudioSourceSlotu_1[0].audio.clip=OzelSaldiri_5_Sesleri[0];if(!SkillAudioSourceSlotu_1[0].audio.isPlaying)SkillAudioSourceSlotu_1[0].audio.Play();}
@@ -236,8 +236,8 @@ public class SkillBuyuEfektiKontrol : MonoBehaviour {
 		coroutineEfekt_2_KontrolCalisiyorMu=false;
 		// After 1.5 s the first storm effect is replaced by the second-phase effect. Update then
 		// keeps it on the player and removes it when the cast ends.
-		Destroy(yardimciObje);efektOzelSaldiri_2_1_OlustuMu=false;efektOzelSaldiri_2_2_OlustuMu=true;
-		yardimciObje=Instantiate(listSkillEnchant[1],myTransform.position+new Vector3(0,1.8f,0),Quaternion.identity)as GameObject;
+		Destroy(thunderStormEfekti);efektOzelSaldiri_2_1_OlustuMu=false;efektOzelSaldiri_2_2_OlustuMu=true;
+		thunderStormEfekti=Instantiate(listSkillEnchant[1],myTransform.position+new Vector3(0,1.8f,0),Quaternion.identity)as GameObject;
 	}
 	private IEnumerator SarsKamera(){
 		yield return new WaitForSeconds(0.5f);
