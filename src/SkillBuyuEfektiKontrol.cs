@@ -128,7 +128,7 @@ public class SkillBuyuEfektiKontrol : MonoBehaviour {
 			fireFissureEfekti=Instantiate(listSkillEnchant[2],myTransform.position+new Vector3(0,1,0),Quaternion.identity)as GameObject;
 			if(oyuncuMekanikleriUI.suAnkiDusman==null){fireFissureEfekti.transform.forward=myTransform.forward;}else{fireFissureEfekti.transform.forward=oyuncuMekanikleriUI.suAnkiDusman.transform.position-myTransform.position;}
 			// Shakes the camera at once. The storm skill instead waits 0.5 s through SarsKamera.
-			Vector3 Power=Vector3.up;KameraEfekti.Sars(Power);GameObject.FindGameObjectWithTag("MainCamera").GetComponent<SELDENOKamera>().kameraSarsilsinMi=true;
+			KameraEfekti.Sars(Vector3.up);GameObject.FindGameObjectWithTag("MainCamera").GetComponent<SELDENOKamera>().kameraSarsilsinMi=true;
 			oyuncuUI.OyuncuManasi-=skillSecmeEkraniKontrol.fireFissureManaCostlari[skillSecmeEkraniKontrol.FireFissureLeveli-1];
 			oyuncuMekanikleriUI.ozelSaldiri_3_EfektBaslasinMi=false;efektOzelSaldiri_3_OlustuMu=true;StartCoroutine(Efekt_3_Kontrol());
 			oyuncuMekanikleriUI.fireFissureCdDemi=true;
@@ -183,7 +183,7 @@ public class SkillBuyuEfektiKontrol : MonoBehaviour {
 					else if(i==2){SkillAudioSourceSlotu_3[0].audio.clip=OzelSaldiri_7_Sesleri[0];if(!SkillAudioSourceSlotu_3[0].audio.isPlaying)SkillAudioSourceSlotu_3[0].audio.Play();}
 				}
 			}
-			Vector3 Power=Vector3.up;KameraEfekti.Sars(Power);GameObject.FindGameObjectWithTag("MainCamera").GetComponent<SELDENOKamera>().kameraSarsilsinMi=true;
+			KameraEfekti.Sars(Vector3.up);GameObject.FindGameObjectWithTag("MainCamera").GetComponent<SELDENOKamera>().kameraSarsilsinMi=true;
 			oyuncuMekanikleriUI.efektFireSwordBaslasinMi=false;
 		}
 		// Only the flag is cleared. A matching shield slot has no sound or effect yet.
@@ -241,8 +241,7 @@ public class SkillBuyuEfektiKontrol : MonoBehaviour {
 	}
 	private IEnumerator SarsKamera(){
 		yield return new WaitForSeconds(0.5f);
-		Vector3 Power=Vector3.up;
-		KameraEfekti.Sars(Power);
+		KameraEfekti.Sars(Vector3.up);
 		GameObject.FindGameObjectWithTag("MainCamera").GetComponent<SELDENOKamera>().kameraSarsilsinMi=true;
 	}
 	private IEnumerator Efekt_3_Kontrol(){
