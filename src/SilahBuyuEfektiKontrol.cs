@@ -17,7 +17,7 @@ public class SilahBuyuEfektiKontrol : MonoBehaviour {
 	public Vector3[] SilahEfektRotasyonlari;
 
 	OyuncuMekanikleriUI oyuncuMekanikleriUI;
-	GameObject yardimciObje2;
+	GameObject olusturulanSilahEnchanti;
 
 	void Start(){
 		// With no stored enchant, 0 is stored first, so a first start begins with the first enum
@@ -49,31 +49,31 @@ public class SilahBuyuEfektiKontrol : MonoBehaviour {
 			listSilahEnchant [0].SetActive (true);
 
 
-			int yardimciSayi = EquipmentKontrol.kusanilmisWeapon.GetComponent<EquipmentBilgileri> ().ItemIndexi;
+			int kusanilmisSilahIndexi = EquipmentKontrol.kusanilmisWeapon.GetComponent<EquipmentBilgileri> ().ItemIndexi;
 			// The effect offset and rotation are indexed by the equipped weapon's ItemIndexi; both
 			// arrays need an entry for every weapon index.
-			listSilahEnchant [0].transform.localPosition = SilahEfektPozisyonlari [yardimciSayi];
-			listSilahEnchant [0].transform.localEulerAngles = SilahEfektRotasyonlari [yardimciSayi];
+			listSilahEnchant [0].transform.localPosition = SilahEfektPozisyonlari [kusanilmisSilahIndexi];
+			listSilahEnchant [0].transform.localEulerAngles = SilahEfektRotasyonlari [kusanilmisSilahIndexi];
 
-			if (yardimciObje2 == null) {
+			if (olusturulanSilahEnchanti == null) {
 				
 				// The second list entry is a prefab cloned once and reset to the local origin each
 				// frame; it is destroyed when the enchant turns off.
-				yardimciObje2 = Instantiate (listSilahEnchant [1], transform.position, Quaternion.identity) as GameObject;
-				yardimciObje2.transform.parent = transform;
+				olusturulanSilahEnchanti = Instantiate (listSilahEnchant [1], transform.position, Quaternion.identity) as GameObject;
+				olusturulanSilahEnchanti.transform.parent = transform;
 				
 			} else {
-				yardimciObje2.transform.localRotation = Quaternion.identity;
-				yardimciObje2.transform.localPosition = Vector3.zero;
-				yardimciObje2.transform.localScale = Vector3.one;
+				olusturulanSilahEnchanti.transform.localRotation = Quaternion.identity;
+				olusturulanSilahEnchanti.transform.localPosition = Vector3.zero;
+				olusturulanSilahEnchanti.transform.localScale = Vector3.one;
 			}
 
 		} else {
 
 			listSilahEnchant [0].SetActive (false);
 		
-			if (yardimciObje2 != null) {
-				Destroy (yardimciObje2);
+			if (olusturulanSilahEnchanti != null) {
+				Destroy (olusturulanSilahEnchanti);
 			}
 		}
 	}
