@@ -17,7 +17,7 @@ public class OyuncuHareket : MonoBehaviour
 	public float yercekimi = 9.81f;
 	public float kameraOtomatikDonmeHizi = 10.0f;
 	public RectTransform LootEkrani;
-	private Vector3 yardimciVektor = Vector3.zero;
+	private Vector3 kameraYonuYatay = Vector3.zero;
 	public float ziplamaBaslangicHizi_1 = 1.0f;
 	public float dusmeHiziKatsayisi = 1.0f;
 	public float dusmeHiziAzami = 1.0f;
@@ -38,7 +38,7 @@ public class OyuncuHareket : MonoBehaviour
 	public Vector3 YardimciVektor5;
 	public bool kameraOyuncununArkasinaGecsinMi;
 	private OyuncuMekanikleriUI oyuncuMekanikleriUI;
-	private float yardimciFloat = 0;
+	private float hedefKameraAcisi = 0;
 	public float dusmeHiziSuanki;
 	private float sayacYukselme_1 = 0;
 	private float sayacYukselme_2 = 0;
@@ -80,13 +80,13 @@ public class OyuncuHareket : MonoBehaviour
 		// This is the raw difference of two euler y values, each in 0..360. So 350 and 10 give
 		// 340, not 20. The < 180 split below picks which way to turn for that wrap.
 		dereceFarki = Mathf.Abs(KameraCark.transform.eulerAngles.y - myTransform.eulerAngles.y);
-		yardimciFloat = KameraCark.transform.eulerAngles.y;
+		hedefKameraAcisi = KameraCark.transform.eulerAngles.y;
 
 		// ilk once karakterin onune ve kamera yonunun onune gore olan acisini alsin
-		yardimciVektor = new Vector3(KameraCark.transform.forward.x, 0, KameraCark.transform.forward.z);
+		kameraYonuYatay = new Vector3(KameraCark.transform.forward.x, 0, KameraCark.transform.forward.z);
 		// The angle ignores the camera's pitch. Vector3.Angle never goes above 180, so the "< 180"
 		// branches always hold and the 1.5x branches are not reached.
-		float karakterOnuKameraYonu = Vector3.Angle(yardimciVektor, myTransform.forward);
+		float karakterOnuKameraYonu = Vector3.Angle(kameraYonuYatay, myTransform.forward);
 
 		// kameranin acisini degistirirken Slerp ile en kisa mesafeden azalt veya arttir
 
@@ -99,17 +99,17 @@ public class OyuncuHareket : MonoBehaviour
 		if (karakterOnuKameraYonu < 180)
 		{
 		// The camera only turns toward the character while it is moving. While standing still,
-		// yardimciFloat stays at the camera's current yaw and the Slerp below changes nothing.
+		// hedefKameraAcisi stays at the camera's current yaw and the Slerp below changes nothing.
 		if (oyuncuMekanikleriUI.speed != 0)
 		{
-		yardimciFloat += Time.fixedDeltaTime * kameraOtomatikDonmeHizi;
+		hedefKameraAcisi += Time.fixedDeltaTime * kameraOtomatikDonmeHizi;
 		}
 		}
 		else
 		{
 		if (oyuncuMekanikleriUI.speed != 0)
 		{
-		yardimciFloat += Time.fixedDeltaTime * kameraOtomatikDonmeHizi * 1.5f;
+		hedefKameraAcisi += Time.fixedDeltaTime * kameraOtomatikDonmeHizi * 1.5f;
 		}
 		}
 		}
@@ -119,14 +119,14 @@ public class OyuncuHareket : MonoBehaviour
 		{
 		if (oyuncuMekanikleriUI.speed != 0)
 		{
-		yardimciFloat -= Time.fixedDeltaTime * kameraOtomatikDonmeHizi;
+		hedefKameraAcisi -= Time.fixedDeltaTime * kameraOtomatikDonmeHizi;
 		}
 		}
 		else
 		{
 		if (oyuncuMekanikleriUI.speed != 0)
 		{
-		yardimciFloat -= Time.fixedDeltaTime * kameraOtomatikDonmeHizi * 1.5f;
+		hedefKameraAcisi -= Time.fixedDeltaTime * kameraOtomatikDonmeHizi * 1.5f;
 		}
 		}
 		}
@@ -139,14 +139,14 @@ public class OyuncuHareket : MonoBehaviour
 		{
 		if (oyuncuMekanikleriUI.speed != 0)
 		{
-		yardimciFloat -= Time.fixedDeltaTime * kameraOtomatikDonmeHizi;
+		hedefKameraAcisi -= Time.fixedDeltaTime * kameraOtomatikDonmeHizi;
 		}
 		}
 		else
 		{
 		if (oyuncuMekanikleriUI.speed != 0)
 		{
-		yardimciFloat -= Time.fixedDeltaTime * kameraOtomatikDonmeHizi * 1.5f;
+		hedefKameraAcisi -= Time.fixedDeltaTime * kameraOtomatikDonmeHizi * 1.5f;
 		}
 		}
 		}
@@ -156,14 +156,14 @@ public class OyuncuHareket : MonoBehaviour
 		{
 		if (oyuncuMekanikleriUI.speed != 0)
 		{
-		yardimciFloat += Time.fixedDeltaTime * kameraOtomatikDonmeHizi;
+		hedefKameraAcisi += Time.fixedDeltaTime * kameraOtomatikDonmeHizi;
 		}
 		}
 		else
 		{
 		if (oyuncuMekanikleriUI.speed != 0)
 		{
-		yardimciFloat += Time.fixedDeltaTime * kameraOtomatikDonmeHizi * 1.5f;
+		hedefKameraAcisi += Time.fixedDeltaTime * kameraOtomatikDonmeHizi * 1.5f;
 		}
 		}
 		}
@@ -171,7 +171,7 @@ public class OyuncuHareket : MonoBehaviour
 		}
 		// The blend uses Time.deltaTime inside FixedUpdate, which Unity reports as the fixed step
 		// there.
-		KameraCark.transform.eulerAngles = Vector3.Slerp(KameraCark.transform.eulerAngles, new Vector3(KameraCark.transform.eulerAngles.x, yardimciFloat, KameraCark.transform.eulerAngles.z), Time.deltaTime * kameraOtomatikDonmeHizi);
+		KameraCark.transform.eulerAngles = Vector3.Slerp(KameraCark.transform.eulerAngles, new Vector3(KameraCark.transform.eulerAngles.x, hedefKameraAcisi, KameraCark.transform.eulerAngles.z), Time.deltaTime * kameraOtomatikDonmeHizi);
 		if (dereceFarki < 5 || InputManager.GetButton("btnTouchpadYardimci"))
 		{
 		kameraOyuncununArkasinaGecsinMi = false;
