@@ -201,9 +201,7 @@ public class OyuncuHareket : MonoBehaviour
 		// the default.
 		if (relative != Vector3.zero)
 		{
-		Quaternion templateRot = Quaternion.LookRotation(relative, Vector3.up);
-
-		myTransform.rotation = templateRot;
+		myTransform.rotation = Quaternion.LookRotation(relative, Vector3.up);
 		}
 
 		// Pitch and roll are removed so the character stays upright and turns only around y.
