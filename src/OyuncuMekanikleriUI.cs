@@ -344,14 +344,14 @@ public class OyuncuMekanikleriUI : MonoBehaviour
 		// with the player. Null slots in the array are skipped.
 		if (TouchControlsKit.InputManager.GetButtonDown("btnYoldasCagir"))
         {
-			bool adaDegri = false;
+			bool birlikteYoldasVarMi = false;
 			for (int i = 0; i < yoldaslar.Length; i++)
 			{
 				if (yoldaslar[i] != null)
 				{
 					if (yoldaslar[i].GetComponent<Yoldas>().oyuncuylaBirlikteMi == true)
 					{
-						adaDegri = true;
+						birlikteYoldasVarMi = true;
 						break;
 					}
 				}
@@ -359,7 +359,7 @@ public class OyuncuMekanikleriUI : MonoBehaviour
 					continue;
 			}
 
-			if (adaDegri == true)
+			if (birlikteYoldasVarMi == true)
 			{
 				// While the fade image is still showing, a second press does nothing. This keeps
 				// the sound and the teleport from repeating during the 3 s fade.
@@ -371,9 +371,9 @@ public class OyuncuMekanikleriUI : MonoBehaviour
 						{
 							if (yoldaslar[i].GetComponent<Yoldas>().oyuncuylaBirlikteMi == true)
 							{
-								int yoldasID = yoldaslar[i].GetComponent<global::Yoldas>().yoldasID;
+								int yoldasID = yoldaslar[i].GetComponent<Yoldas>().yoldasID;
 
-								Transform Yoldas = yoldaslar[i].transform;
+								Transform yoldasTransform = yoldaslar[i].transform;
 
 								// Each companion id gets a fixed offset from the player so they do
 								// not land on the same spot. For example, id 5 goes to +2.5 x and
@@ -386,31 +386,31 @@ public class OyuncuMekanikleriUI : MonoBehaviour
 									// transform position and would pull the companion back to its
 									// old place.
 									yoldaslar[i].GetComponent<NavMeshAgent>().enabled = false;
-									Yoldas.position = new Vector3(myTransform.position.x + 2.5f, myTransform.position.y, myTransform.position.z + 1.5f);
+									yoldasTransform.position = new Vector3(myTransform.position.x + 2.5f, myTransform.position.y, myTransform.position.z + 1.5f);
 									yoldaslar[i].GetComponent<NavMeshAgent>().enabled = true;
 								}
 								else if (yoldasID == 4)
 								{
 									yoldaslar[i].GetComponent<NavMeshAgent>().enabled = false;
-									Yoldas.position = new Vector3(myTransform.position.x - 2.5f, myTransform.position.y, myTransform.position.z);
+									yoldasTransform.position = new Vector3(myTransform.position.x - 2.5f, myTransform.position.y, myTransform.position.z);
 									yoldaslar[i].GetComponent<NavMeshAgent>().enabled = true;
 								}
 								else if (yoldasID == 3)
 								{
 									yoldaslar[i].GetComponent<NavMeshAgent>().enabled = false;
-									Yoldas.position = new Vector3(myTransform.position.x, myTransform.position.y, myTransform.position.z + 2.5f);
+									yoldasTransform.position = new Vector3(myTransform.position.x, myTransform.position.y, myTransform.position.z + 2.5f);
 									yoldaslar[i].GetComponent<NavMeshAgent>().enabled = true;
 								}
 								else if (yoldasID == 2)
 								{
 									yoldaslar[i].GetComponent<NavMeshAgent>().enabled = false;
-									Yoldas.position = new Vector3(myTransform.position.x - 1.5f, myTransform.position.y, myTransform.position.z + 3f);
+									yoldasTransform.position = new Vector3(myTransform.position.x - 1.5f, myTransform.position.y, myTransform.position.z + 3f);
 									yoldaslar[i].GetComponent<NavMeshAgent>().enabled = true;
 								}
 								else if (yoldasID == 1)
 								{
 									yoldaslar[i].GetComponent<NavMeshAgent>().enabled = false;
-									Yoldas.position = new Vector3(myTransform.position.x + 2.5f, myTransform.position.y, myTransform.position.z);
+									yoldasTransform.position = new Vector3(myTransform.position.x + 2.5f, myTransform.position.y, myTransform.position.z);
 									yoldaslar[i].GetComponent<NavMeshAgent>().enabled = true;
 								}
 							}
