@@ -3050,22 +3050,22 @@ public class OyuncuMekanikleriUI : MonoBehaviour
 					// default), and okAtildiMi stops a second spawn in the same shot.
 					if (sayacOkOlusma > okOlusmaSuresi)				
 					{
-						GameObject Ok = Instantiate(OkPrefab) as GameObject;
-						Ok.transform.position = OkOlusmaNoktasi.transform.position;
-						Ok.transform.forward = transform.forward;
+						GameObject yeniOk = Instantiate(OkPrefab) as GameObject;
+						yeniOk.transform.position = OkOlusmaNoktasi.transform.position;
+						yeniOk.transform.forward = transform.forward;
 						// The prefab flies along its own up axis. It is pitched 85° from the
 						// player's forward so that up points roughly forward. It is then pushed
 						// along up with force okHizi.
-						Ok.transform.eulerAngles += new Vector3(85, 0, 0);
-						BoxCollider Ok2 = Ok.transform.GetComponent<BoxCollider>();
+						yeniOk.transform.eulerAngles += new Vector3(85, 0, 0);
+						BoxCollider okCollideri = yeniOk.transform.GetComponent<BoxCollider>();
 						// The arrow ignores collisions with the player and the helper collider so
 						// it cannot hit its shooter at spawn. It is destroyed after 5 s if nothing
 						// else removes it.
-						Physics.IgnoreCollision(Ok2, GetComponent<Collider>());
-						Physics.IgnoreCollision(Ok2, OyuncuYardimciCollider);
-						Ok.GetComponent<global::Ok>().OkHasari = okHasari;
-						Ok.GetComponent<Rigidbody>().AddForce(Ok.transform.up * okHizi);
-						Destroy(Ok, 5.0f);
+						Physics.IgnoreCollision(okCollideri, GetComponent<Collider>());
+						Physics.IgnoreCollision(okCollideri, OyuncuYardimciCollider);
+						yeniOk.GetComponent<Ok>().OkHasari = okHasari;
+						yeniOk.GetComponent<Rigidbody>().AddForce(yeniOk.transform.up * okHizi);
+						Destroy(yeniOk, 5.0f);
 						okAtildiMi = true;
 						sayacOkOlusma = 0f;
 					}
