@@ -860,8 +860,7 @@ public class OyuncuMekanikleriUI : MonoBehaviour
 				dusuyorMu = true;
 			}
 
-			Vector3 velocity = character.velocity;
-			Vector3 xzVelocity = velocity;
+			Vector3 xzVelocity = character.velocity;
 			xzVelocity.y = 0;
 			// Only horizontal CharacterController velocity counts as speed, so jumping or falling
 			// does not read as running.
