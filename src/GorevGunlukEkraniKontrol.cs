@@ -23,9 +23,9 @@ public class GorevGunlukEkraniKontrol : MonoBehaviour {
 				yeniButon.transform.localScale = new Vector3 (1, 1, 1);
 				yeniButon.transform.localPosition = new Vector3 (0, yeniButonYKonumu - i * 50, 0);
 				yeniButon.transform.GetChild (1).GetComponent<Text> ().text = dtoGorev.GorevAdi;
-				int eventVariable1 = dtoGorev.GorevID;
+				int gorevID = dtoGorev.GorevID;
 				yeniButon.GetComponent<Button> ().onClick.AddListener (() => {
-					GorevTakipEt (eventVariable1);
+					GorevTakipEt (gorevID);
 				});
 				i++;
 			}

@@ -118,10 +118,10 @@ public class GorevVerenManager : MonoBehaviour {
 								Button yeniButonButton = yeniButon.GetComponent<Button> ();
 								// Copied into locals so each listener keeps its own quest ID and
 								// text.
-								int eventVariable1 = dtoGorev.GorevID;
-								string eventVariable2 = dtoGorev.GorevVerenAciklama;
+								int gorevID = dtoGorev.GorevID;
+								string gorevVerenAciklama = dtoGorev.GorevVerenAciklama;
 								yeniButonButton.onClick.AddListener (() => {
-									gorevAciklamaButon_onClick (eventVariable1, eventVariable2);
+									gorevAciklamaButon_onClick (gorevID, gorevVerenAciklama);
 								});
 								i++;
 							}
@@ -133,10 +133,10 @@ public class GorevVerenManager : MonoBehaviour {
 								yeniButon.transform.localPosition = new Vector3 (0, yeniButonYKonumu - i * 50 - j * 50, 0);
 								yeniButon.transform.GetChild (1).GetComponent<Text> ().text = dtoGorev.GorevAdi;
 								Button yeniButonButton = yeniButon.GetComponent<Button> ();
-								int eventVariable1 = dtoGorev.GorevID;
-								string eventVariable2 = dtoGorev.GorevVerenAciklama;
+								int gorevID = dtoGorev.GorevID;
+								string gorevVerenAciklama = dtoGorev.GorevVerenAciklama;
 								yeniButonButton.onClick.AddListener (() => {
-									gorevAciklamaButon_onClick (eventVariable1, eventVariable2);
+									gorevAciklamaButon_onClick (gorevID, gorevVerenAciklama);
 								});
 								i++;
 							}
@@ -333,10 +333,10 @@ public class GorevVerenManager : MonoBehaviour {
 			yeniButon.transform.localPosition = new Vector3 (0, yeniButonYKonumu - i * 50, 0);
 			yeniButon.transform.GetChild (1).GetComponent<Text> ().text = dtoGorev.GorevAdi;
 			Button yeniButonButton = yeniButon.GetComponent<Button> ();
-			int eventVariable1 = dtoGorev.GorevID;
-			string eventVariable2 = dtoGorev.GorevVerenAciklama;
+			int gorevID = dtoGorev.GorevID;
+			string gorevVerenAciklama = dtoGorev.GorevVerenAciklama;
 			yeniButonButton.onClick.AddListener (() => {
-				gorevAciklamaButon_onClick (eventVariable1, eventVariable2);
+				gorevAciklamaButon_onClick (gorevID, gorevVerenAciklama);
 			});
 			i++;
 		}
@@ -348,10 +348,10 @@ public class GorevVerenManager : MonoBehaviour {
 			yeniButon.transform.localPosition = new Vector3 (0, yeniButonYKonumu - i * 50 - j * 50, 0);
 			yeniButon.transform.GetChild (1).GetComponent<Text> ().text = dtoGorev.GorevAdi;
 			Button yeniButonButton = yeniButon.GetComponent<Button> ();
-			int eventVariable1 = dtoGorev.GorevID;
-			string eventVariable2 = dtoGorev.GorevVerenAciklama;
+			int gorevID = dtoGorev.GorevID;
+			string gorevVerenAciklama = dtoGorev.GorevVerenAciklama;
 			yeniButonButton.onClick.AddListener (() => {
-				gorevAciklamaButon_onClick (eventVariable1, eventVariable2);
+				gorevAciklamaButon_onClick (gorevID, gorevVerenAciklama);
 			});
 			i++;
 		}
