@@ -81,13 +81,13 @@ public class GorevVerenManager : MonoBehaviour {
 			// Name and marker children face away from the camera so their TextMesh reads forward;
 			// only done within 150 units.
 			if (Vector3.Distance (transform.position, Oyuncu.transform.position) < 150) {
-				transform.GetChild (0).forward = ((Transform)transform.GetChild (0)).transform.position - MainKamera.position;
-				transform.GetChild (1).forward = ((Transform)transform.GetChild (1)).transform.position - MainKamera.position;
+				transform.GetChild (0).forward = transform.GetChild (0).transform.position - MainKamera.position;
+				transform.GetChild (1).forward = transform.GetChild (1).transform.position - MainKamera.position;
 			}
 			if (Vector3.Distance (Oyuncu.transform.position, transform.position) < etkilesimIcinGerekenMesafe) {
 				// The first character to come in range claims the interaction slot; it is not
 				// cleared here when the player walks off.
-				if (((GameObject)Oyuncu.GetComponent<OyuncuGorevKontrol> ().EtkilesimdekiNPC) == null) {
+				if (Oyuncu.GetComponent<OyuncuGorevKontrol> ().EtkilesimdekiNPC == null) {
 					Oyuncu.GetComponent<OyuncuGorevKontrol> ().EtkilesimdekiNPC = this.gameObject;
 				}
 				// A zero size is how the interaction button is hidden; the first giver in range
