@@ -67,7 +67,7 @@ public static class EntityGorev
 				}
 
 				IDbConnection dbBaglanti;
-				dbBaglanti = (IDbConnection)new SqliteConnection (baglanti);
+				dbBaglanti = new SqliteConnection (baglanti);
 				dbBaglanti.Open ();
 
 				IDbCommand dbKomut;
@@ -397,7 +397,7 @@ public static class EntityGorev
 				}
 
 				IDbConnection dbBaglanti;
-				dbBaglanti = (IDbConnection)new SqliteConnection (baglanti);
+				dbBaglanti = new SqliteConnection (baglanti);
 				// Each nested try/finally releases its own resource, so the connection is closed
 				// even if the query or a typed read throws.
 				try {
@@ -500,7 +500,7 @@ public static class EntityGorev
 				}
 
 				IDbConnection dbBaglanti;
-				dbBaglanti = (IDbConnection)new SqliteConnection (baglanti);
+				dbBaglanti = new SqliteConnection (baglanti);
 				try {
 						dbBaglanti.Open ();
 
@@ -601,7 +601,7 @@ public static class EntityGorev
 				}
 
 				IDbConnection dbBaglanti;
-				dbBaglanti = (IDbConnection)new SqliteConnection (baglanti);
+				dbBaglanti = new SqliteConnection (baglanti);
 				try {
 						dbBaglanti.Open ();
 
@@ -770,7 +770,7 @@ public static class EntityGorev
 				}
 
 				IDbConnection dbBaglanti;
-				dbBaglanti = (IDbConnection)new SqliteConnection (baglanti);
+				dbBaglanti = new SqliteConnection (baglanti);
 				try {
 						dbBaglanti.Open ();
 
@@ -864,7 +864,7 @@ public static class EntityGorev
 				}
 
 				IDbConnection dbBaglanti;
-				dbBaglanti = (IDbConnection)new SqliteConnection (baglanti);
+				dbBaglanti = new SqliteConnection (baglanti);
 				try {
 						dbBaglanti.Open ();
 
@@ -957,7 +957,7 @@ public static class EntityGorev
 				}
 
 				IDbConnection dbBaglanti;
-				dbBaglanti = (IDbConnection)new SqliteConnection (baglanti);
+				dbBaglanti = new SqliteConnection (baglanti);
 				try {
 						dbBaglanti.Open ();
 
@@ -1057,7 +1057,7 @@ public static class EntityGorev
 				}
 
 				IDbConnection dbBaglanti;
-				dbBaglanti = (IDbConnection)new SqliteConnection (baglanti);
+				dbBaglanti = new SqliteConnection (baglanti);
 				try {
 						dbBaglanti.Open ();
 
@@ -1150,7 +1150,7 @@ public static class EntityGorev
 				}
 
 				IDbConnection dbBaglanti;
-				dbBaglanti = (IDbConnection)new SqliteConnection (baglanti);
+				dbBaglanti = new SqliteConnection (baglanti);
 				try {
 
 						dbBaglanti.Open ();
@@ -1245,7 +1245,7 @@ public static class EntityGorev
 				}
 
 				IDbConnection dbBaglanti;
-				dbBaglanti = (IDbConnection)new SqliteConnection (baglanti);
+				dbBaglanti = new SqliteConnection (baglanti);
 				try {
 
 						dbBaglanti.Open ();
@@ -1339,7 +1339,7 @@ public static class EntityGorev
 				}
 
 				IDbConnection dbBaglanti;
-				dbBaglanti = (IDbConnection)new SqliteConnection (baglanti);
+				dbBaglanti = new SqliteConnection (baglanti);
 				try {
 						dbBaglanti.Open ();
 
@@ -1535,7 +1535,7 @@ public static class EntityGorev
 				}
 
 				IDbConnection dbBaglanti;
-				dbBaglanti = (IDbConnection)new SqliteConnection (baglanti);
+				dbBaglanti = new SqliteConnection (baglanti);
 				try {
 						dbBaglanti.Open ();
 
