@@ -296,7 +296,7 @@ public static class EntityGorev
 				return gorev;
 		}
 
-		//Available bir Görevi okuma methodu - YENİ EKLENDİ
+		//Available bir Görevi okuma methodu
 		public static DTOGorev OkuGorevAvailable ()
 		{
 				DTOGorev gorev = new DTOGorev ();
