@@ -1661,18 +1661,18 @@ public static class EntityGorev
 		public static void GuncelleMiktarGorev (int gorevID, string splitString0, string splitString1, string splitString2, string splitString3, string splitString4, string splitString5, string splitString6)
 		{
 				// Ayrı ayrı değişkenlerde olan stringleri tekrar eski birleştirme haline çeviriyoruz
-				int number1 = int.Parse (splitString1);
+				int sayac = int.Parse (splitString1);
 				// Only the second pipe-separated field is a counter, and it goes up by one per
 				// call. For example, fields "x", "4", "y", ... are written back as "x|5|y|...".
 				// int.Parse throws FormatException on a non-numeric field and OverflowException
 				// outside the int range, and it throws before any database work starts.
-				number1++;
-				splitString1 = number1.ToString ();
+				sayac++;
+				splitString1 = sayac.ToString ();
 
 				// Adding a char to a string appends that character, so the seven parts are
 				// rejoined with '|' in their original order. The whole GorevParametre2 column is
 				// replaced, so callers must pass all seven fields, including the unchanged ones.
-				string guncelleStrDB = splitString0 + '|' + number1.ToString () + '|' + splitString2 + '|' + splitString3 + '|' + splitString4 + '|' + splitString5 + '|' + splitString6;
+				string guncelleStrDB = splitString0 + '|' + sayac.ToString () + '|' + splitString2 + '|' + splitString3 + '|' + splitString4 + '|' + splitString5 + '|' + splitString6;
 
 				string baglanti = string.Empty;
 
