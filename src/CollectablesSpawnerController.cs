@@ -36,12 +36,12 @@ public class CollectablesSpawnerController : MonoBehaviour
         if (yardimciListInProgressCollectGorevler.Count > 0)
         {
             i = 0;
-            foreach (var behindLocationsToBeVisited in yardimciListInProgressCollectGorevler)
+            foreach (var dtoGorev in yardimciListInProgressCollectGorevler)
             {
                 // GorevParametresi1 is read as "id|_|x|y|z" with integer fields; field 1 is not
                 // used here. Example: "3|a|10|0|-25" spawns entry 3 at (10, 0, -25). Fewer than
                 // five fields, or non-integer text, makes this throw.
-                splitString = behindLocationsToBeVisited.GorevParametresi1.Split('|');
+                splitString = dtoGorev.GorevParametresi1.Split('|');
                 var spawnerID = int.Parse(splitString[0]);
 
                 // Only scenes named Realm1 and Realm2 spawn anything.
