@@ -9,7 +9,7 @@ public class CollectablesSpawner : MonoBehaviour
     public GameObject Oyuncu;
     public GameObject toplanabilirItem;
     public int aitOlduguGorevID;
-    private DTOGorev yardimciDTOGorev;
+    private DTOGorev aitOlduguGorev;
     public GameObject[] SpawnerKonumu;
     public GameObject[] toplanabilirItemler;
     public bool[] olusturulabilirMi;
@@ -18,7 +18,7 @@ public class CollectablesSpawner : MonoBehaviour
     public bool yokEdildiMi = true;
     public bool olusturulduMu;
     private Quaternion yardimciRotasyon;
-    private GameObject GeciciObje;
+    private GameObject olusturulanItem;
     public float olusmaAraligi;
     public int miktar;
     private int j;
@@ -33,9 +33,9 @@ public class CollectablesSpawner : MonoBehaviour
 
         // The quest record is read the first time it is needed and again whenever the player's
         // quest controller asks for caches to be refreshed.
-        if (yardimciDTOGorev == null || Oyuncu.GetComponent<OyuncuGorevKontrol>().cachelerGuncellensinMi == true)
+        if (aitOlduguGorev == null || Oyuncu.GetComponent<OyuncuGorevKontrol>().cachelerGuncellensinMi == true)
         {
-            yardimciDTOGorev = EntityGorev.OkuGorevGorevIDIle(aitOlduguGorevID);
+            aitOlduguGorev = EntityGorev.OkuGorevGorevIDIle(aitOlduguGorevID);
         }
 
         if (Vector3.Distance(transform.position, Oyuncu.transform.position) < 200) //İki obje arasındaki mesafeyi ölçüyoruz
@@ -72,7 +72,7 @@ public class CollectablesSpawner : MonoBehaviour
                 // follows the inspector values.
                 if (olusturulabilirMi[i] == true)
                 {
-                    GeciciObje = Instantiate(toplanabilirItem, SpawnerKonumu[i].transform.position, Quaternion.identity) as GameObject;
+                    olusturulanItem = Instantiate(toplanabilirItem, SpawnerKonumu[i].transform.position, Quaternion.identity) as GameObject;
 
                     // Items with the listed tags get X set to 270, the slot's Y, and Z set to 0.
                     // Example: a slot at Y 90 gives (270, 90, 0). All other items copy the slot's
@@ -85,18 +85,18 @@ public class CollectablesSpawner : MonoBehaviour
                         || toplanabilirItem.tag == "Erzak2" || toplanabilirItem.tag == "AyinTasi"
                         || toplanabilirItem.tag == "KaraSembol" || toplanabilirItem.tag == "IlacKutusu")
                     {
-                        yardimciRotasyon = GeciciObje.transform.rotation;
+                        yardimciRotasyon = olusturulanItem.transform.rotation;
                         yardimciRotasyon.eulerAngles = new Vector3(270, SpawnerKonumu[i].transform.eulerAngles.y, 0);
-                        GeciciObje.transform.rotation = yardimciRotasyon;
+                        olusturulanItem.transform.rotation = yardimciRotasyon;
                     }
                     else
                     {
-                        yardimciRotasyon = GeciciObje.transform.rotation;
+                        yardimciRotasyon = olusturulanItem.transform.rotation;
                         yardimciRotasyon.eulerAngles = new Vector3(SpawnerKonumu[i].transform.eulerAngles.x, SpawnerKonumu[i].transform.eulerAngles.y, SpawnerKonumu[i].transform.eulerAngles.z);
-                        GeciciObje.transform.rotation = yardimciRotasyon;
+                        olusturulanItem.transform.rotation = yardimciRotasyon;
                     }
-                    toplanabilirItemler[i] = GeciciObje;
-                    GeciciObje.transform.parent = transform;
+                    toplanabilirItemler[i] = olusturulanItem;
+                    olusturulanItem.transform.parent = transform;
                 }
             }
             olusturulduMu = true; //Yarattığı için safe olarak spawner'ı çıkardı diyebiliriz.
@@ -105,7 +105,7 @@ public class CollectablesSpawner : MonoBehaviour
 
         // GorevDurum is compared as a string. Status "4" moves the player's HolyShine to y -1000
         // and destroys this spawner together with its children.
-        if (yardimciDTOGorev.GorevDurum == "4")
+        if (aitOlduguGorev.GorevDurum == "4")
         {
             Oyuncu.GetComponent<OyuncuGorevKontrol>().HolyShine.transform.position = new Vector3(0, -1000, 0);
             Destroy(this.gameObject);
