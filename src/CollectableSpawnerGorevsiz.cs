@@ -21,7 +21,7 @@ public class CollectableSpawnerGorevsiz : MonoBehaviour
     public float[] olusturmaSayaclari;
     public int sandiktanCikanAltin;
     public float olusmaAraligi;
-    private GameObject GeciciObje;
+    private GameObject olusturulanItem;
     public bool olusturulsunMu = true;
     public bool yokEdilsinMi;
     public bool yokEdildiMi = true;
@@ -30,7 +30,7 @@ public class CollectableSpawnerGorevsiz : MonoBehaviour
     public int miktar;
     private float mesafe;
     private int j;
-    private GameObject yardimciObje;
+    private GameObject altinYazisi;
 
     void Update()
     {
@@ -66,27 +66,27 @@ public class CollectableSpawnerGorevsiz : MonoBehaviour
             {
                 if (olusturulabilirMi[i] == true)
                 {
-                    GeciciObje = Instantiate(Item, SpawnerKonumu[i].transform.position, SpawnerKonumu[i].transform.rotation) as GameObject;
-                    itemler[i] = GeciciObje;
-                    ToplanabilirItem yardimciToplanabilirItem = GeciciObje.GetComponent<ToplanabilirItem>();
-                    if (yardimciToplanabilirItem != null)
+                    olusturulanItem = Instantiate(Item, SpawnerKonumu[i].transform.position, SpawnerKonumu[i].transform.rotation) as GameObject;
+                    itemler[i] = olusturulanItem;
+                    ToplanabilirItem toplanabilirItem = olusturulanItem.GetComponent<ToplanabilirItem>();
+                    if (toplanabilirItem != null)
                     {
-                        yardimciToplanabilirItem.dizidekiSirasi = i;
+                        toplanabilirItem.dizidekiSirasi = i;
                     }
                     else
                     {
                         // Item must carry either ToplanabilirItem or KirilabilirKutu. If it has
                         // neither, GetComponent returns null and this line throws.
-                        GeciciObje.GetComponent<KirilabilirKutu>().dizidekiSirasi = i;
+                        olusturulanItem.GetComponent<KirilabilirKutu>().dizidekiSirasi = i;
                     }
-                    GeciciObje.transform.SetParent(transform);
+                    olusturulanItem.transform.SetParent(transform);
                     // Maden and Kristal items get X set to 270 plus the slot's X, Y set to 0, and
                     // the slot's Z. Example: a slot at (10, 45, 5) gives (280, 0, 5).
                     if (Item.tag == "Maden" || Item.tag == "Kristal")
                     {
-                        yardimciRotasyon = GeciciObje.transform.rotation;
+                        yardimciRotasyon = olusturulanItem.transform.rotation;
                         yardimciRotasyon.eulerAngles = new Vector3(270 + SpawnerKonumu[i].transform.eulerAngles.x, 0, SpawnerKonumu[i].transform.eulerAngles.z);
-                        GeciciObje.transform.rotation = yardimciRotasyon;
+                        olusturulanItem.transform.rotation = yardimciRotasyon;
                     }
                     
                 }
@@ -123,22 +123,22 @@ public class CollectableSpawnerGorevsiz : MonoBehaviour
                         Oyuncu.GetComponent<OyuncuUI>().SkorInt += sandiktanCikanAltin;
                         CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.SetInt("SkorInt", Oyuncu.GetComponent<OyuncuUI>().SkorInt);
 
-                        yardimciObje = Instantiate(AltinKazandinText, Vector3.zero, Quaternion.identity) as GameObject;
+                        altinYazisi = Instantiate(AltinKazandinText, Vector3.zero, Quaternion.identity) as GameObject;
                         // The popup removes itself after 5 seconds. Parenting it after calling
                         // Destroy works because destruction is deferred to the end of the frame.
-                        Destroy(yardimciObje, 5f);
-                        yardimciObje.transform.SetParent(GamePanel.transform);
-                        yardimciObje.transform.localScale = Vector3.one;
-                        yardimciObje.transform.localPosition = new Vector3(0f, 200f, 0f);
-                        yardimciObje.GetComponent<YaziyiAsagiKaydir>().altinMiktari = sandiktanCikanAltin;                        
+                        Destroy(altinYazisi, 5f);
+                        altinYazisi.transform.SetParent(GamePanel.transform);
+                        altinYazisi.transform.localScale = Vector3.one;
+                        altinYazisi.transform.localPosition = new Vector3(0f, 200f, 0f);
+                        altinYazisi.GetComponent<YaziyiAsagiKaydir>().altinMiktari = sandiktanCikanAltin;                        
 
-                        TiklamaDenetleyici yardimcitakim = TiklamaDenetleyici.GetComponent<TiklamaDenetleyici>();
+                        TiklamaDenetleyici tiklamaDenetleyici = TiklamaDenetleyici.GetComponent<TiklamaDenetleyici>();
 
                         if (itemler[j].tag == "Sandik")
                         {
-                            yardimcitakim.audio.clip = null;
-                            yardimcitakim.audio.clip = yardimcitakim.sfxButonlar[1];
-                            yardimcitakim.audio.Play();
+                            tiklamaDenetleyici.audio.clip = null;
+                            tiklamaDenetleyici.audio.clip = tiklamaDenetleyici.sfxButonlar[1];
+                            tiklamaDenetleyici.audio.Play();
 
                             // Rotates the chest's first child to X 120, keeping the chest's own Z
                             // angle.
@@ -150,9 +150,9 @@ public class CollectableSpawnerGorevsiz : MonoBehaviour
                         }
                         else
                         {
-                            yardimcitakim.audio.clip = null;
-                            yardimcitakim.audio.clip = yardimcitakim.sfxButonlar[0];
-                            yardimcitakim.audio.Play();
+                            tiklamaDenetleyici.audio.clip = null;
+                            tiklamaDenetleyici.audio.clip = tiklamaDenetleyici.sfxButonlar[0];
+                            tiklamaDenetleyici.audio.Play();
 
                             Destroy((itemler[j]).gameObject); //itemi yok ettiriyoruz.
                         }                        
@@ -164,14 +164,14 @@ public class CollectableSpawnerGorevsiz : MonoBehaviour
             }
             else if (itemler[j] == null && olusturulabilirMi[j] == true && olusturulsunMu == true) //Eğer spawnerın etrafında item kalmadıysa..
             {
-                GeciciObje = Instantiate(Item, SpawnerKonumu[j].transform.position, SpawnerKonumu[j].transform.rotation) as GameObject;
-                itemler[j] = GeciciObje;
-                GeciciObje.transform.SetParent(transform);
+                olusturulanItem = Instantiate(Item, SpawnerKonumu[j].transform.position, SpawnerKonumu[j].transform.rotation) as GameObject;
+                itemler[j] = olusturulanItem;
+                olusturulanItem.transform.SetParent(transform);
                 if (Item.tag == "Maden" || Item.tag == "Kristal")
                 {
-                    yardimciRotasyon = GeciciObje.transform.rotation;
+                    yardimciRotasyon = olusturulanItem.transform.rotation;
                     yardimciRotasyon.eulerAngles = new Vector3(270 + SpawnerKonumu[j].transform.eulerAngles.x, 0, SpawnerKonumu[j].transform.eulerAngles.z);
-                    GeciciObje.transform.rotation = yardimciRotasyon;
+                    olusturulanItem.transform.rotation = yardimciRotasyon;
                 }
             }
         }
@@ -190,22 +190,22 @@ public class CollectableSpawnerGorevsiz : MonoBehaviour
                     olusturulabilirMi[i] = true;
                     if (olusturulsunMu == true)
                     {
-                        GeciciObje = Instantiate(Item, SpawnerKonumu[i].transform.position, SpawnerKonumu[i].transform.rotation) as GameObject;
-                        itemler[i] = GeciciObje;
-                        if (GeciciObje.GetComponent<ToplanabilirItem>() != null)
+                        olusturulanItem = Instantiate(Item, SpawnerKonumu[i].transform.position, SpawnerKonumu[i].transform.rotation) as GameObject;
+                        itemler[i] = olusturulanItem;
+                        if (olusturulanItem.GetComponent<ToplanabilirItem>() != null)
                         {
-                            GeciciObje.GetComponent<ToplanabilirItem>().dizidekiSirasi = i;
+                            olusturulanItem.GetComponent<ToplanabilirItem>().dizidekiSirasi = i;
                         }
                         else
                         {
-                            GeciciObje.GetComponent<KirilabilirKutu>().dizidekiSirasi = i;
+                            olusturulanItem.GetComponent<KirilabilirKutu>().dizidekiSirasi = i;
                         }
-                        GeciciObje.transform.SetParent(transform);
+                        olusturulanItem.transform.SetParent(transform);
                         if (Item.tag == "Maden" || Item.tag == "Kristal")
                         {
-                            yardimciRotasyon = GeciciObje.transform.rotation;
+                            yardimciRotasyon = olusturulanItem.transform.rotation;
                             yardimciRotasyon.eulerAngles = new Vector3(270 + SpawnerKonumu[i].transform.eulerAngles.x, 0, SpawnerKonumu[i].transform.eulerAngles.z);
-                            GeciciObje.transform.rotation = yardimciRotasyon;
+                            olusturulanItem.transform.rotation = yardimciRotasyon;
                         }
                     }
                     olusturmaSayaclari[i] = 0f;
