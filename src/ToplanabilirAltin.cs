@@ -17,7 +17,7 @@ public class ToplanabilirAltin : MonoBehaviour
 
     public GameObject AltinKazandinText;
     public GameObject GamePanel;
-    private GameObject yardimciObje;
+    private GameObject altinYazisi;
 
     private int mobdanDusenAltin;
 
@@ -103,12 +103,12 @@ public class ToplanabilirAltin : MonoBehaviour
             CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.SetInt("SkorInt", Oyuncu.GetComponent<OyuncuUI>().SkorInt);
             // The reward popup is parented to the game panel and destroyed after five seconds on
             // its own, independent of this pickup.
-            yardimciObje = Instantiate(AltinKazandinText, Vector3.zero, Quaternion.identity) as GameObject;
-            Destroy(yardimciObje, 5f);
-            yardimciObje.transform.SetParent(GamePanel.transform);
-            yardimciObje.transform.localScale = new Vector3(1f, 1f, 1f);
-            yardimciObje.transform.localPosition = new Vector3(0f, 200f, 0f);
-            yardimciObje.GetComponent<YaziyiAsagiKaydir>().altinMiktari = mobdanDusenAltin;
+            altinYazisi = Instantiate(AltinKazandinText, Vector3.zero, Quaternion.identity) as GameObject;
+            Destroy(altinYazisi, 5f);
+            altinYazisi.transform.SetParent(GamePanel.transform);
+            altinYazisi.transform.localScale = new Vector3(1f, 1f, 1f);
+            altinYazisi.transform.localPosition = new Vector3(0f, 200f, 0f);
+            altinYazisi.GetComponent<YaziyiAsagiKaydir>().altinMiktari = mobdanDusenAltin;
 
         
 
