@@ -20,9 +20,9 @@ public class ToplanabilirItem : MonoBehaviour {
     public UnityEngine.UI.Text ItemToplandiText;
 
     private string[] splitString;
-    private string[] splitString_2;
+    private string[] parametre1Parcalari;
 
-    private List<DTOGorev> yardimciList;
+    private List<DTOGorev> inProgressCollectGorevler;
 
     public int dizidekiSirasi;
 
@@ -77,8 +77,8 @@ public class ToplanabilirItem : MonoBehaviour {
 
             // The sound below plays once per in-progress collect quest up to the first one this
             // item counts toward.
-            yardimciList = EntityGorev.OkuInProgressCollectGorevler();
-            for (int i = 0; i < yardimciList.Count; i++)
+            inProgressCollectGorevler = EntityGorev.OkuInProgressCollectGorevler();
+            for (int i = 0; i < inProgressCollectGorevler.Count; i++)
             {
 
                 TiklamaDenetleyici tiklamaDenetleyiciScript =
@@ -92,13 +92,13 @@ public class ToplanabilirItem : MonoBehaviour {
 
                 // GorevParametresi2 holds "required|collected" counts; GorevParametresi1 holds the
                 // item key at index 1.
-                splitString = yardimciList[i].GorevParametresi2.Split('|');
-                splitString_2 = yardimciList[i].GorevParametresi1.Split('|');
+                splitString = inProgressCollectGorevler[i].GorevParametresi2.Split('|');
+                parametre1Parcalari = inProgressCollectGorevler[i].GorevParametresi1.Split('|');
 
-                if (yardimciList.Count > 0)
+                if (inProgressCollectGorevler.Count > 0)
                 {
                     // Only quests whose item key equals this object's tag are advanced.
-                    if (splitString_2[1] == this.tag)
+                    if (parametre1Parcalari[1] == this.tag)
                     {
                         // Counts only while collected is below required; a finished count leaves
                         // the item in the world.
@@ -110,11 +110,11 @@ public class ToplanabilirItem : MonoBehaviour {
                             // 2.
                             Oyuncu.GetComponent<OyuncuUI>().gorevItemiToplananMiktar = (int.Parse(splitString[1]) + 1);
                             Oyuncu.GetComponent<OyuncuUI>().gorevItemiGerekliMiktar = int.Parse(splitString[0]);
-                            Oyuncu.GetComponent<OyuncuUI>().keyToplananGorevItemi = splitString_2[1];
+                            Oyuncu.GetComponent<OyuncuUI>().keyToplananGorevItemi = parametre1Parcalari[1];
 
                             // The stored count is updated by EntityGorev from the pre-pickup
                             // required and collected values passed here.
-                            EntityGorev.GuncelleMiktarGorev(yardimciList[i].GorevID, splitString[0], splitString[1], string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);                            
+                            EntityGorev.GuncelleMiktarGorev(inProgressCollectGorevler[i].GorevID, splitString[0], splitString[1], string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);                            
                            
                             Oyuncu.GetComponent<OyuncuGorevKontrol>().yardimciListOkuInProgress = EntityGorev.OkuInProgressGorevler();
                             Oyuncu.GetComponent<OyuncuGorevKontrol>().yardimciListOkuGorevGorevIDIle = EntityGorev.OkuGorevGorevIDIle(GorevGunlukPanelButonu.GetComponent<GorevGunlukEkraniKontrol>().trackedQuestID);
@@ -137,10 +137,10 @@ public class ToplanabilirItem : MonoBehaviour {
 
 
                                 // Status 4 marks the quest complete but not yet rewarded.
-                                EntityGorev.GuncelleGorevDurum(yardimciList[i].GorevID, '4'); //4:Completeandnotrewarded
+                                EntityGorev.GuncelleGorevDurum(inProgressCollectGorevler[i].GorevID, '4'); //4:Completeandnotrewarded
                                 // The completion message is reused as "flag|gold|experience"; flag
                                 // "1" means a reward is paid.
-                                splitString = yardimciList[i].GorevTamamlandiMesaj.Split('|');
+                                splitString = inProgressCollectGorevler[i].GorevTamamlandiMesaj.Split('|');
                                 Oyuncu.GetComponent<OyuncuGorevKontrol>().gorevTamamlandiYazisi.enabled = true;
 
                                 Oyuncu.GetComponent<OyuncuGorevKontrol>().KazanilanAltinMiktari.enabled = true;
@@ -149,7 +149,7 @@ public class ToplanabilirItem : MonoBehaviour {
                                 Oyuncu.GetComponent<OyuncuGorevKontrol>().AltinKazandinText.enabled = true;
                                 Oyuncu.GetComponent<OyuncuGorevKontrol>().TecrubeKazandinText.enabled = true;
                                 
-                                Oyuncu.GetComponent<OyuncuGorevKontrol>().gorevTamamlandiYazisi.text = KALocalization.Get("GorevTamamlandi") + "\n" + yardimciList[i].GorevAdi;
+                                Oyuncu.GetComponent<OyuncuGorevKontrol>().gorevTamamlandiYazisi.text = KALocalization.Get("GorevTamamlandi") + "\n" + inProgressCollectGorevler[i].GorevAdi;
 
                                 if (splitString[0] == "1")
                                 {
@@ -178,12 +178,12 @@ public class ToplanabilirItem : MonoBehaviour {
 
                                 // When this quest is the last sub-step of its chain step, the next
                                 // chain step is unlocked; otherwise the next sub-step starts.
-                                if (yardimciList[i].ZincirAltSiraID ==
+                                if (inProgressCollectGorevler[i].ZincirAltSiraID ==
                                     EntityGorev.OkuZincirAltSiraIDSonGorev(
-                                        yardimciList[i].ZincirSiraID, yardimciList[i].ZincirID)[0].ZincirAltSiraID)
+                                        inProgressCollectGorevler[i].ZincirSiraID, inProgressCollectGorevler[i].ZincirID)[0].ZincirAltSiraID)
                                 {
                                     
-                                    EntityGorev.YapBirSonrakiGorevAvailable(yardimciList[i].ZincirSiraID, yardimciList[i].ZincirID);
+                                    EntityGorev.YapBirSonrakiGorevAvailable(inProgressCollectGorevler[i].ZincirSiraID, inProgressCollectGorevler[i].ZincirID);
 
                                     Oyuncu.GetComponent<OyuncuGorevKontrol>().yardimciListOkuInProgress = EntityGorev.OkuInProgressGorevler();
                                     // With no quest left in progress, tracking is cleared and the
@@ -224,7 +224,7 @@ public class ToplanabilirItem : MonoBehaviour {
                                         Oyuncu.GetComponent<OyuncuGorevKontrol>().GorevOkuHakiki.GetComponent<MeshRenderer>().enabled = true;
                                     }
 
-                                    yardimciList = EntityGorev.OkuInProgressCollectGorevler();
+                                    inProgressCollectGorevler = EntityGorev.OkuInProgressCollectGorevler();
                                     Oyuncu.GetComponent<OyuncuGorevKontrol>().yardimciListOkuGorevGorevIDIle = EntityGorev.OkuGorevGorevIDIle(GorevGunlukPanelButonu.GetComponent<GorevGunlukEkraniKontrol>().trackedQuestID);
 
                                     if (!Oyuncu.GetComponent<OyuncuGorevKontrol>().cachelerGuncellensinMi)
@@ -235,12 +235,12 @@ public class ToplanabilirItem : MonoBehaviour {
                                 }
                                 else
                                 {
-                                    EntityGorev.YapBirSonrakiGorevInProgress(yardimciList[i].ZincirID, yardimciList[i].ZincirSiraID, yardimciList[i].ZincirAltSiraID);
+                                    EntityGorev.YapBirSonrakiGorevInProgress(inProgressCollectGorevler[i].ZincirID, inProgressCollectGorevler[i].ZincirSiraID, inProgressCollectGorevler[i].ZincirAltSiraID);
                                     Oyuncu.GetComponent<OyuncuGorevKontrol>().GorevOkuHakiki.GetComponent<MeshRenderer>().enabled = true;
                                     // The next sub-step is assumed to have the next consecutive
                                     // quest ID.
                                     GorevGunlukPanelButonu.GetComponent<GorevGunlukEkraniKontrol>().trackedQuestID =
-                                        yardimciList[i].GorevID + 1;
+                                        inProgressCollectGorevler[i].GorevID + 1;
                                     if (Application.loadedLevelName == "Realm1")
                                     {
                                         PlayerPrefs.SetInt("TrackedQuestID", GorevGunlukPanelButonu.GetComponent<GorevGunlukEkraniKontrol>().trackedQuestID);
@@ -251,7 +251,7 @@ public class ToplanabilirItem : MonoBehaviour {
                                     }
                                     Oyuncu.GetComponent<OyuncuGorevKontrol>().trackedQuestID = GorevGunlukPanelButonu.GetComponent<GorevGunlukEkraniKontrol>().trackedQuestID;
 
-                                    yardimciList = EntityGorev.OkuInProgressCollectGorevler();
+                                    inProgressCollectGorevler = EntityGorev.OkuInProgressCollectGorevler();
 
                                     Oyuncu.GetComponent<OyuncuGorevKontrol>().yardimciListOkuInProgress = EntityGorev.OkuInProgressGorevler();
                                     Oyuncu.GetComponent<OyuncuGorevKontrol>().yardimciListOkuGorevGorevIDIle = EntityGorev.OkuGorevGorevIDIle(GorevGunlukPanelButonu.GetComponent<GorevGunlukEkraniKontrol>().trackedQuestID);
@@ -266,7 +266,7 @@ public class ToplanabilirItem : MonoBehaviour {
 
                                 // Caches are refreshed once more after either branch so they
                                 // reflect the final quest state.
-                                yardimciList = EntityGorev.OkuInProgressCollectGorevler();
+                                inProgressCollectGorevler = EntityGorev.OkuInProgressCollectGorevler();
                                 Oyuncu.GetComponent<OyuncuGorevKontrol>().yardimciListOkuInProgress = EntityGorev.OkuInProgressGorevler();
                                 Oyuncu.GetComponent<OyuncuGorevKontrol>().yardimciListOkuGorevGorevIDIle = EntityGorev.OkuGorevGorevIDIle(GorevGunlukPanelButonu.GetComponent<GorevGunlukEkraniKontrol>().trackedQuestID);
 
