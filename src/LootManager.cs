@@ -208,14 +208,14 @@ public class LootManager : MonoBehaviour {
 	public void DuzenleLootEkrani(Loot loot){
 		for (int i = 0; i < loot.dusenItemSayisi; i++) {
 			if (loot.DusenItemler [i] != -1) {
-				GameObject gg = Instantiate (ItemImagelari [loot.DusenItemler [i]], Vector3.zero,
+				GameObject itemImaji = Instantiate (ItemImagelari [loot.DusenItemler [i]], Vector3.zero,
 					             Quaternion.identity) as GameObject;
-				loot.DusenItemlerGO [i] = gg;
+				loot.DusenItemlerGO [i] = itemImaji;
 			
-				gg.transform.SetParent (LootEkrani.transform);
+				itemImaji.transform.SetParent (LootEkrani.transform);
 				// Rows run 53 units apart from the top: i = 0 gives y = 101, and i = 2 gives y =
 				// -5.
-				gg.transform.localPosition = new Vector3 (0f,101f-i*53f,0);
+				itemImaji.transform.localPosition = new Vector3 (0f,101f-i*53f,0);
 
 			}
 		}
