@@ -50,9 +50,9 @@ public class Yoldas : MonoBehaviour
 
 	public float sayacSaldiriIdle, sayacSaldiri, olmeSayaci, sayacTekrarCikma;
 
-	private int yardimciInt;
+	private int saldiriSecimi;
 
-	private bool yardimciIntSecildiMi, yoldasHasarVerdiMi;
+	private bool saldiriSecildiMi, yoldasHasarVerdiMi;
 
 	private bool savasNarasiCdDeMi, dayakYemeSesiCdDeMi;
 
@@ -498,7 +498,7 @@ public class Yoldas : MonoBehaviour
 				
 				tekrarKiralanabilirMi = true;
 
-				PlayerprefeKaydetYoldasIDyeGore_2();
+				PlayerprefeKaydetTekrarKiralanabilirYoldasIDyeGore();
 				oyuncuylaBirlikteMi = false;
 				odemeYapildiMiRespawn = false;
 
@@ -583,16 +583,16 @@ public class Yoldas : MonoBehaviour
 
 							if (!saldiriIdledaMi)
 							{
-								if (!yardimciIntSecildiMi)
+								if (!saldiriSecildiMi)
 								{
 									// Random.Range with int bounds excludes the upper bound, so
 									// this picks 1 or 2, one of the two attack animations. The
 									// choice is kept until the combat idle ends.
-									yardimciInt = Random.Range(1, 3);
-									yardimciIntSecildiMi = true; 
+									saldiriSecimi = Random.Range(1, 3);
+									saldiriSecildiMi = true; 
 								}
 
-								if (yardimciInt == 1)
+								if (saldiriSecimi == 1)
 								{
 									yoldasAnimation.CrossFade(yoldasSaldiriAnimasyonuIsmi_1);
 
@@ -651,7 +651,7 @@ public class Yoldas : MonoBehaviour
 								// saldiriIdleSuresi seconds before picking a new attack.
 								if (sayacSaldiriIdle > saldiriIdleSuresi)
 								{
-									yardimciIntSecildiMi = false;
+									saldiriSecildiMi = false;
 									saldiriIdledaMi = false;
 									sayacSaldiriIdle = 0f;
 								}
@@ -776,7 +776,7 @@ public class Yoldas : MonoBehaviour
 	/// Marks this ID as waiting for rehire; the "hired" key stays set, so the next load keeps it at
 	/// its post.
 	/// </summary>
-	void  PlayerprefeKaydetYoldasIDyeGore_2 ()
+	void  PlayerprefeKaydetTekrarKiralanabilirYoldasIDyeGore ()
 	{
 		if (yoldasID == 1)
 		{
@@ -887,26 +887,26 @@ public class Yoldas : MonoBehaviour
 			
 			// Each ID gets its own offset from the player so several companions do not spawn on
 			// top of each other, e.g. ID 2 lands 1.5 left and 3 forward.
-			Vector3 yoldasPosition = Oyuncu.transform.position;
+			Vector3 oyuncuPozisyonu = Oyuncu.transform.position;
 			if (yoldasID == 5)
 			{
-				transform.position = new Vector3(yoldasPosition.x + 2.5f, yoldasPosition.y, yoldasPosition.z + 1.5f);
+				transform.position = new Vector3(oyuncuPozisyonu.x + 2.5f, oyuncuPozisyonu.y, oyuncuPozisyonu.z + 1.5f);
 			}
 			else if (yoldasID == 4)
 			{
-				transform.position = new Vector3(yoldasPosition.x - 2.5f, yoldasPosition.y, yoldasPosition.z);
+				transform.position = new Vector3(oyuncuPozisyonu.x - 2.5f, oyuncuPozisyonu.y, oyuncuPozisyonu.z);
 			}
 			else if (yoldasID == 3)
 			{
-				transform.position = new Vector3(yoldasPosition.x, yoldasPosition.y, yoldasPosition.z + 2.5f);
+				transform.position = new Vector3(oyuncuPozisyonu.x, oyuncuPozisyonu.y, oyuncuPozisyonu.z + 2.5f);
 			}
 			else if (yoldasID == 2)
 			{
-				transform.position = new Vector3(yoldasPosition.x - 1.5f, yoldasPosition.y, yoldasPosition.z + 3f);
+				transform.position = new Vector3(oyuncuPozisyonu.x - 1.5f, oyuncuPozisyonu.y, oyuncuPozisyonu.z + 3f);
 			}
 			else if (yoldasID == 1)
 			{
-				transform.position = new Vector3(yoldasPosition.x + 2.5f, yoldasPosition.y, yoldasPosition.z);
+				transform.position = new Vector3(oyuncuPozisyonu.x + 2.5f, oyuncuPozisyonu.y, oyuncuPozisyonu.z);
 			}
 			
 			GetComponent<NavMeshAgent>().enabled = true;
