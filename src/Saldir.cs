@@ -38,8 +38,8 @@ public class Saldir : MonoBehaviour {
 	public bool dolansinMi = true;
 	public bool yardimciIntegerSecildiMi;
 
-	private Quaternion geciciQuaternion;
-	private Vector3 yardimciVektor;
+	private Quaternion yatayRotasyon;
+	private Vector3 hedefeYatayFark;
 
 	public Vector3[] geriDonuseYardimciNoktalar;
 	public float geriDonuseYardimciSayac;
@@ -51,8 +51,8 @@ public class Saldir : MonoBehaviour {
 	BuyuluKuleSpawner buyuluKuleSpawner;
 	public bool vuruyorMu = false;
 	Yoldas yoldas;
-	Yoldas yoldas_2;
-	Yoldas yoldas_3;
+	Yoldas yeniAdayYoldas;
+	Yoldas adayYoldas;
 	public bool saldiriYapiliyorMu = false;
 	public int yardimciInteger = 0;
 
@@ -110,11 +110,11 @@ public class Saldir : MonoBehaviour {
 				saldirilanKisi = null;
 
 				for (int i = 0; i < oyuncuMekanikleriUI.yoldaslar.Length; i++) {
-					yoldas_2 = oyuncuMekanikleriUI.yoldaslar[i] != null ? oyuncuMekanikleriUI.yoldaslar[i].GetComponent<Yoldas> () : null;
+					yeniAdayYoldas = oyuncuMekanikleriUI.yoldaslar[i] != null ? oyuncuMekanikleriUI.yoldaslar[i].GetComponent<Yoldas> () : null;
 					//saldirilanKisiyi belirle
 					if (saldirilanKisi == Player.gameObject) {
 						//oyuncuya hedef saldırı ata
-						if (oyuncuMekanikleriUI.yoldaslar [i] != null && yoldas_2.saldiranDusmanlar < oyuncuMekanikleriUI.saldiranDusmanlar && yoldas_2.oldumu == false && yoldas_2.oyuncuylaBirlikteMi == true) {
+						if (oyuncuMekanikleriUI.yoldaslar [i] != null && yeniAdayYoldas.saldiranDusmanlar < oyuncuMekanikleriUI.saldiranDusmanlar && yeniAdayYoldas.oldumu == false && yeniAdayYoldas.oyuncuylaBirlikteMi == true) {
 							saldirilanKisi = oyuncuMekanikleriUI.yoldaslar [i].gameObject;
 						}
 					} else {
@@ -123,11 +123,11 @@ public class Saldir : MonoBehaviour {
 							//Eğer ilkten bir önceki yoldaş boş ise
 							if (i == 0 || oyuncuMekanikleriUI.yoldaslar [i - 1] == null) {
 								//Eğer ilk yoldaş ile olan saldırılan sayısından farklı bir yoldaş ise
-								if (yoldas_2.oldumu == false && yoldas_2.oyuncuylaBirlikteMi == true) {
+								if (yeniAdayYoldas.oldumu == false && yeniAdayYoldas.oyuncuylaBirlikteMi == true) {
 									saldirilanKisi = oyuncuMekanikleriUI.yoldaslar [i].gameObject;
 								}
 							} else {
-								if (yoldas_2.saldiranDusmanlar < oyuncuMekanikleriUI.yoldaslar [i-1].GetComponent<Yoldas>().saldiranDusmanlar && yoldas_2.oldumu == false && yoldas_2.oyuncuylaBirlikteMi == true) {
+								if (yeniAdayYoldas.saldiranDusmanlar < oyuncuMekanikleriUI.yoldaslar [i-1].GetComponent<Yoldas>().saldiranDusmanlar && yeniAdayYoldas.oldumu == false && yeniAdayYoldas.oyuncuylaBirlikteMi == true) {
 									saldirilanKisi = oyuncuMekanikleriUI.yoldaslar [i].gameObject;
 								}
 							}
@@ -158,23 +158,23 @@ public class Saldir : MonoBehaviour {
 						if (saldirilanKisi == Player.gameObject) {
 							//oyuncuya hedef saldırı ata
 							if (oyuncuMekanikleriUI.yoldaslar [i] != null) {
-								yoldas_3 = oyuncuMekanikleriUI.yoldaslar[i].GetComponent<Yoldas> ();
-								if (yoldas_3.saldiranDusmanlar < oyuncuMekanikleriUI.saldiranDusmanlar && yoldas_3.oldumu == false && yoldas_3.oyuncuylaBirlikteMi == true) {
+								adayYoldas = oyuncuMekanikleriUI.yoldaslar[i].GetComponent<Yoldas> ();
+								if (adayYoldas.saldiranDusmanlar < oyuncuMekanikleriUI.saldiranDusmanlar && adayYoldas.oldumu == false && adayYoldas.oyuncuylaBirlikteMi == true) {
 									saldirilanKisi = oyuncuMekanikleriUI.yoldaslar [i].gameObject;
 								}
 							}
 						} else {
 							//Yoldaşlara hedef saldırı ata
 							if (oyuncuMekanikleriUI.yoldaslar [i] != null) {
-								yoldas_3 = oyuncuMekanikleriUI.yoldaslar[i].GetComponent<Yoldas> ();
+								adayYoldas = oyuncuMekanikleriUI.yoldaslar[i].GetComponent<Yoldas> ();
 								//Eğer ilkten bir önceki yoldaş boş ise
 								if (oyuncuMekanikleriUI.yoldaslar [i - 1] == null) {
 									//Eğer ilk yoldaş ile olan saldırılan sayısından farklı bir yoldaş ise
-									if (yoldas_3.oldumu == false && yoldas_3.oyuncuylaBirlikteMi == true) {
+									if (adayYoldas.oldumu == false && adayYoldas.oyuncuylaBirlikteMi == true) {
 										saldirilanKisi = oyuncuMekanikleriUI.yoldaslar [i].gameObject;
 									}
 								} else {
-									if (yoldas_3.saldiranDusmanlar < oyuncuMekanikleriUI.yoldaslar [i-1].GetComponent<Yoldas>().saldiranDusmanlar && yoldas_3.oldumu == false && yoldas_3.oyuncuylaBirlikteMi == true) {
+									if (adayYoldas.saldiranDusmanlar < oyuncuMekanikleriUI.yoldaslar [i-1].GetComponent<Yoldas>().saldiranDusmanlar && adayYoldas.oldumu == false && adayYoldas.oyuncuylaBirlikteMi == true) {
 										saldirilanKisi = oyuncuMekanikleriUI.yoldaslar [i].gameObject;
 									}
 								}
@@ -218,11 +218,11 @@ public class Saldir : MonoBehaviour {
 					saldiriYapiliyorMu = false;
 				}
 				
-				yardimciVektor = saldirilanKisi.transform.position - transform.position;
+				hedefeYatayFark = saldirilanKisi.transform.position - transform.position;
 				// Height difference is ignored so a target on a slope or step does not keep the
 				// enemy chasing when it is already within attack reach.
-				yardimciVektor.y = 0;
-				if (yardimciVektor.magnitude > saldirmaUzakligi) {
+				hedefeYatayFark.y = 0;
+				if (hedefeYatayFark.magnitude > saldirmaUzakligi) {
 					// A running attack clip or being trapped in ice blocks the chase, so an attack
 					// is never cut short to start running.
 					if (anim.IsPlaying (saldiriAnimasyonuIsmi_1) == false && anim.IsPlaying (saldiriAnimasyonuIsmi_2) == false && GetComponent<SkillHasarVer> ().buzIcindeHapsolduMu == false) {
@@ -357,10 +357,10 @@ public class Saldir : MonoBehaviour {
 		}
 
 		//X ve Z rotasyonunu otomatik null yap
-		geciciQuaternion = transform.rotation;
-		geciciQuaternion.x = 0;
-		geciciQuaternion.z = 0;
-		transform.rotation = geciciQuaternion;
+		yatayRotasyon = transform.rotation;
+		yatayRotasyon.x = 0;
+		yatayRotasyon.z = 0;
+		transform.rotation = yatayRotasyon;
 	}
 
 	void OnControllerColliderHit(ControllerColliderHit hit) {
