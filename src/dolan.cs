@@ -26,7 +26,7 @@ public class dolan : MonoBehaviour
 	public int yardimciRandomInt;
 	Quaternion hedefRotasyon;
 	
-	private Vector3 yardimciVektor = Vector3.zero;
+	private Vector3 hedefNokta = Vector3.zero;
 	private HasarVer hasarVer;
 	private Saldir saldir;
 	private UnityEngine.NavMeshAgent navMeshAgent;
@@ -74,12 +74,12 @@ public class dolan : MonoBehaviour
 		{
 			if (dolanmaBilgileri.dolanmaNoktalari.Length != 0)
 			{
-				yardimciVektor = dolanmaBilgileri.dolanmaNoktalari[istikametSirasi];
+				hedefNokta = dolanmaBilgileri.dolanmaNoktalari[istikametSirasi];
 				
 				if (istikametSirasi < dolanmaBilgileri.dolanmaNoktalari.Length)
 				{
 					// The distance check ignores height by using the mob's own y for the waypoint.
-					if (Vector3.Distance(gameObject.transform.position, new Vector3(yardimciVektor.x, transform.position.y, yardimciVektor.z)) > dolanmaNoktasinaMinimumUzaklik)
+					if (Vector3.Distance(gameObject.transform.position, new Vector3(hedefNokta.x, transform.position.y, hedefNokta.z)) > dolanmaNoktasinaMinimumUzaklik)
 					{
 						navMeshAgent.destination = dolanmaBilgileri.dolanmaNoktalari[istikametSirasi];
 					}
@@ -154,11 +154,11 @@ public class dolan : MonoBehaviour
 			else
 			{
 				// With no waypoints, the spawner position is the only target.
-				yardimciVektor = spawner.SpawnerKonumu[hasarVer.dizidekiSirasi].transform.position;
+				hedefNokta = spawner.SpawnerKonumu[hasarVer.dizidekiSirasi].transform.position;
 				
-				if (Vector3.Distance(gameObject.transform.position, new Vector3(yardimciVektor.x, transform.position.y, yardimciVektor.z)) > dolanmaNoktasinaMinimumUzaklik)
+				if (Vector3.Distance(gameObject.transform.position, new Vector3(hedefNokta.x, transform.position.y, hedefNokta.z)) > dolanmaNoktasinaMinimumUzaklik)
 				{
-					navMeshAgent.destination = new Vector3(yardimciVektor.x, transform.position.y, yardimciVektor.z);
+					navMeshAgent.destination = new Vector3(hedefNokta.x, transform.position.y, hedefNokta.z);
 					anim.CrossFade(saldir.kosmaAnimasyonu);
 				}
 				else
@@ -172,7 +172,7 @@ public class dolan : MonoBehaviour
 					// look point within ±100 on x and z, at the mob's own height.
 					if (anim.isPlaying)
 					{
-						yardimciVektor = new Vector3(transform.position.x + Random.Range(-100f, 100f), transform.position.y, transform.position.z + Random.Range(-100f, 100f));
+						hedefNokta = new Vector3(transform.position.x + Random.Range(-100f, 100f), transform.position.y, transform.position.z + Random.Range(-100f, 100f));
 						rastgeleBirYereDonsunMu = true;
 						anim.Stop();
 					}
@@ -180,9 +180,9 @@ public class dolan : MonoBehaviour
 					if (rastgeleBirYereDonsunMu)
 					{
 						// Keeps turning until the facing is within 2.5 degrees of the look point.
-						if (Vector3.Angle(transform.forward, yardimciVektor - transform.position) > 2.5f)
+						if (Vector3.Angle(transform.forward, hedefNokta - transform.position) > 2.5f)
 						{
-							hedefRotasyon = Quaternion.LookRotation(yardimciVektor - transform.position);
+							hedefRotasyon = Quaternion.LookRotation(hedefNokta - transform.position);
 							transform.rotation = Quaternion.Slerp(transform.rotation, hedefRotasyon, Time.deltaTime * 5);
 						}
 						else
