@@ -20,7 +20,7 @@ public class NpcDolan : MonoBehaviour {
 	public float idleSayaci = 0.0f; //idle oynarken sayacin artip artmadigini gosteren sayac.
 	public int dolanmaNoktasiSirasi = 0;
 
-	private Vector3 yardimciVektor = Vector3.zero;
+	private Vector3 dolanmaNoktasi = Vector3.zero;
 	public int rastgeleSayi = -1; // selam sesi icin rastgele atayacagimiz sayi.
 
 	public bool selamVersinMi = false; // npc ile oyuncunun mesafesine gore acilir.
@@ -63,7 +63,7 @@ public class NpcDolan : MonoBehaviour {
 
 		// Requires the NPC to be a child of an NpcSpawner. The current waypoint is read again
 		// every frame.
-		yardimciVektor = transform.parent.GetComponent<NpcSpawner>().NpcSlotlari[npcIndexi].GetComponent<DolanmaBilgileri>().dolanmaNoktalari[dolanmaNoktasiSirasi];
+		dolanmaNoktasi = transform.parent.GetComponent<NpcSpawner>().NpcSlotlari[npcIndexi].GetComponent<DolanmaBilgileri>().dolanmaNoktalari[dolanmaNoktasiSirasi];
 		if (selamVersinMi == false) {
 
 			// While idling, the agent's destination is pinned to the NPC's own position for
@@ -95,8 +95,8 @@ public class NpcDolan : MonoBehaviour {
 				NPCAnimation.CrossFade (yurumeAnimasyonuIsmi);
 				// The waypoint's height is replaced with the NPC's own, so uneven ground doesn't
 				// change the target.
-				if (NPCNavMeshAgent.destination != new Vector3 (yardimciVektor.x, transform.position.y, yardimciVektor.z)) {
-					NPCNavMeshAgent.destination = new Vector3 (yardimciVektor.x, transform.position.y, yardimciVektor.z);
+				if (NPCNavMeshAgent.destination != new Vector3 (dolanmaNoktasi.x, transform.position.y, dolanmaNoktasi.z)) {
+					NPCNavMeshAgent.destination = new Vector3 (dolanmaNoktasi.x, transform.position.y, dolanmaNoktasi.z);
 				}
 			
 			}
@@ -104,7 +104,7 @@ public class NpcDolan : MonoBehaviour {
 
 			// Flattened distance, so a waypoint counts as reached within
 			// dolanmaNoktasinaMinimumUzaklik on X and Z alone.
-			x = Vector3.Distance (transform.position, new Vector3 (yardimciVektor.x, transform.position.y, yardimciVektor.z));
+			x = Vector3.Distance (transform.position, new Vector3 (dolanmaNoktasi.x, transform.position.y, dolanmaNoktasi.z));
 			if (x < dolanmaNoktasinaMinimumUzaklik) {
 			
 				dolanmaNoktasiSirasi++;
