@@ -5,11 +5,11 @@ public class Ok : MonoBehaviour {
 	public float OkHasari = 10;
 	public bool okHasarVerdiMi = false;
 	private Vector3 okRotasyonu;
-	private Vector3 yardimciVektor = Vector3.zero;
+	private Vector3 okAcilari = Vector3.zero;
 	// Use this for initialization
 	private void Start () {
 
-		yardimciVektor = transform.eulerAngles;
+		okAcilari = transform.eulerAngles;
 	
 	}
 	
@@ -17,12 +17,12 @@ public class Ok : MonoBehaviour {
 	private void Update () {
 
 		if (okHasarVerdiMi == false) {
-			okRotasyonu = yardimciVektor;
+			okRotasyonu = okAcilari;
 			// Tips the arrow 25 degrees per second until pitch passes 120; from 0 this takes about
 			// 4.8 s.
 			if (okRotasyonu.x < 120) {
-				yardimciVektor = new Vector3 (okRotasyonu.x + Time.deltaTime * 25, okRotasyonu.y, okRotasyonu.z);
-				transform.eulerAngles = yardimciVektor;
+				okAcilari = new Vector3 (okRotasyonu.x + Time.deltaTime * 25, okRotasyonu.y, okRotasyonu.z);
+				transform.eulerAngles = okAcilari;
 			}
 		}
 	
