@@ -65,8 +65,8 @@ public class HasarVer : MonoBehaviour {
 	public GameObject DusmanCanBari;
 	public GameObject DusmanCanvas;
 
-	List<DTOGorev> yardimciList;
-	GameObject yardimciObje;
+	List<DTOGorev> defeatGorevleri;
+	GameObject olusturulanObje;
 
 	SkillSecmeEkraniKontrol skillSecmeEkraniKontrol;
 
@@ -324,13 +324,13 @@ public class HasarVer : MonoBehaviour {
 					Loot loot = (Instantiate (GameObject.FindGameObjectWithTag ("LootManager").GetComponent<LootManager> ().Loot, transform.position, Quaternion.identity) as GameObject).GetComponent<Loot> ();
 					AyarlaLoot (loot);
 					if (loot.dusenItemSayisi == 0) { Destroy (loot.gameObject); }
-					yardimciObje = Instantiate (spawner.Altin, transform.position, Quaternion.Euler (270, 0, 0)) as GameObject;
+					olusturulanObje = Instantiate (spawner.Altin, transform.position, Quaternion.Euler (270, 0, 0)) as GameObject;
 				} else {
-					yardimciObje = Instantiate (transform.parent.GetComponent<BuyuluKuleSpawner> ().Altin, transform.position, Quaternion.Euler (270, 0, 0)) as GameObject;
+					olusturulanObje = Instantiate (transform.parent.GetComponent<BuyuluKuleSpawner> ().Altin, transform.position, Quaternion.Euler (270, 0, 0)) as GameObject;
 				}
 				// The gold value is the Skor field of this enemy.
-				yardimciObje.GetComponent<ToplanabilirAltin> ().altinDegeri = Skor;
-				Destroy (yardimciObje, 30f); 
+				olusturulanObje.GetComponent<ToplanabilirAltin> ().altinDegeri = Skor;
+				Destroy (olusturulanObje, 30f); 
 				altinOlustuMu = true;
 			}
 
@@ -366,12 +366,12 @@ public class HasarVer : MonoBehaviour {
 				ObscuredPrefs.SetInt ("OyuncuTecrubesi", oyuncuUI.TecrubeInt);
 
 				GamePanel = GameObject.FindGameObjectWithTag ("GamePanel");
-				yardimciObje = Instantiate (TecrubeKazandinText, Vector3.zero, Quaternion.identity) as GameObject;
-				Destroy (yardimciObje, 5f);
-				yardimciObje.transform.SetParent (GamePanel.transform);
-				yardimciObje.transform.localScale = Vector3.one;
-				yardimciObje.transform.localPosition = new Vector3 (0, 200, 0);
-				yardimciObje.GetComponent<YaziyiAsagiyaKaydirTecrube> ().tecrubeMiktari = TecrubeDegeri;
+				olusturulanObje = Instantiate (TecrubeKazandinText, Vector3.zero, Quaternion.identity) as GameObject;
+				Destroy (olusturulanObje, 5f);
+				olusturulanObje.transform.SetParent (GamePanel.transform);
+				olusturulanObje.transform.localScale = Vector3.one;
+				olusturulanObje.transform.localPosition = new Vector3 (0, 200, 0);
+				olusturulanObje.GetComponent<YaziyiAsagiyaKaydirTecrube> ().tecrubeMiktari = TecrubeDegeri;
 
 				oyuncuMekanikleriUI.temelSaldiriHasarVerebilirMi = false;
 				skorArtirildiMi = true;
@@ -380,13 +380,13 @@ public class HasarVer : MonoBehaviour {
 				//Mob un kendi tagi ile spawnerin mobtipi butun ozelliklerini oku
 				if (!skirmishModdaMi) 
 				{
-					yardimciList = EntityGorev.OkuTagaGoreInProgressDefeatGorevler (spawner.mobTipi);
-					for (int i = 0; i < yardimciList.Count; i++) {
-						if (yardimciList.Count > 0) {
+					defeatGorevleri = EntityGorev.OkuTagaGoreInProgressDefeatGorevler (spawner.mobTipi);
+					for (int i = 0; i < defeatGorevleri.Count; i++) {
+						if (defeatGorevleri.Count > 0) {
 							// GorevParametresi2 is split on '|'. Field 0 is the target kill count
 							// and field 1 is the current count, and the update call below reads
 							// seven fields.
-							splitString = yardimciList [i].GorevParametresi2.Split ('|');
+							splitString = defeatGorevleri [i].GorevParametresi2.Split ('|');
 							// Only quests that are not yet at their target advance. With "10|3"
 							// the text shows 4/10.
 							if (float.Parse (splitString [0]) > float.Parse (splitString [1])) 
@@ -397,7 +397,7 @@ public class HasarVer : MonoBehaviour {
 								oyuncuGorevKontrolSc.dusmanKesildiGosterilsinMi = true;
 								oyuncuGorevKontrolSc.DusmanKesildiText.text = KALocalization.Get (spawner.mobAdi) + " " + KALocalization.Get ("DusmanKesildi") + ": " + kesilenDusmanSayisi + "/" + splitString [0];
 								oyuncuGorevKontrolSc.DusmanKesildiText.enabled = true;
-								EntityGorev.GuncelleMiktarGorev (yardimciList [i].GorevID, splitString [0], splitString [1], splitString [2], splitString [3], splitString [4], splitString [5], splitString [6]);
+								EntityGorev.GuncelleMiktarGorev (defeatGorevleri [i].GorevID, splitString [0], splitString [1], splitString [2], splitString [3], splitString [4], splitString [5], splitString [6]);
 								oyuncuGorevKontrolSc.yardimciListOkuInProgress = EntityGorev.OkuInProgressGorevler();
 								Oyuncu.GetComponent<CollectablesSpawnerController> ().yardimciListInProgressCollectGorevler = EntityGorev.OkuInProgressCollectGorevler ();
 
@@ -414,18 +414,18 @@ public class HasarVer : MonoBehaviour {
 									((Oyuncu.GetComponent<OyuncuGorevKontrol>()).transform.GetChild(1)).audio.clip = oyuncuGorevKontrolSc.sfxButonlar[0];
 									((Oyuncu.GetComponent<OyuncuGorevKontrol>()).transform.GetChild(1)).audio.Play();
 
-									EntityGorev.GuncelleGorevDurum (yardimciList [i].GorevID, '4');
+									EntityGorev.GuncelleGorevDurum (defeatGorevleri [i].GorevID, '4');
 									// The completion message is split on '|'. When field 0 is "1",
 									// field 1 is gold and field 2 is experience. Both are added to
 									// the player and saved.
-									splitString = yardimciList [i].GorevTamamlandiMesaj.Split ('|');
+									splitString = defeatGorevleri [i].GorevTamamlandiMesaj.Split ('|');
 									oyuncuGorevKontrolSc.gorevTamamlandiYazisi.enabled = true;
 									oyuncuGorevKontrolSc.KazanilanAltinMiktari.enabled = true;
 									oyuncuGorevKontrolSc.KazanilanTecrubeMiktari.enabled = true;
 									oyuncuGorevKontrolSc.AltinKazandinText.enabled = true;
 									oyuncuGorevKontrolSc.TecrubeKazandinText.enabled = true;
 
-									oyuncuGorevKontrolSc.gorevTamamlandiYazisi.text = KALocalization.Get ("GorevTamamlandi") + "\n" + yardimciList [i].GorevAdi;
+									oyuncuGorevKontrolSc.gorevTamamlandiYazisi.text = KALocalization.Get ("GorevTamamlandi") + "\n" + defeatGorevleri [i].GorevAdi;
 
 									if (splitString [0] == "1") {
 										oyuncuGorevKontrolSc.KazanilanAltinMiktari.text = splitString [1] + " " + oyuncuGorevKontrolSc.AltinKazandinText.GetComponent<Text> ().text;
@@ -445,8 +445,8 @@ public class HasarVer : MonoBehaviour {
 									// If this quest is the last sub-step of its chain step, the
 									// next chain step becomes available. Otherwise the next
 									// sub-step is put in progress directly.
-									if (yardimciList [i].ZincirAltSiraID == EntityGorev.OkuZincirAltSiraIDSonGorev (yardimciList [i].ZincirSiraID, yardimciList [i].ZincirID)[0].ZincirAltSiraID) {
-										EntityGorev.YapBirSonrakiGorevAvailable (yardimciList [i].ZincirSiraID, yardimciList [i].ZincirID);
+									if (defeatGorevleri [i].ZincirAltSiraID == EntityGorev.OkuZincirAltSiraIDSonGorev (defeatGorevleri [i].ZincirSiraID, defeatGorevleri [i].ZincirID)[0].ZincirAltSiraID) {
+										EntityGorev.YapBirSonrakiGorevAvailable (defeatGorevleri [i].ZincirSiraID, defeatGorevleri [i].ZincirID);
 										//sonraki gorev kendiliginden inprogress olcak
 										oyuncuGorevKontrolSc.yardimciListOkuInProgress = EntityGorev.OkuInProgressGorevler ();
 										//eger 0 adet inprogress varsa sonraki gorevlere(av oldurme harici) kendiliginden inprogress olmadiklari icin belliyiz
@@ -484,11 +484,11 @@ public class HasarVer : MonoBehaviour {
 										}
 									}
 									else {
-										EntityGorev.YapBirSonrakiGorevInProgress (yardimciList [i].ZincirID, yardimciList [i].ZincirSiraID, yardimciList [i].ZincirAltSiraID);
+										EntityGorev.YapBirSonrakiGorevInProgress (defeatGorevleri [i].ZincirID, defeatGorevleri [i].ZincirSiraID, defeatGorevleri [i].ZincirAltSiraID);
 										oyuncuGorevKontrolSc.GorevOkuHakiki.GetComponent<MeshRenderer> ().enabled = true;
 										// The next tracked quest is assumed to have the next ID,
 										// which is this GorevID + 1.
-										oyuncuGorevKontrolSc.GorevGunlukPanelButonu.GetComponent<GorevGunlukEkraniKontrol> ().trackedQuestID = yardimciList [i].GorevID + 1;
+										oyuncuGorevKontrolSc.GorevGunlukPanelButonu.GetComponent<GorevGunlukEkraniKontrol> ().trackedQuestID = defeatGorevleri [i].GorevID + 1;
 										if (Application.loadedLevelName == "Realm1") {
 											PlayerPrefs.SetInt ("TrackedQuestID", oyuncuGorevKontrolSc.GorevGunlukPanelButonu.GetComponent<GorevGunlukEkraniKontrol> ().trackedQuestID);
 										}
