@@ -26,7 +26,7 @@ public class Spawner : MonoBehaviour {
 	public float[] olusturmaSayaclari;
 	public float olusmaAraligi;
 	
-	private GameObject GeciciObje;
+	private GameObject olusturulanMob;
 	public bool olusturulsunMu=true;
 	public bool yokEdilsinMi;
 	public  bool yokEdildiMi=true;
@@ -81,20 +81,20 @@ public class Spawner : MonoBehaviour {
 				{
 					if(olusturulabilirMi[i])
 						{
-							GeciciObje= Instantiate(Mob,SpawnerKonumu[i].transform.position,Quaternion.Euler(new Vector3(0,Random.Range(-180f,180f),0))) as GameObject;
-							GeciciObje.GetComponent<HasarVer>().Skor=mobAltinDegeri;
-							GeciciObje.GetComponent<HasarVer>().TecrubeDegeri=mobTecrubeDegeri;
-							GeciciObje.GetComponent<HasarVer>().azamiCan=mobCani;
-							GeciciObje.GetComponent<HasarVer>().Can=mobCani;
-							GeciciObje.GetComponent<OyuncuHasarAl>().dusmanHasari=mobHasari;
+							olusturulanMob= Instantiate(Mob,SpawnerKonumu[i].transform.position,Quaternion.Euler(new Vector3(0,Random.Range(-180f,180f),0))) as GameObject;
+							olusturulanMob.GetComponent<HasarVer>().Skor=mobAltinDegeri;
+							olusturulanMob.GetComponent<HasarVer>().TecrubeDegeri=mobTecrubeDegeri;
+							olusturulanMob.GetComponent<HasarVer>().azamiCan=mobCani;
+							olusturulanMob.GetComponent<HasarVer>().Can=mobCani;
+							olusturulanMob.GetComponent<OyuncuHasarAl>().dusmanHasari=mobHasari;
 							// The scale is multiplied, not set, so the prefab's own scale is kept
 							// and factor 2 doubles it.
-							GeciciObje.transform.localScale*=mobBuyuklukKatsayisi;
-							moblar[i]=GeciciObje;
-							GeciciObje.transform.SetParent(this.transform);
+							olusturulanMob.transform.localScale*=mobBuyuklukKatsayisi;
+							moblar[i]=olusturulanMob;
+							olusturulanMob.transform.SetParent(this.transform);
 							// The mob stores its slot index so it can be matched to this slot's
 							// olusturulabilirMi and moblar entries.
-							GeciciObje.GetComponent<HasarVer>().dizidekiSirasi=i;
+							olusturulanMob.GetComponent<HasarVer>().dizidekiSirasi=i;
 			}
 		}
 			
@@ -117,16 +117,16 @@ public class Spawner : MonoBehaviour {
 								if(olusturulsunMu)
 									{
 										
-										GeciciObje= Instantiate(Mob,SpawnerKonumu[i].transform.position,Quaternion.Euler(new Vector3(0,Random.Range(-180f,180f),0))) as GameObject;
-										GeciciObje.GetComponent<HasarVer>().Skor=mobAltinDegeri;
-										GeciciObje.GetComponent<HasarVer>().TecrubeDegeri=mobTecrubeDegeri;
-										GeciciObje.GetComponent<HasarVer>().azamiCan=mobCani;
-										GeciciObje.GetComponent<HasarVer>().Can=mobCani;
-										GeciciObje.GetComponent<OyuncuHasarAl>().dusmanHasari=mobHasari;	
-										GeciciObje.transform.localScale*=mobBuyuklukKatsayisi;
-										moblar[i]=GeciciObje;
-										GeciciObje.transform.SetParent(this.transform);
-										GeciciObje.GetComponent<HasarVer>().dizidekiSirasi=i;
+										olusturulanMob= Instantiate(Mob,SpawnerKonumu[i].transform.position,Quaternion.Euler(new Vector3(0,Random.Range(-180f,180f),0))) as GameObject;
+										olusturulanMob.GetComponent<HasarVer>().Skor=mobAltinDegeri;
+										olusturulanMob.GetComponent<HasarVer>().TecrubeDegeri=mobTecrubeDegeri;
+										olusturulanMob.GetComponent<HasarVer>().azamiCan=mobCani;
+										olusturulanMob.GetComponent<HasarVer>().Can=mobCani;
+										olusturulanMob.GetComponent<OyuncuHasarAl>().dusmanHasari=mobHasari;	
+										olusturulanMob.transform.localScale*=mobBuyuklukKatsayisi;
+										moblar[i]=olusturulanMob;
+										olusturulanMob.transform.SetParent(this.transform);
+										olusturulanMob.GetComponent<HasarVer>().dizidekiSirasi=i;
 								}
 								// The timer resets whether or not a mob was spawned.
 								olusturmaSayaclari[i]=0;}
