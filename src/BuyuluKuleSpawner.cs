@@ -13,7 +13,7 @@ public class BuyuluKuleSpawner : MonoBehaviour {
 
 	private int slotSayisi;
 	private bool bolumGeciliyorMu;
-	private GameObject yardimciObje;
+	private GameObject olusturulanMob;
 
 	void Start () {
 		// Olusan moblar da kulenin cocugu olur; slotlar ilk cocuklardir, sayilari burada saklanir.
@@ -24,10 +24,10 @@ public class BuyuluKuleSpawner : MonoBehaviour {
 	// Bolumun bes slotuna birer mob: dolan ve Saldir slotu (bolum-1)*5+mobIndexi ile bulur.
 	void OlusturBolum () {
 		for (int i = 0; i < 5; i++) {
-			yardimciObje = Instantiate (Mob, transform.GetChild ((bolum - 1) * 5 + i).position, Quaternion.Euler (new Vector3 (0, Random.Range (-180f, 180f), 0))) as GameObject;
-			yardimciObje.transform.SetParent (transform);
-			yardimciObje.GetComponent<HasarVer> ().skirmishModdaMi = true;
-			yardimciObje.GetComponent<dolan> ().mobIndexi = i;
+			olusturulanMob = Instantiate (Mob, transform.GetChild ((bolum - 1) * 5 + i).position, Quaternion.Euler (new Vector3 (0, Random.Range (-180f, 180f), 0))) as GameObject;
+			olusturulanMob.transform.SetParent (transform);
+			olusturulanMob.GetComponent<HasarVer> ().skirmishModdaMi = true;
+			olusturulanMob.GetComponent<dolan> ().mobIndexi = i;
 		}
 	}
 
