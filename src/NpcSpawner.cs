@@ -9,7 +9,7 @@ public class NpcSpawner : MonoBehaviour {
 	private bool olusturulabilirMi = true;
 	public float SpawnerMesafesi = 200.0f;
 
-	private GameObject YardimciObje;
+	private GameObject olusturulanNpc;
 	// Use this for initialization
 	private void Start () {
 	}
@@ -27,12 +27,12 @@ public class NpcSpawner : MonoBehaviour {
 				// many entries.
 				for (int i = 0; i < Npcler.Length; i++) {
 
-						YardimciObje = Instantiate (Npcler [i], NpcSlotlari [i].transform.position, Quaternion.identity) as GameObject;
-						YardimciObje.transform.SetParent (transform);
+						olusturulanNpc = Instantiate (Npcler [i], NpcSlotlari [i].transform.position, Quaternion.identity) as GameObject;
+						olusturulanNpc.transform.SetParent (transform);
 						// NpcDolan uses this index to find its waypoints through this spawner.
-						YardimciObje.GetComponent<NpcDolan> ().npcIndexi = i;
-						YardimciObje.GetComponent<NavMeshAgent> ().speed = YardimciObje.GetComponent<NpcDolan> ().yurumeHizi;
-						YardimciObje.GetComponent<Animation> () [YardimciObje.GetComponent<NpcDolan> ().yurumeAnimasyonuIsmi].speed = YardimciObje.GetComponent<NpcDolan> ().yurumeAnimasyonuHizi;
+						olusturulanNpc.GetComponent<NpcDolan> ().npcIndexi = i;
+						olusturulanNpc.GetComponent<NavMeshAgent> ().speed = olusturulanNpc.GetComponent<NpcDolan> ().yurumeHizi;
+						olusturulanNpc.GetComponent<Animation> () [olusturulanNpc.GetComponent<NpcDolan> ().yurumeAnimasyonuIsmi].speed = olusturulanNpc.GetComponent<NpcDolan> ().yurumeAnimasyonuHizi;
 
 				}
 				olusturulabilirMi = false;
