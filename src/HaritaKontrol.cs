@@ -775,18 +775,18 @@ public class HaritaKontrol : MonoBehaviour {
 			// World position is mapped to the map with x / 5.1 and z / 6, both negated, and y is
 			// dropped. Example: a player at (51, y, 60) puts the marker at local (-10, -10, 0).
 			// The HolyShine marker below uses the same mapping, so the two stay aligned.
-			Transform temp = haritaOyuncuIsareti.transform;
+			Transform oyuncuIsareti = haritaOyuncuIsareti.transform;
 			
 			// The marker is only written when it differs. Unity's Vector3 != uses a small
 			// tolerance, so changes that tiny do not trigger a write.
-			if (temp.localPosition != new Vector3(-oyuncuTransform.position.x / 5.1f, -oyuncuTransform.position.z / 6f, 0f)) {
-				temp.localPosition = new Vector3(-oyuncuTransform.position.x / 5.1f, -oyuncuTransform.position.z / 6f, 0f);
+			if (oyuncuIsareti.localPosition != new Vector3(-oyuncuTransform.position.x / 5.1f, -oyuncuTransform.position.z / 6f, 0f)) {
+				oyuncuIsareti.localPosition = new Vector3(-oyuncuTransform.position.x / 5.1f, -oyuncuTransform.position.z / 6f, 0f);
 			}
 			
 			// The marker's z rotation is 180 minus the player's yaw, and its x angle is kept.
 			// Example: a yaw of 90 gives z = 90, and a yaw of 0 gives 180.
-			if (temp.eulerAngles != new Vector3(temp.eulerAngles.x, 0f, -oyuncuTransform.eulerAngles.y + 180f)) {
-				temp.eulerAngles = new Vector3(temp.eulerAngles.x, 0f, -oyuncuTransform.eulerAngles.y + 180f);
+			if (oyuncuIsareti.eulerAngles != new Vector3(oyuncuIsareti.eulerAngles.x, 0f, -oyuncuTransform.eulerAngles.y + 180f)) {
+				oyuncuIsareti.eulerAngles = new Vector3(oyuncuIsareti.eulerAngles.x, 0f, -oyuncuTransform.eulerAngles.y + 180f);
 			}
 			
 			// HolyShine can be absent from the scene, and then its map marker is left untouched.
