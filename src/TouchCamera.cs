@@ -51,7 +51,7 @@ public class TouchCamera:MonoBehaviour
 				transform.position += transform.TransformDirection((Vector3)((oldTouchPositions[0] + oldTouchPositions[1] - screen) * camera.orthographicSize / screen.y));
 				// The 2D cross product over both lengths is the sine of the turn angle; clamping
 				// guards Asin against rounding past ±1, and dividing by π/180 gives degrees.
-				transform.localRotation *= Quaternion.Euler(new Vector3(0,0,Mathf.Asin(Mathf.Clamp((oldTouchVector.y * newTouchVector.x - oldTouchVector.x * newTouchVector.y) / oldTouchDistance / newTouchDistance, -1f, 1f)) / 0.0174532924f));
+				transform.localRotation *= Quaternion.Euler(new Vector3(0,0,Mathf.Asin(Mathf.Clamp((oldTouchVector.y * newTouchVector.x - oldTouchVector.x * newTouchVector.y) / oldTouchDistance / newTouchDistance, -1f, 1f)) / Mathf.Deg2Rad));
 				// Fingers spreading apart shrink the orthographic size, which zooms in.
 				camera.orthographicSize *= oldTouchDistance / newTouchDistance;
 				transform.position -= transform.TransformDirection((Vector3)((newTouchPositions[0] + newTouchPositions[1] - screen) * camera.orthographicSize / screen.y));
