@@ -2,20 +2,20 @@ using UnityEngine;
 
 public class ChildiKaldir : MonoBehaviour
 {
-    private Transform aChild;
+    private Transform oyuncuCanvas;
 
     void Start()
     {
-        aChild = transform.FindChild("OyuncuCanvas");
+        oyuncuCanvas = transform.FindChild("OyuncuCanvas");
     }
 
     void Update()
     {
         // The child is hidden again every frame, so anything that re-activates it is undone on the
         // next frame.
-        if (aChild != null)
+        if (oyuncuCanvas != null)
         {
-            aChild.gameObject.SetActive(false);
+            oyuncuCanvas.gameObject.SetActive(false);
         }
     }
 }
