@@ -8,7 +8,7 @@ public class RotasyonSabitle : MonoBehaviour {
 
 	private Transform myTransform;
 	private Quaternion yardimciRotasyon;
-	private Vector3 YardimciVektor;
+	private Vector3 eulerAcilari;
 	private Vector3 yardimciVektor_2;
 
 	// Use this for initialization
@@ -18,9 +18,9 @@ public class RotasyonSabitle : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		transform.forward = MainKamera.transform.forward;
-		YardimciVektor = transform.rotation.eulerAngles;
+		eulerAcilari = transform.rotation.eulerAngles;
 		// Zeroing the Euler z angle removes roll but keeps yaw and pitch taken from the camera.
-		YardimciVektor.z = 0;
-		transform.rotation = Quaternion.Euler (YardimciVektor);
+		eulerAcilari.z = 0;
+		transform.rotation = Quaternion.Euler (eulerAcilari);
 	}
 }
