@@ -4,8 +4,8 @@ using UnityEngine.UI;
 public class YaziyiAsagiKaydir : MonoBehaviour
 {
     public int altinMiktari = 50;
-    private Vector3 yardimciVektor = Vector3.zero;
-    private Color yardimciColor;
+    private Vector3 yerelKonum = Vector3.zero;
+    private Color yaziRengi;
 
     bool yokEdiliyorMu;
 
@@ -38,14 +38,14 @@ public class YaziyiAsagiKaydir : MonoBehaviour
 
 
 
-        yardimciVektor = transform.localPosition;
+        yerelKonum = transform.localPosition;
         // Drifts 30 units per second; alpha drops 0.2 per second, so opaque text is clear after 5
         // seconds.
-        yardimciVektor.y -= Time.deltaTime * 30f;
-        transform.localPosition = yardimciVektor;
+        yerelKonum.y -= Time.deltaTime * 30f;
+        transform.localPosition = yerelKonum;
 
-        yardimciColor = GetComponent<Text>().color;
-        yardimciColor.a -= Time.deltaTime * 0.2f;
-        GetComponent<Text>().color = yardimciColor;
+        yaziRengi = GetComponent<Text>().color;
+        yaziRengi.a -= Time.deltaTime * 0.2f;
+        GetComponent<Text>().color = yaziRengi;
     }
 }
