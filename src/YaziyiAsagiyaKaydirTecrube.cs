@@ -4,8 +4,8 @@ using UnityEngine.UI;
 public class YaziyiAsagiyaKaydirTecrube : MonoBehaviour
 {
     public int tecrubeMiktari = 50;
-    private Vector3 yardimciVektor = Vector3.zero;
-    private Color yardimciColor;
+    private Vector3 yerelKonum = Vector3.zero;
+    private Color yaziRengi;
 
     void Update()
     {
@@ -20,12 +20,12 @@ public class YaziyiAsagiyaKaydirTecrube : MonoBehaviour
 
 
         // Drifts 30 units per second downward; alpha falls 0.2 per second, clear after 5 seconds.
-        yardimciVektor = transform.localPosition;
-        yardimciVektor.y -= Time.deltaTime * 30f;
-        transform.localPosition = yardimciVektor;
+        yerelKonum = transform.localPosition;
+        yerelKonum.y -= Time.deltaTime * 30f;
+        transform.localPosition = yerelKonum;
 
-        yardimciColor = GetComponent<Text>().color;
-        yardimciColor.a -= Time.deltaTime * 0.2f;
-        GetComponent<Text>().color = yardimciColor;
+        yaziRengi = GetComponent<Text>().color;
+        yaziRengi.a -= Time.deltaTime * 0.2f;
+        GetComponent<Text>().color = yaziRengi;
     }
 }
