@@ -9,8 +9,8 @@ public class OyunIciMuzikDenetleyici : MonoBehaviour {
 	public AudioClip[] listArkaPlanMuzikFight;
 	public AudioClip olumMuzigi;
 
-	private int i;
-	private int j;
+	private int siradakiKoyMuzigi;
+	private int secilenKavgaMuzigi;
 
 	public bool kavgaMuzigiBirazDahaDevamEttiriliyorMu = false;
 	// Use this for initialization
@@ -79,13 +79,13 @@ public class OyunIciMuzikDenetleyici : MonoBehaviour {
 				if (Oyuncu.GetComponent<OyuncuMekanikleriUI> ().oyuncuKavgadaMi == true) {
 					if (audio.isPlaying) {
 						audio.Pause ();
-						j = Random.Range (0, 2);
+						secilenKavgaMuzigi = Random.Range (0, 2);
 						transform.GetChild (0).audio.volume = 0.25f;
-						transform.GetChild (0).audio.clip = listArkaPlanMuzikFight [j];
+						transform.GetChild (0).audio.clip = listArkaPlanMuzikFight [secilenKavgaMuzigi];
 						transform.GetChild (0).audio.Play ();
 					} else if (!transform.GetChild (0).audio.isPlaying) {
 						transform.GetChild (0).audio.volume = 0.25f;
-						transform.GetChild (0).audio.clip = listArkaPlanMuzikFight [j];
+						transform.GetChild (0).audio.clip = listArkaPlanMuzikFight [secilenKavgaMuzigi];
 						transform.GetChild (0).audio.Play ();
 					}
 				} else {
@@ -96,8 +96,8 @@ public class OyunIciMuzikDenetleyici : MonoBehaviour {
 					// Village tracks play in order, one per slot of a six-entry list, each with
 					// its own volume.
 					if (!audio.isPlaying && kavgaMuzigiBirazDahaDevamEttiriliyorMu == false) {
-							audio.clip = listArkaPlanMuzikVillage [i];
-						switch (i) {
+							audio.clip = listArkaPlanMuzikVillage [siradakiKoyMuzigi];
+						switch (siradakiKoyMuzigi) {
 						case 0:
 							audio.volume = 0.05f;
 							break;
@@ -118,10 +118,10 @@ public class OyunIciMuzikDenetleyici : MonoBehaviour {
 							break;		
 						}
 						// The index advances before playback and wraps to 0 after 5.
-						i++;
+						siradakiKoyMuzigi++;
 							audio.Play ();
-						if (i == 6) {
-							i = 0;
+						if (siradakiKoyMuzigi == 6) {
+							siradakiKoyMuzigi = 0;
 						}
 					}
 				}
@@ -135,8 +135,8 @@ public class OyunIciMuzikDenetleyici : MonoBehaviour {
 		transform.GetChild(0).audio.volume = 0;
 		kavgaMuzigiBirazDahaDevamEttiriliyorMu = false;
 		transform.GetChild(0).audio.Stop();
-		audio.clip = listArkaPlanMuzikVillage[i];
-		switch (i) {
+		audio.clip = listArkaPlanMuzikVillage[siradakiKoyMuzigi];
+		switch (siradakiKoyMuzigi) {
 		case 0:
 			audio.volume = 0.05f;
 			break;
@@ -156,11 +156,11 @@ public class OyunIciMuzikDenetleyici : MonoBehaviour {
 			audio.volume = 0.1f;
 			break;		
 		}
-		i++;
+		siradakiKoyMuzigi++;
 		audio.Play();
-		if (i == 6) 
+		if (siradakiKoyMuzigi == 6) 
 		{
-			i = 0;
+			siradakiKoyMuzigi = 0;
 		}
 
 	}
