@@ -168,23 +168,23 @@ public class SELDENOAdMediationManager : MonoBehaviour
 			Oyuncu.transform.GetChild(2).audio.clip = null;
 			Oyuncu.transform.GetChild(2).audio.clip = Oyuncu.GetComponent<OyuncuUI>().seviyeAtlamaSesi;
 			Oyuncu.transform.GetChild(2).audio.Play();
-			int i = Oyuncu.GetComponent<OyuncuUI>().OyuncuLeveli;
+			int oyuncuLeveli = Oyuncu.GetComponent<OyuncuUI>().OyuncuLeveli;
 			// Gold rises by 20 for each level above 1 and is capped at 500. Level 1 gives 200,
 			// level 10 gives 380, and level 16 or above gives 500.
-			int _diamonds_ = 200 + 20 * (i - 1);
-			if (_diamonds_ > 500)
+			int altin = 200 + 20 * (oyuncuLeveli - 1);
+			if (altin > 500)
 			{
-				_diamonds_ = 500;
+				altin = 500;
 			}
-			Oyuncu.GetComponent<OyuncuUI>().SkorInt += _diamonds_;
+			Oyuncu.GetComponent<OyuncuUI>().SkorInt += altin;
 			ObscuredPrefs.SetInt("SkorInt", Oyuncu.GetComponent<OyuncuUI>().SkorInt);
 			// Experience is 15% of 100 times the level. Level 10 gives 150, and the cast drops any
 			// fraction.
-			float tecrube = (float)(100 * i) * 0.15f;
+			float tecrube = (float)(100 * oyuncuLeveli) * 0.15f;
 			Oyuncu.GetComponent<OyuncuUI>().TecrubeInt += (int)tecrube;
 			ObscuredPrefs.SetInt("OyuncuTecrubesi", Oyuncu.GetComponent<OyuncuUI>().TecrubeInt);
 			txtOdulVerBilgiText.enabled = true;
-			txtOdulVerBilgiText.text = string.Concat(new object[]{_diamonds_, " ",KALocalization.Get("Altin")," ",KALocalization.Get("Ve")," ", (int)tecrube, " ",KALocalization.Get("Tecrube")," ",KALocalization.Get("OdulVerildi")});
+			txtOdulVerBilgiText.text = string.Concat(new object[]{altin, " ",KALocalization.Get("Altin")," ",KALocalization.Get("Ve")," ", (int)tecrube, " ",KALocalization.Get("Tecrube")," ",KALocalization.Get("OdulVerildi")});
 			odulVerBilgiGosteriliyorMu = true;
 		}
 		else if (videoyuHangiEkrandaIzledi == "FailedMenuPanel")
