@@ -25,7 +25,7 @@ public class renderImage2d : MonoBehaviour
   // ReadPixels reads from the active RenderTexture, so this must be set first. The camera needs a
   // targetTexture, or this fails.
   RenderTexture.active = _cameraWithRendTexture.targetTexture;
-  Texture2D texture2D = new Texture2D((int)_cameraWithRendTexture.targetTexture.width, (int)_cameraWithRendTexture.targetTexture.height, TextureFormat.RGB24, false);
+  Texture2D texture2D = new Texture2D(_cameraWithRendTexture.targetTexture.width, _cameraWithRendTexture.targetTexture.height, TextureFormat.RGB24, false);
   // Copies the whole texture starting at the origin. RGB24 drops alpha.
   texture2D.ReadPixels(new Rect(0.0f, 0.0f, (float)_cameraWithRendTexture.targetTexture.width, (float)_cameraWithRendTexture.targetTexture.height), 0, 0, false);
   texture2D.Apply();
