@@ -37,9 +37,9 @@ public class XTweenWidth : XTweener
     {
         // sizeDelta is a struct copy, so only x is changed and the height is written back
         // untouched.
-        Vector2 yardimci = GetComponent<RectTransform>().sizeDelta;
-        yardimci.x = value;
-        GetComponent<RectTransform>().sizeDelta = yardimci;
+        Vector2 boyut = GetComponent<RectTransform>().sizeDelta;
+        boyut.x = value;
+        GetComponent<RectTransform>().sizeDelta = boyut;
     }
 
     public override void SetStartValue()
