@@ -50,7 +50,7 @@ public class XTweenWidth : XTweener
 
     public override void SetEndValue()
     {
-        startWidth = @from;
+        startWidth = from;
         endWidth = value;
     }
 }
