@@ -31,14 +31,12 @@ public class XLocalize : MonoBehaviour {
             filePath = XLocalization.Get(gameObject, "FilePath");
             // Path is the FilePath entry's value joined directly to the Key's value, with no
             // separator added.
-            Sprite degisim = Resources.Load<Sprite>(filePath + XLocalization.Get(gameObject, Key));
-            GetComponent<Image>().sprite = degisim;
+            GetComponent<Image>().sprite = Resources.Load<Sprite>(filePath + XLocalization.Get(gameObject, Key));
         }
         else if (GetComponent<RawImage>() != null)
         {
             filePath = XLocalization.Get(gameObject, "FilePath");
-            Texture degisim = Resources.Load<Texture>(filePath + XLocalization.Get(gameObject, Key));
-            GetComponent<RawImage>().texture = degisim;
+            GetComponent<RawImage>().texture = Resources.Load<Texture>(filePath + XLocalization.Get(gameObject, Key));
         }
 
     }
