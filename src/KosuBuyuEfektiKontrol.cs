@@ -28,16 +28,16 @@ public class KosuBuyuEfektiKontrol : MonoBehaviour {
 		// least six entries. An element not listed here leaves both indexes at 0.
 		switch(secilenEnchant) {
 		case OyunSabitleri.ElementEnchantlari.Ates:
-			secilenIlkEnchantSirasi = (byte)0;
-			secilenIkinciEnchantSirasi = (byte)1;
+			secilenIlkEnchantSirasi = 0;
+			secilenIkinciEnchantSirasi = 1;
 			break;
 		case OyunSabitleri.ElementEnchantlari.Buz:
-			secilenIlkEnchantSirasi = (byte)2;
-			secilenIkinciEnchantSirasi = (byte)3;
+			secilenIlkEnchantSirasi = 2;
+			secilenIkinciEnchantSirasi = 3;
 			break;
 		case OyunSabitleri.ElementEnchantlari.Elektrik:
-			secilenIlkEnchantSirasi = (byte)4;
-			secilenIkinciEnchantSirasi = (byte)5;
+			secilenIlkEnchantSirasi = 4;
+			secilenIkinciEnchantSirasi = 5;
 			break;
 		}		
 

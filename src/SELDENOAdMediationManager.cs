@@ -180,7 +180,7 @@ public class SELDENOAdMediationManager : MonoBehaviour
 			ObscuredPrefs.SetInt("SkorInt", Oyuncu.GetComponent<OyuncuUI>().SkorInt);
 			// Experience is 15% of 100 times the level. Level 10 gives 150, and the cast drops any
 			// fraction.
-			float tecrube = (float)(100 * oyuncuLeveli) * 0.15f;
+			float tecrube = 100 * oyuncuLeveli * 0.15f;
 			Oyuncu.GetComponent<OyuncuUI>().TecrubeInt += (int)tecrube;
 			ObscuredPrefs.SetInt("OyuncuTecrubesi", Oyuncu.GetComponent<OyuncuUI>().TecrubeInt);
 			txtOdulVerBilgiText.enabled = true;

@@ -65,10 +65,10 @@ public class SilahSesEfektiKontrol : MonoBehaviour {
 		// lists; both lists must be non-empty.
 		yield return new WaitForSeconds (0.1f);
 			if (Player.GetComponent<OyuncuMekanikleriUI> ().temelSaldiriHasarVerebilirMi == false) {
-				audio.clip = (AudioClip)null;
+				audio.clip = null;
 				audio.clip = SilahSesleriTemasYok [Random.Range (0, SilahSesleriTemasYok.Length)];
 			} else {
-				audio.clip = (AudioClip)null;
+				audio.clip = null;
 				audio.clip = SilahSesleriTemasVar [Random.Range (0, SilahSesleriTemasVar.Length)];
 			}
 

@@ -27,7 +27,7 @@ public class renderImage2d : MonoBehaviour
   RenderTexture.active = _cameraWithRendTexture.targetTexture;
   Texture2D texture2D = new Texture2D(_cameraWithRendTexture.targetTexture.width, _cameraWithRendTexture.targetTexture.height, TextureFormat.RGB24, false);
   // Copies the whole texture starting at the origin. RGB24 drops alpha.
-  texture2D.ReadPixels(new Rect(0.0f, 0.0f, (float)_cameraWithRendTexture.targetTexture.width, (float)_cameraWithRendTexture.targetTexture.height), 0, 0, false);
+  texture2D.ReadPixels(new Rect(0.0f, 0.0f, _cameraWithRendTexture.targetTexture.width, _cameraWithRendTexture.targetTexture.height), 0, 0, false);
   texture2D.Apply();
   byte[] bytes = texture2D.EncodeToPNG();
   Destroy(texture2D);
