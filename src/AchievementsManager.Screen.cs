@@ -210,7 +210,7 @@ public partial class AchievementsManager : MonoBehaviour {
 					// Each press pays one level, so a backlog of several completed levels needs
 					// one press per level.
 					if(tamamlananDefeatAchiSeviyeleri[0]>defeatAchiOdulSeviyeleri[0]){ 
-						//odul almanýn etkili olabilmesi için yeni bir seviye varsa ve almadý ise
+						//odul almanın etkili olabilmesi için yeni bir seviye varsa ve almadı ise
 						if(InputManager.GetButtonDown("ClaimRewardDefeatAchi0")){
 							//ödül alma işlemi, her seferinde 1 seviyelik ödül verilecek
 							defeatAchiOdulSeviyeleri[0]+=1;
@@ -297,7 +297,7 @@ public partial class AchievementsManager : MonoBehaviour {
 					// Row 1 on page 0 follows the same claim rules, with its own key, prefs slot
 					// and overlay words.
 					if(tamamlananDefeatAchiSeviyeleri[1]>defeatAchiOdulSeviyeleri[1]){ 
-						//odul almanýn etkili olabilmesi için yeni bir seviye varsa ve almadý ise
+						//odul almanın etkili olabilmesi için yeni bir seviye varsa ve almadı ise
 						if(InputManager.GetButtonDown("ClaimRewardDefeatAchi1")){
 							//ödül alma işlemi, her seferinde 1 seviyelik ödül verilecek
 							defeatAchiOdulSeviyeleri[1]+=1;
@@ -355,7 +355,7 @@ public partial class AchievementsManager : MonoBehaviour {
 
 					// Row 2 on page 0: same rules, one level per press.
 					if(tamamlananDefeatAchiSeviyeleri[2]>defeatAchiOdulSeviyeleri[2]){ 
-						//odul almanýn etkili olabilmesi için yeni bir seviye varsa ve almadý ise
+						//odul almanın etkili olabilmesi için yeni bir seviye varsa ve almadı ise
 						if(InputManager.GetButtonDown("ClaimRewardDefeatAchi2")){
 							//ödül alma işlemi, her seferinde 1 seviyelik ödül verilecek
 							defeatAchiOdulSeviyeleri[2]+=1;
@@ -412,7 +412,7 @@ public partial class AchievementsManager : MonoBehaviour {
 
 					// Row 3 on page 0: same rules.
 					if(tamamlananDefeatAchiSeviyeleri[3]>defeatAchiOdulSeviyeleri[3]){ 
-						//odul almanýn etkili olabilmesi için yeni bir seviye varsa ve almadý ise
+						//odul almanın etkili olabilmesi için yeni bir seviye varsa ve almadı ise
 						if(InputManager.GetButtonDown("ClaimRewardDefeatAchi3")){
 							//ödül alma işlemi, her seferinde 1 seviyelik ödül verilecek
 							defeatAchiOdulSeviyeleri[3]+=1;
@@ -469,7 +469,7 @@ public partial class AchievementsManager : MonoBehaviour {
 
 					// Row 4 on page 0: same rules.
 					if(tamamlananDefeatAchiSeviyeleri[4]>defeatAchiOdulSeviyeleri[4]){ 
-						//odul almanýn etkili olabilmesi için yeni bir seviye varsa ve almadý ise
+						//odul almanın etkili olabilmesi için yeni bir seviye varsa ve almadı ise
 						if(InputManager.GetButtonDown("ClaimRewardDefeatAchi4")){
 							//ödül alma işlemi, her seferinde 1 seviyelik ödül verilecek
 							defeatAchiOdulSeviyeleri[4]+=1;
@@ -527,7 +527,7 @@ public partial class AchievementsManager : MonoBehaviour {
 
 					// Row 5 on page 0 is the last slot of this page.
 					if(tamamlananDefeatAchiSeviyeleri[5]>defeatAchiOdulSeviyeleri[5]){ 
-						//odul almanýn etkili olabilmesi için yeni bir seviye varsa ve almadý ise
+						//odul almanın etkili olabilmesi için yeni bir seviye varsa ve almadı ise
 						if(InputManager.GetButtonDown("ClaimRewardDefeatAchi5")){
 							//ödül alma işlemi, her seferinde 1 seviyelik ödül verilecek
 							defeatAchiOdulSeviyeleri[5]+=1;
@@ -590,7 +590,7 @@ public partial class AchievementsManager : MonoBehaviour {
 					// Row 6 is slot 0 of page 1, so every path here starts
 					// GetChild(1).GetChild(0).
 					if(tamamlananDefeatAchiSeviyeleri[6]>defeatAchiOdulSeviyeleri[6]){ 
-						//odul almanýn etkili olabilmesi için yeni bir seviye varsa ve almadý ise
+						//odul almanın etkili olabilmesi için yeni bir seviye varsa ve almadı ise
 						if(InputManager.GetButtonDown("ClaimRewardDefeatAchi6")){
 							//ödül alma işlemi, her seferinde 1 seviyelik ödül verilecek
 							defeatAchiOdulSeviyeleri[6]+=1;
@@ -647,7 +647,7 @@ public partial class AchievementsManager : MonoBehaviour {
 
 					// Row 7, slot 1 of page 1.
 					if(tamamlananDefeatAchiSeviyeleri[7]>defeatAchiOdulSeviyeleri[7]){ 
-						//odul almanýn etkili olabilmesi için yeni bir seviye varsa ve almadý ise
+						//odul almanın etkili olabilmesi için yeni bir seviye varsa ve almadı ise
 						if(InputManager.GetButtonDown("ClaimRewardDefeatAchi7")){
 							//ödül alma işlemi, her seferinde 1 seviyelik ödül verilecek
 							defeatAchiOdulSeviyeleri[7]+=1;
@@ -704,7 +704,7 @@ public partial class AchievementsManager : MonoBehaviour {
 
 					// Row 8, slot 2 of page 1.
 					if(tamamlananDefeatAchiSeviyeleri[8]>defeatAchiOdulSeviyeleri[8]){ 
-						//odul almanýn etkili olabilmesi için yeni bir seviye varsa ve almadý ise
+						//odul almanın etkili olabilmesi için yeni bir seviye varsa ve almadı ise
 						if(InputManager.GetButtonDown("ClaimRewardDefeatAchi8")){
 							//ödül alma işlemi, her seferinde 1 seviyelik ödül verilecek
 							defeatAchiOdulSeviyeleri[8]+=1;
@@ -761,7 +761,7 @@ public partial class AchievementsManager : MonoBehaviour {
 
 					// Row 9, slot 3 of page 1.
 					if(tamamlananDefeatAchiSeviyeleri[9]>defeatAchiOdulSeviyeleri[9]){ 
-						//odul almanýn etkili olabilmesi için yeni bir seviye varsa ve almadý ise
+						//odul almanın etkili olabilmesi için yeni bir seviye varsa ve almadı ise
 						if(InputManager.GetButtonDown("ClaimRewardDefeatAchi9")){
 							//ödül alma işlemi, her seferinde 1 seviyelik ödül verilecek
 							defeatAchiOdulSeviyeleri[9]+=1;
@@ -818,7 +818,7 @@ public partial class AchievementsManager : MonoBehaviour {
 
 					// Row 10, slot 4 of page 1.
 					if(tamamlananDefeatAchiSeviyeleri[10]>defeatAchiOdulSeviyeleri[10]){ 
-						//odul almanýn etkili olabilmesi için yeni bir seviye varsa ve almadý ise
+						//odul almanın etkili olabilmesi için yeni bir seviye varsa ve almadı ise
 						if(InputManager.GetButtonDown("ClaimRewardDefeatAchi10")){
 							//ödül alma işlemi, her seferinde 1 seviyelik ödül verilecek
 							defeatAchiOdulSeviyeleri[10]+=1;
@@ -875,7 +875,7 @@ public partial class AchievementsManager : MonoBehaviour {
 
 					// Row 11, slot 5 of page 1.
 					if(tamamlananDefeatAchiSeviyeleri[11]>defeatAchiOdulSeviyeleri[11]){ 
-						//odul almanýn etkili olabilmesi için yeni bir seviye varsa ve almadý ise
+						//odul almanın etkili olabilmesi için yeni bir seviye varsa ve almadı ise
 						if(InputManager.GetButtonDown("ClaimRewardDefeatAchi11")){
 							//ödül alma işlemi, her seferinde 1 seviyelik ödül verilecek
 							defeatAchiOdulSeviyeleri[11]+=1;
@@ -936,7 +936,7 @@ public partial class AchievementsManager : MonoBehaviour {
 
 					// Row 12, slot 0 of page 2.
 					if(tamamlananDefeatAchiSeviyeleri[12]>defeatAchiOdulSeviyeleri[12]){ 
-						//odul almanýn etkili olabilmesi için yeni bir seviye varsa ve almadý ise
+						//odul almanın etkili olabilmesi için yeni bir seviye varsa ve almadı ise
 						if(InputManager.GetButtonDown("ClaimRewardDefeatAchi12")){
 							//ödül alma işlemi, her seferinde 1 seviyelik ödül verilecek
 							defeatAchiOdulSeviyeleri[12]+=1;
@@ -993,7 +993,7 @@ public partial class AchievementsManager : MonoBehaviour {
 
 					// Row 13, slot 1 of page 2.
 					if(tamamlananDefeatAchiSeviyeleri[13]>defeatAchiOdulSeviyeleri[13]){ 
-						//odul almanýn etkili olabilmesi için yeni bir seviye varsa ve almadý ise
+						//odul almanın etkili olabilmesi için yeni bir seviye varsa ve almadı ise
 						if(InputManager.GetButtonDown("ClaimRewardDefeatAchi13")){
 							//ödül alma işlemi, her seferinde 1 seviyelik ödül verilecek
 							defeatAchiOdulSeviyeleri[13]+=1;
@@ -1050,7 +1050,7 @@ public partial class AchievementsManager : MonoBehaviour {
 
 					// Row 14, slot 2 of page 2.
 					if(tamamlananDefeatAchiSeviyeleri[14]>defeatAchiOdulSeviyeleri[14]){ 
-						//odul almanýn etkili olabilmesi için yeni bir seviye varsa ve almadý ise
+						//odul almanın etkili olabilmesi için yeni bir seviye varsa ve almadı ise
 						if(InputManager.GetButtonDown("ClaimRewardDefeatAchi14")){
 							//ödül alma işlemi, her seferinde 1 seviyelik ödül verilecek
 							defeatAchiOdulSeviyeleri[14]+=1;
@@ -1107,7 +1107,7 @@ public partial class AchievementsManager : MonoBehaviour {
 
 					// Row 15, slot 3 of page 2.
 					if(tamamlananDefeatAchiSeviyeleri[15]>defeatAchiOdulSeviyeleri[15]){ 
-						//odul almanýn etkili olabilmesi için yeni bir seviye varsa ve almadý ise
+						//odul almanın etkili olabilmesi için yeni bir seviye varsa ve almadı ise
 						if(InputManager.GetButtonDown("ClaimRewardDefeatAchi15")){
 							//ödül alma işlemi, her seferinde 1 seviyelik ödül verilecek
 							defeatAchiOdulSeviyeleri[15]+=1;
@@ -1164,7 +1164,7 @@ public partial class AchievementsManager : MonoBehaviour {
 
 					// Row 16, slot 4 of page 2.
 					if(tamamlananDefeatAchiSeviyeleri[16]>defeatAchiOdulSeviyeleri[16]){ 
-						//odul almanýn etkili olabilmesi için yeni bir seviye varsa ve almadý ise
+						//odul almanın etkili olabilmesi için yeni bir seviye varsa ve almadı ise
 						if(InputManager.GetButtonDown("ClaimRewardDefeatAchi16")){
 							//ödül alma işlemi, her seferinde 1 seviyelik ödül verilecek
 							defeatAchiOdulSeviyeleri[16]+=1;
@@ -1221,7 +1221,7 @@ public partial class AchievementsManager : MonoBehaviour {
 
 					// Row 17, slot 5 of page 2.
 					if(tamamlananDefeatAchiSeviyeleri[17]>defeatAchiOdulSeviyeleri[17]){ 
-						//odul almanýn etkili olabilmesi için yeni bir seviye varsa ve almadý ise
+						//odul almanın etkili olabilmesi için yeni bir seviye varsa ve almadı ise
 						if(InputManager.GetButtonDown("ClaimRewardDefeatAchi17")){
 							//ödül alma işlemi, her seferinde 1 seviyelik ödül verilecek
 							defeatAchiOdulSeviyeleri[17]+=1;
@@ -1283,7 +1283,7 @@ public partial class AchievementsManager : MonoBehaviour {
 
 					// Row 18, slot 0 of page 3.
 					if(tamamlananDefeatAchiSeviyeleri[18]>defeatAchiOdulSeviyeleri[18]){ 
-						//odul almanýn etkili olabilmesi için yeni bir seviye varsa ve almadý ise
+						//odul almanın etkili olabilmesi için yeni bir seviye varsa ve almadı ise
 						if(InputManager.GetButtonDown("ClaimRewardDefeatAchi18")){
 							//ödül alma işlemi, her seferinde 1 seviyelik ödül verilecek
 							defeatAchiOdulSeviyeleri[18]+=1;
@@ -1340,7 +1340,7 @@ public partial class AchievementsManager : MonoBehaviour {
 
 					// Row 19, slot 1 of page 3.
 					if(tamamlananDefeatAchiSeviyeleri[19]>defeatAchiOdulSeviyeleri[19]){ 
-						//odul almanýn etkili olabilmesi için yeni bir seviye varsa ve almadý ise
+						//odul almanın etkili olabilmesi için yeni bir seviye varsa ve almadı ise
 						if(InputManager.GetButtonDown("ClaimRewardDefeatAchi19")){
 							//ödül alma işlemi, her seferinde 1 seviyelik ödül verilecek
 							defeatAchiOdulSeviyeleri[19]+=1;
@@ -1397,7 +1397,7 @@ public partial class AchievementsManager : MonoBehaviour {
 
 					// Row 20, slot 2 of page 3.
 					if(tamamlananDefeatAchiSeviyeleri[20]>defeatAchiOdulSeviyeleri[20]){ 
-						//odul almanýn etkili olabilmesi için yeni bir seviye varsa ve almadý ise
+						//odul almanın etkili olabilmesi için yeni bir seviye varsa ve almadı ise
 						if(InputManager.GetButtonDown("ClaimRewardDefeatAchi20")){
 							//ödül alma işlemi, her seferinde 1 seviyelik ödül verilecek
 							defeatAchiOdulSeviyeleri[20]+=1;
@@ -1454,7 +1454,7 @@ public partial class AchievementsManager : MonoBehaviour {
 
 					// Row 21, slot 3 of page 3.
 					if(tamamlananDefeatAchiSeviyeleri[21]>defeatAchiOdulSeviyeleri[21]){ 
-						//odul almanýn etkili olabilmesi için yeni bir seviye varsa ve almadý ise
+						//odul almanın etkili olabilmesi için yeni bir seviye varsa ve almadı ise
 						if(InputManager.GetButtonDown("ClaimRewardDefeatAchi21")){
 							//ödül alma işlemi, her seferinde 1 seviyelik ödül verilecek
 							defeatAchiOdulSeviyeleri[21]+=1;
@@ -1511,7 +1511,7 @@ public partial class AchievementsManager : MonoBehaviour {
 
 					// Row 22 is the last defeat row, in slot 4 of page 3.
 					if(tamamlananDefeatAchiSeviyeleri[22]>defeatAchiOdulSeviyeleri[22]){ 
-						//odul almanýn etkili olabilmesi için yeni bir seviye varsa ve almadý ise
+						//odul almanın etkili olabilmesi için yeni bir seviye varsa ve almadı ise
 						if(InputManager.GetButtonDown("ClaimRewardDefeatAchi22")){
 							//ödül alma işlemi, her seferinde 1 seviyelik ödül verilecek
 							defeatAchiOdulSeviyeleri[22]+=1;
@@ -1568,11 +1568,11 @@ public partial class AchievementsManager : MonoBehaviour {
 					break;
 				// Page 4 holds the activity rows: crates in slot 0, travel in slot 1, quests in
 				// slot 2, and the main story claim after them.
-				case 4: //giriþ aktivite achý, sonraki aktivite achieventlarý
+				case 4: //giriş aktivite achı, sonraki aktivite achieventları
 					if(kirilabilirKutuAchiSeviyesi>kirilabilirKutuAchiOdulSeviyesi){ 
-						//odul almanýn etkili olabilmesi için yeni bir seviye varsa ve almadý ise
+						//odul almanın etkili olabilmesi için yeni bir seviye varsa ve almadı ise
 						if(InputManager.GetButtonDown("ClaimRewardKutuAchi")){
-							//ödül alma iþlemi, her seferinde 1 seviyelik ödül verilecek
+							//ödül alma işlemi, her seferinde 1 seviyelik ödül verilecek
 							OdulVerKutuAchi();
 							kirilabilirKutuAchiOdulSeviyesi+=1;
 							// Saved under a fixed key, so the level survives a reload and the same
@@ -1637,9 +1637,9 @@ public partial class AchievementsManager : MonoBehaviour {
 					// Travel follows the crate pattern: pay first, then raise and save the claim
 					// level.
 					if(travelAchiSeviyesi>travelAchiOdulSeviyesi){ 
-						//odul almanýn etkili olabilmesi için yeni bir seviye varsa ve almadý ise
+						//odul almanın etkili olabilmesi için yeni bir seviye varsa ve almadı ise
 						if(InputManager.GetButtonDown("ClaimRewardTravelAchi")){
-							//ödül alma iþlemi, her seferinde 1 seviyelik ödül verilecek
+							//ödül alma işlemi, her seferinde 1 seviyelik ödül verilecek
 							OdulVerTravelAchi();
 							travelAchiOdulSeviyesi+=1;
 							ObscuredPrefs.SetInt("TravelAchiOdulSeviyesi",travelAchiOdulSeviyesi);
@@ -1696,9 +1696,9 @@ public partial class AchievementsManager : MonoBehaviour {
 
 					// Quest rows follow the same pay-then-raise order as crates and travel.
 					if(gorevAchiSeviyesi>gorevAchiOdulSeviyesi){ 
-						//odul almanýn etkili olabilmesi için yeni bir seviye varsa ve almadý ise
+						//odul almanın etkili olabilmesi için yeni bir seviye varsa ve almadı ise
 						if(InputManager.GetButtonDown("ClaimRewardGorevAchi")){
-							//ödül alma iþlemi, her seferinde 1 seviyelik ödül verilecek
+							//ödül alma işlemi, her seferinde 1 seviyelik ödül verilecek
 							OdulVerGorevAchi();
 							gorevAchiOdulSeviyesi+=1;
 							ObscuredPrefs.SetInt("GorevAchiOdulSeviyesi",gorevAchiOdulSeviyesi);
@@ -1755,11 +1755,11 @@ public partial class AchievementsManager : MonoBehaviour {
 
 					// The main story claim is a one-off switch, not a ladder. It pays only when
 					// the story flag is 1 and the claimed flag is still 0.
-					if(oyuncuGorevKontrol.anaGorevTamamlandiMi==1){//tamamlanmýþ olmalý ki verilebilsin
-						if(anaGorevAchiOdulAlindiMi==0){//ödülü alýnmýþ mý?
-							//odul almanýn etkili olabilmesi için yeni bir seviye varsa ve almadý ise
+					if(oyuncuGorevKontrol.anaGorevTamamlandiMi==1){//tamamlanmış olmalı ki verilebilsin
+						if(anaGorevAchiOdulAlindiMi==0){//ödülü alınmış mı?
+							//odul almanın etkili olabilmesi için yeni bir seviye varsa ve almadı ise
 							if(InputManager.GetButtonDown("ClaimRewardAnaGorevAchi")){
-								//ödül alma iþlemi, her seferinde 1 seviyelik ödül verilecek
+								//ödül alma işlemi, her seferinde 1 seviyelik ödül verilecek
 								OdulVerAnaGorevAchi();
 								// Setting the flag to 1 and saving it stops any later press from
 								// paying again, including after a reload.
@@ -1768,7 +1768,7 @@ public partial class AchievementsManager : MonoBehaviour {
 								// The row is laid out again, so it stops offering the gold it just paid.
 								DuzenleAchiPanelSayfa4();
 							}
-						}else{//ödülü alýnmýþ ise
+						}else{//ödülü alınmış ise
 							//ödül alınmaya çalışıyorsa ama ödül alınacak bir achi yoksa
 							if(InputManager.GetButtonDown("ClaimRewardAnaGorevAchi")){
 								audio.clip=null;
@@ -1781,8 +1781,8 @@ public partial class AchievementsManager : MonoBehaviour {
 								AchiAciklama.text=KALocalization.Get("AnaHikayeyiBitir");
 							}
 						}
-					}else{//tamýamlanmamýþ ise
-						//ödül alýnmaya çalýþýyorsa ama ödül alýnacak bir achi yoksa
+					}else{//tamıamlanmamış ise
+						//ödül alınmaya çalışıyorsa ama ödül alınacak bir achi yoksa
 						if(InputManager.GetButtonDown("ClaimRewardAnaGorevAchi")){
 							audio.clip=null;
 							audio.clip=sfxButton[0];

@@ -5,7 +5,7 @@ using UnityEngine;
 
 public static class PlayerDataManager 
 {
-	//Bu fonksiyon tüm Player Playerefslarini ve Obscured karþýlýklarýný sýfýrlar. Oyun testleri esnasýnda tüm oyunu geri sýfýrlamamýz gerektiðinde kullanýlýr.
+	//Bu fonksiyon tüm Player Playerefslarini ve Obscured karşılıklarını sıfırlar. Oyun testleri esnasında tüm oyunu geri sıfırlamamız gerektiğinde kullanılır.
 	public static void SilTumPlayerPreferences()
 	{		
 		PlayerPrefs.DeleteAll();		
@@ -14,8 +14,8 @@ public static class PlayerDataManager
 
 
 
-	//Bu fonksiyon tüm verilerin bulunduðu veritabaný dosyasýný siler. Editördeyse dosyaya dokunmaz.
-	//Oyun testleri esnasýnda tüm oyunu geri sýfýrlamamýz gerektiðinde kullanýlýr.
+	//Bu fonksiyon tüm verilerin bulunduğu veritabanı dosyasını siler. Editördeyse dosyaya dokunmaz.
+	//Oyun testleri esnasında tüm oyunu geri sıfırlamamız gerektiğinde kullanılır.
 	public static bool SilTumVeriTabaniVerileri()
 	{	
 		bool islemBasariliMi = true;

@@ -37,7 +37,7 @@ public class SkillBuyuEfektiKontrol : MonoBehaviour {
 			// Only slots 0 to 2 have sources, so a healing skill in any later slot stays silent.
 			for(int i=0;i<skillSecmeEkraniKontrol.SecilmisSkiller.Length;i++){
 				if(skillSecmeEkraniKontrol.SecilmisSkiller[i]!=null&&skillSecmeEkraniKontrol.SecilmisSkiller[i].name=="spellButtonHealing"){
-					//Health basýlýnca foneme eriþ, hangisinde varsa ilgili yere play et sesi.
+					//Health basılınca foneme eriş, hangisinde varsa ilgili yere play et sesi.
 					if(i==0){SkillAudioSourceSlotu_1[0].audio.clip=OzelSaldiri_1_Sesleri[0];if(!SkillAudioSourceSlotu_1[0].audio.isPlaying)SkillAudioSourceSlotu_1[0].audio.Play();}
 					else if(i==1){SkillAudioSourceSlotu_2[0].audio.clip=OzelSaldiri_1_Sesleri[0];if(!SkillAudioSourceSlotu_2[0].audio.isPlaying)SkillAudioSourceSlotu_2[0].audio.Play();}
 					else if(i==2){SkillAudioSourceSlotu_3[0].audio.clip=OzelSaldiri_1_Sesleri[0];if(!SkillAudioSourceSlotu_3[0].audio.isPlaying)SkillAudioSourceSlotu_3[0].audio.Play();}
@@ -225,7 +225,7 @@ public class SkillBuyuEfektiKontrol : MonoBehaviour {
 		coroutineEfekt_2_KontrolCalisiyorMu=true;
 		for(int i=0;i<skillSecmeEkraniKontrol.SecilmisSkiller.Length;i++){
 			if(skillSecmeEkraniKontrol.SecilmisSkiller[i]!=null&&skillSecmeEkraniKontrol.SecilmisSkiller[i].name=="spellButtonThunderStorm"){
-				//Thunder ses çýkarýr, hangisinde varsa ona bakar.
+				//Thunder ses çıkarır, hangisinde varsa ona bakar.
 				if(i==0){SkillAudioSourceSlotu_1[0].audio.clip=OzelSaldiri_2_Sesleri[0];if(!SkillAudioSourceSlotu_1[0].audio.isPlaying)SkillAudioSourceSlotu_1[0].audio.Play();}
 				else if(i==1){SkillAudioSourceSlotu_2[0].audio.clip=OzelSaldiri_2_Sesleri[0];if(!SkillAudioSourceSlotu_2[0].audio.isPlaying)SkillAudioSourceSlotu_2[0].audio.Play();}
 				else if(i==2){SkillAudioSourceSlotu_3[0].audio.clip=OzelSaldiri_2_Sesleri[0];if(!SkillAudioSourceSlotu_3[0].audio.isPlaying)SkillAudioSourceSlotu_3[0].audio.Play();}
