@@ -205,8 +205,7 @@ public class BuyuluMarketKontrol : MonoBehaviour
     {
         // With the default comma grouping, 12345 gold becomes "12,345" and then "12.345". Any
         // comma in the localized label is replaced as well.
-        string toplamAltinYazisi = (KALocalization.Get("ToplamAltin") + "\n" + (oyuncuUI.SkorInt.ToString("N0")));
-        return toplamAltinYazisi.Replace(",", ".");
+        return (KALocalization.Get("ToplamAltin") + "\n" + oyuncuUI.SkorInt.ToString("N0")).Replace(",", ".");
     }
 
     private int GetirSifaIksiriMiktari()
